@@ -1,0 +1,21 @@
+using System.Xml.Serialization;
+using JALLATIX.CU.Entity.Common;
+
+namespace JALLATIX.CU.Entity.Enums
+{
+    /// <summary>
+    /// 设备共享方向
+    /// </summary>
+    public enum DevShareDirectType
+    {
+        /// <summary>
+        /// 共享给上级设备
+        /// </summary>
+        Out = 1,
+
+        /// <summary>
+        /// 其他域设备共享过来
+        /// </summary>
+        In = 2
+    }
+}

@@ -1,0 +1,3 @@
+namespace JALLATIX.CU.Entity.Enums
+{
+}
