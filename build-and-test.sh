@@ -3,7 +3,7 @@
 # display. The last line is "N passed, N failed".
 set -euo pipefail
 cd "$(dirname "$0")"
-dotnet build JALLATIX.CU.sln -c Release -nologo -v q
+dotnet build JALLATIX.CU.sln -c Release -nologo -v q -clp:ErrorsOnly
 runner="$HOME/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe"
 # Microsoft.Data.Sqlite's native loader asks for libdl.so; Debian ships only libdl.so.2.
 libdir="$PWD/artifacts/libdl"

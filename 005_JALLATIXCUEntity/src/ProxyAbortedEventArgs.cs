@@ -1,8 +1,6 @@
 using System;
 using JALLATIX.CU.Entity.Constants;
 using JALLATIX.CU.Entity.Enums;
-using JALLATIX.CU.Entity.Utility;
-using JALLATIX.CU.Entity.Utility.Log;
 using JALLATIX.EIVS.Contract;
 
 namespace JALLATIX.CU.Entity

@@ -496,7 +496,7 @@ namespace JALLATIX.CU.Entity.DTO
         /// <param name="widthRate"></param>
         /// <param name="heightRate"></param>
         /// <returns></returns>
-        protected List<Point> CreateAreaPoints(bool bRect, double startXRate, double startYRate, double widthRate, double heightRate)
+        protected List<Point> CreateAreaPoints(bool bRect, double startXRate, double startYRate, double widthRate, double heightRate = 0)
         {
             if (bRect)
             {

@@ -995,7 +995,7 @@ namespace JALLATIX.CU.Entity.DTO
             // the platform check below.
             DeviceAlarmTypeNameDic.Add("ALARM_STORAGE_DEVICE_FAN_FAULT_ON", ResourcesService.FindResouce("ALARM_STORAGE_DEVICE_FAN_FAULT_ON"));
             //LDU告警――――endoftypes
-            if (!JALLATIX.EIVS.CoreService.SingletonObj.IsPlat_Vcn500)
+            if (!JALLATIX.CU.Entity.DTO.SingletonObj.IsPlat_Vcn500)
             {
                 // Added only when IsPlat_Vcn500 is false. On that platform these codes are absent,
                 // so GetDeviceAlarmTypeNameByKey returns null for them. Keyword and name searches

@@ -19,7 +19,7 @@ namespace JALLATIX.CU.Entity.DTO
         private string uploadDate;
         private List<ConnectTypeEnum> connectTypes;
         private List<DiscoverySupportEnum> discoverySupport;
-        private List<EncodeMode> encodeModeList;
+        private List<EncodeModeEntity> encodeModeList;
 
         [XmlAttribute("DRIVER_TYPE")]
         public string DriverType
@@ -115,7 +115,7 @@ namespace JALLATIX.CU.Entity.DTO
         /// ENCODE_MODE.
         /// </summary>
         [XmlArray("ENCODE_LIST"), XmlArrayItem("ENCODE_MODE")]
-        public List<EncodeMode> EncodeModeList
+        public List<EncodeModeEntity> EncodeModeList
         {
             get
             {

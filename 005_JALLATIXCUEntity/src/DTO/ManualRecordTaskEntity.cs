@@ -17,7 +17,7 @@ namespace JALLATIX.CU.Entity.DTO
         /// 录像方式
         /// </summary>
         [XmlElement("RecordMethod")]
-        public RecordMethodType RecordMethod { get; set; }
+        public StorageType RecordMethod { get; set; }
 
         /// <summary>
         /// 域编码

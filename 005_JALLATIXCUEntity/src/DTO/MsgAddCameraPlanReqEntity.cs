@@ -4,7 +4,6 @@ namespace JALLATIX.CU.Entity.DTO
     using System;
     using System.Xml.Serialization;
     using System.Collections.Generic;
-    using JALLATIX.EIVS.Contracts.DataContracts.Entities;
     using JALLATIX.CU.Entity.Enums;
 
     /// <summary>

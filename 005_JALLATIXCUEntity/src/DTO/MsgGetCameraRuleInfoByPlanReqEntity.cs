@@ -2,7 +2,6 @@ namespace JALLATIX.CU.Entity.DTO
 {
     using System;
     using System.Xml.Serialization;
-    using JALLATIX.EIVS.Contracts.DataContracts.Entities;
 
 
     /// <summary>

@@ -1,6 +1,5 @@
 namespace JALLATIX.CU.Entity.DTO
 {
-    using JALLATIX.EIVS.Contracts.DataContracts.Entities;
     using System;
     using System.Xml.Serialization;
 

@@ -5,7 +5,6 @@ namespace JALLATIX.CU.Entity.DTO
     using System.Xml.Serialization;
     using JALLATIX.CU.Entity.Enums;
     using System.Collections.Generic;
-    using JALLATIX.EIVS.Contracts.DataContracts.Entities;
 
     /// <summary>
     /// 获取分析方案名称列表应答消息实体

@@ -25,7 +25,7 @@ namespace JALLATIX.CU.Entity.DTO
         /// 正负方向
         /// </summary>
         [XmlElement(ElementName = "PosNegDirectControl")]
-        public PosNegDirectControlType PosNegDirectControl { get; set; }
+        public PosNegDirectControlEnum PosNegDirectControl { get; set; }
         /// <summary>
         /// 串口索引
         /// </summary>

@@ -1,5 +1,4 @@
 using JALLATIX.CU.Entity.Enums;
-using JALLATIX.CU.Entity.Modules.Authorize;
 
 namespace JALLATIX.CU.Entity.DTO
 {

@@ -3,7 +3,6 @@ using JALLATIX.CU.Entity.DTO.Intelligent.Constants;
 using JALLATIX.CU.Entity.Enums;
 using JALLATIX.CU.Entity.Enums.User;
 using JALLATIX.EIVS.CoreService;
-using JALLATIX.EIVS.ServiceModel.ResponseEntity;
 using ICSharpCode.Core;
 using System;
 using System.Collections.Generic;

@@ -58,7 +58,7 @@ namespace JALLATIX.CU.Entity.DTO
             set
             {
                 this.alarmTypes = value;
-                this.NotifyPropertyChanged(() => "AlarmTypes");
+                this.NotifyPropertyChanged(() => AlarmTypes);
                 // Any assignment, even of the same list, marks the subscription edited.
                 IsEdited = true;
             }

@@ -2,7 +2,6 @@ namespace JALLATIX.CU.Entity.DTO
 {
     using System.Xml.Serialization;
     using System.Collections.Generic;
-    using JALLATIX.EIVS.Contracts.DataContracts.Entities;
 
     /// <summary>
     /// 任务信息Entity

@@ -1,4 +1,3 @@
-using JALLATIX.CU.Entity.DTO.MapDomain;
 using JALLATIX.EIVS.CoreService.Utils;
 using System.Xml;
 using System.Xml.Serialization;

@@ -1,6 +1,5 @@
 using System;
 using System.Xml.Serialization;
-using JALLATIX.CU.Entity.Common;
 
 namespace JALLATIX.CU.Entity.Enums
 {

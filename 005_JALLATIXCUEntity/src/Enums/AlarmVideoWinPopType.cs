@@ -1,4 +1,3 @@
-using JALLATIX.CU.Entity.Common;
 using System.Xml.Serialization;
 
 namespace JALLATIX.CU.Entity.Enums

@@ -1,5 +1,4 @@
 using System.Xml.Serialization;
-using JALLATIX.CU.Entity.Common;
 
 namespace JALLATIX.CU.Entity.Enums
 {

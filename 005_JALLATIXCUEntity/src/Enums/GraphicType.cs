@@ -1,5 +1,4 @@
 using System.Xml.Serialization;
-using JALLATIX.CU.Entity.Common;
 
 namespace JALLATIX.CU.Entity.Enums
 {
@@ -43,5 +42,17 @@ namespace JALLATIX.CU.Entity.Enums
         /// </summary>
         [XmlEnum("5")]
         BottomUPolygon =5,
+
+        /// <summary>
+        /// 下U形线
+        /// </summary>
+        [XmlEnum("6")]
+        DownUShapedLine = 6,
+
+        /// <summary>
+        /// 上U形线
+        /// </summary>
+        [XmlEnum("7")]
+        UpUShapedLine = 7,
     }
 }

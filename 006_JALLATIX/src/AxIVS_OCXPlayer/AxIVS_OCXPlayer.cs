@@ -29,8 +29,8 @@ public partial class AxIVS_OCXPlayer : System.Windows.Forms.AxHost
     }
 
     /// <summary>
-    /// These events are declared for callers to subscribe to. Nothing in this class raises them, so
-    /// a handler attached here fires only when some other code invokes the event.
+    /// These events are raised by the RaiseOn* methods, which the event multicaster calls when the
+    /// control fires the matching event.
     /// </summary>
     public event _DIVS_OCXPlayerEvents_IVS_OCX_EventEventHandler IVS_OCX_Event;
     public event _DIVS_OCXPlayerEvents_OnOCXInfoButtonClickEventHandler OnOCXInfoButtonClick;

@@ -357,65 +357,65 @@ namespace AxIVS_OCXPlayer
         /// </summary>
         internal void RaiseOnIVS_OCX_Event(object sender, _DIVS_OCXPlayerEvents_IVS_OCX_EventEvent e)
         {
-            if ((this.a != null))
+            if ((this.IVS_OCX_Event != null))
             {
-                this.a(sender, e);
+                this.IVS_OCX_Event(sender, e);
             }
         }
         
         internal void RaiseOnOnOCXInfoButtonClick(object sender, _DIVS_OCXPlayerEvents_OnOCXInfoButtonClickEvent e)
         {
-            if ((this.b != null))
+            if ((this.OnOCXInfoButtonClick != null))
             {
-                this.b(sender, e);
+                this.OnOCXInfoButtonClick(sender, e);
             }
         }
         
         internal void RaiseOnOnAlarmLinkage(object sender, _DIVS_OCXPlayerEvents_OnAlarmLinkageEvent e)
         {
-            if ((this.c != null))
+            if ((this.OnAlarmLinkage != null))
             {
-                this.c(sender, e);
+                this.OnAlarmLinkage(sender, e);
             }
         }
         
         internal void RaiseOnOnAlarmReporter(object sender, _DIVS_OCXPlayerEvents_OnAlarmReporterEvent e)
         {
-            if ((this.d != null))
+            if ((this.OnAlarmReporter != null))
             {
-                this.d(sender, e);
+                this.OnAlarmReporter(sender, e);
             }
         }
         
         internal void RaiseOnOnKeepAlive(object sender, _DIVS_OCXPlayerEvents_OnKeepAliveEvent e)
         {
-            if ((this.f != null))
+            if ((this.OnKeepAlive != null))
             {
-                this.f(sender, e);
+                this.OnKeepAlive(sender, e);
             }
         }
         
         internal void RaiseOnIVS_OCX_OnTVWall(object sender, _DIVS_OCXPlayerEvents_IVS_OCX_OnTVWallEvent e)
         {
-            if ((this.g != null))
+            if ((this.IVS_OCX_OnTVWall != null))
             {
-                this.g(sender, e);
+                this.IVS_OCX_OnTVWall(sender, e);
             }
         }
         
         internal void RaiseOnIVS_OCX_Windows_Event(object sender, _DIVS_OCXPlayerEvents_IVS_OCX_Windows_EventEvent e)
         {
-            if ((this.h != null))
+            if ((this.IVS_OCX_Windows_Event != null))
             {
-                this.h(sender, e);
+                this.IVS_OCX_Windows_Event(sender, e);
             }
         }
         
         internal void RaiseOnOnNetKeyBoard(object sender, _DIVS_OCXPlayerEvents_OnNetKeyBoardEvent e)
         {
-            if ((this.i != null))
+            if ((this.OnNetKeyBoard != null))
             {
-                this.i(sender, e);
+                this.OnNetKeyBoard(sender, e);
             }
         }
     }

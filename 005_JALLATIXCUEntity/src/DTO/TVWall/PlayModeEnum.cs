@@ -1,4 +1,3 @@
-using JALLATIX.CU.Entity.DTO.Config;
 using JALLATIX.EIVS.CoreService.Utils;
 using System.Xml.Serialization;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms.Integration;
 using IVS_OCXPlayer;
-using JALLATIX.EIVS.Event;
 using JALLATIX.EIVS.CoreService;
 
 using System.Windows.Controls;

@@ -4,7 +4,6 @@ using JALLATIX.EIVS.CoreService;
 using System.Windows.Forms;
 using log4net;
 
-using JALLATIX.Entity.CustomEntity;
 namespace JALLATIX.CU.OCX
 {
     public partial class OcxWrapper 

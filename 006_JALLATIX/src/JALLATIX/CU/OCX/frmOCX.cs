@@ -4,7 +4,6 @@ using JALLATIX.EIVS.CoreService;
 using System.Windows.Forms;
 using JALLATIX.CU.Entity;
 using AxIVS_OCXPlayer;
-using Entity;
 
 namespace JALLATIX.CU.OCX
 {

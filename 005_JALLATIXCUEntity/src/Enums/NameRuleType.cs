@@ -1,0 +1,10 @@
+namespace JALLATIX.CU.Entity.Enums
+{
+    /// <summary>
+    /// 文件命名规则
+    /// </summary>
+    public enum NameRuleType
+    {
+        TimeFirst
+    }
+}

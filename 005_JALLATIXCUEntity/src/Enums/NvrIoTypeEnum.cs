@@ -1,0 +1,11 @@
+namespace JALLATIX.CU.Entity.Enums
+{
+    /// <summary>
+    /// NVR告警输入/输出
+    /// </summary>
+    public enum NvrIoTypeEnum
+    {
+        In,
+        Out
+    }
+}

@@ -1,0 +1,9 @@
+namespace JALLATIX.CU.Entity.Enums
+{
+    /// <summary>
+    /// 弹出消息类型
+    /// </summary>
+    public enum PopMsgType
+    {
+    }
+}

@@ -1,0 +1,58 @@
+namespace JALLATIX.EIVS.CoreService.Utils
+{
+    /// <summary>
+    /// Messages passed through CommonMessager.Messenger.
+    /// </summary>
+    public enum CommonMessagerEnum
+    {
+        NetWorkBatRecordEnterKey,
+        NetWorkDisplayActive,
+        NetWorkKeyBoardHome,
+        NetWorkKeyBoardKeyReset,
+        NetWorkKeyBoardLocToMapLoc,
+        NetWorkKeyBoardMapMove,
+        NetWorkKeyBoardMapReset,
+        NetWorkKeyBoardMapRotation,
+        NetWorkKeyBoardMapToList,
+        NetWorkKeyBoardMapXJtoMapLoc,
+        NetWorkKeyBoardMapZoom,
+        NetWorkKeyboardCancel,
+        NetWorkKeyboardOk,
+        NetWorkKeyboardRecordKey,
+        NetWorkKeyboardToMain,
+        NetWorkKeyboardToReplay,
+        NetWorkKeyboardToSettingPage,
+        NetWorkLocateCamera,
+        NetWorkLocateCameraGroup,
+        NetWorkLocateMonitor,
+        NetWorkLocateSwitch,
+        NetWorkLocateTvChannel,
+        NetWorkLocateTvwall,
+        NetWorkLocateWindow,
+        NetWorkLocateXJ,
+        NetWorkPresetDelete,
+        NetWorkPresetRead,
+        NetWorkPresetSave,
+        NetWorkPtzDown,
+        NetWorkPtzFarFocus,
+        NetWorkPtzIrisClose,
+        NetWorkPtzIrisOpen,
+        NetWorkPtzLeft,
+        NetWorkPtzLockChange,
+        NetWorkPtzLockClose,
+        NetWorkPtzLockOpen,
+        NetWorkPtzNearFocus,
+        NetWorkPtzRepeatCruise,
+        NetWorkPtzReplayNum,
+        NetWorkPtzRight,
+        NetWorkPtzStartCruise,
+        NetWorkPtzStopCruise,
+        NetWorkPtzStopKey,
+        NetWorkPtzSwitchtoCamera,
+        NetWorkPtzUp,
+        NetWorkPtzUpdatePara,
+        NetWorkPtzZoomIn,
+        NetWorkPtzZoomOut,
+        TVWallEventHandle
+    }
+}
