@@ -1,15 +1,8 @@
 using System.Windows;
 using System.ServiceModel;
-using JALLATIX.CU.Entity.Business;
-using JALLATIX.CU.Entity.CommonCfg;
-using JALLATIX.SMS.Contract.CoreInterface.TB_ALARM_REC;
-using JALLATIX.CU.Entity.CUQueryConditionEntity;
-using VideoOCX;
 using JALLATIX.EIVS.CoreService;
 using System.ServiceModel.Channels;
-using JALLATIX.CU.CommonService.UI;
 using System.Windows.Controls;
-using System.Data.SQLite;
 namespace JALLATIX.CU.CommonService
 {
     /// <summary>

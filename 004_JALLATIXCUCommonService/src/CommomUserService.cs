@@ -24,10 +24,10 @@ namespace JALLATIX.CU.CommonService
         /// <summary>
         /// 获取其他用户的用户列表
         /// </summary>
-        public IEnumerable<UserInfo> GetUserList(PageInfo pageInfo, ref uint totalNum)
+        public IEnumerable<UserEntity> GetUserList(PageInfo pageInfo, ref uint totalNum)
         {
             OcxResult ocxResult;
-            IEnumerable<UserInfo> userList = null;
+            IEnumerable<UserEntity> userList = null;
             // 查询其他用户，默认使用域的域编码
             DeviceManageSercie device = new DeviceManageSercie();
             List<DomainEntity> domainInfoList = device.GetDomainInfoList();
@@ -45,7 +45,7 @@ namespace JALLATIX.CU.CommonService
             var xDocument = XElement.Load(new MemoryStream(Encoding.UTF8.GetBytes(resultXmlMsg)));
             // A negative RealNum would wrap around when cast to uint.
             totalNum = (uint)Convert.ToInt32(xDocument.Element("PageInfo").Element("RealNum").Value);
-            userList = Serializer.DeserializeToList<UserInfo>(userListNode);
+            userList = Serializer.DeserializeToList<UserEntity>(userListNode);
             return userList;
         }
 

@@ -1,6 +1,4 @@
 using JALLATIX.CU.Entity;
-using JALLATIX.CU.Entity.Alarm;
-using JALLATIX.CU.Entity.Common;
 using JALLATIX.CU.Entity.DTO;
 using JALLATIX.EIVS.CoreService;
 using JALLATIX.EIVS.CoreService.Exceptions;
@@ -272,10 +270,10 @@ namespace JALLATIX.CU.CommonService
             {
                 // The voice path and the type list are written to local paths before the whole
                 // object is serialized, matching how GetObjectBySerializer reads them back.
-                SetLocalPath(LocalPathId.DefaultAlarmVoice, contentObject.AlarmParaEntity.DefaultAlarmVoice);
+                SetLocalPath(LocalPathId.DefaultAlarmVoicePath, contentObject.AlarmParaEntity.DefaultAlarmVoice);
 
                 string typeListStr = Serializer.SerializeToXml(contentObject.AlarmTypeAndLevelEntityList, "AlarmTypeAndLevelEntityList");
-                SetLocalPath(LocalPathId.AlarmTypeAndLevelEntityList, typeListStr);
+                SetLocalPath(LocalPathId.CustomAlarmVoiceInfo, typeListStr);
 
                 result = Serializer.SerializeToXml(contentObject);
             }
@@ -300,9 +298,9 @@ namespace JALLATIX.CU.CommonService
 
                 // The voice path and type list are kept as separate local paths, not in the
                 // control string, so their values override whatever was deserialized.
-                obj.AlarmParaEntity.DefaultAlarmVoice = GetLocalPath(LocalPathId.DefaultAlarmVoice);
+                obj.AlarmParaEntity.DefaultAlarmVoice = GetLocalPath(LocalPathId.DefaultAlarmVoicePath);
 
-                string alarmTypeInfo = GetLocalPath(LocalPathId.AlarmTypeAndLevelEntityList);
+                string alarmTypeInfo = GetLocalPath(LocalPathId.CustomAlarmVoiceInfo);
 
                 if (!string.IsNullOrEmpty(alarmTypeInfo))
                 {
@@ -344,9 +342,9 @@ namespace JALLATIX.CU.CommonService
                 // deserialized from the control is still returned with its own values.
                 try
                 {
-                    obj.AlarmParaEntity.DefaultAlarmVoice = GetLocalPath(LocalPathId.DefaultAlarmVoice);
+                    obj.AlarmParaEntity.DefaultAlarmVoice = GetLocalPath(LocalPathId.DefaultAlarmVoicePath);
 
-                    string alarmTypeInfo = GetLocalPath(LocalPathId.AlarmTypeAndLevelEntityList);
+                    string alarmTypeInfo = GetLocalPath(LocalPathId.CustomAlarmVoiceInfo);
 
                     if (!string.IsNullOrEmpty(alarmTypeInfo))
                     {

@@ -189,7 +189,7 @@ namespace JALLATIX.CU.CommonService
         public NetEntity GetNetSetting(string devCode)
         {
             // An empty string is passed as the extra request parameter for this query.
-            string resposeMsg = ServiceBase.InvokeOcxMethod(sdk => sdk.IVS_OCX_GetDeviceConfig((uint)Enums.DeviceConfigType.Network, devCode, string.Empty));
+            string resposeMsg = ServiceBase.InvokeOcxMethod(sdk => sdk.IVS_OCX_GetDeviceConfig((int)Enums.DeviceConfigType.Network, devCode, string.Empty));
             OcxResult ocxResult = ServiceBase.ProcessOcxResponseMsg(resposeMsg);
             if (ocxResult.ResultCode != "0")
             {
@@ -203,7 +203,7 @@ namespace JALLATIX.CU.CommonService
         {
             string requestMsg = Serializer.SerializeToXml<NetEntity>(netEntity);
             requestMsg = ServiceBase.GetContentXml(requestMsg);
-            int ret = ServiceBase.InvokeOcxMethod(sdk => sdk.IVS_OCX_SetDeviceConfig((uint)Enums.DeviceConfigType.Network, netEntity.DevCode, requestMsg));
+            int ret = ServiceBase.InvokeOcxMethod(sdk => sdk.IVS_OCX_SetDeviceConfig((int)Enums.DeviceConfigType.Network, netEntity.DevCode, requestMsg));
             if (ret != 0)
             {
                 throw new IVSException(ret.ToString());
@@ -212,7 +212,7 @@ namespace JALLATIX.CU.CommonService
 
         public TimeEntity GetTimeSetting(string devCode)
         {
-            string resposeMsg = ServiceBase.InvokeOcxMethod(sdk => sdk.IVS_OCX_GetDeviceConfig((uint)Enums.DeviceConfigType.Time, devCode, string.Empty));
+            string resposeMsg = ServiceBase.InvokeOcxMethod(sdk => sdk.IVS_OCX_GetDeviceConfig((int)Enums.DeviceConfigType.Time, devCode, string.Empty));
             OcxResult ocxResult = ServiceBase.ProcessOcxResponseMsg(resposeMsg);
             if (ocxResult.ResultCode != "0")
             {
@@ -226,7 +226,7 @@ namespace JALLATIX.CU.CommonService
         {
             string requestMsg = Serializer.SerializeToXml<TimeEntity>(timeEntity);
             requestMsg = ServiceBase.GetContentXml(requestMsg);
-            int ret = ServiceBase.InvokeOcxMethod(sdk => sdk.IVS_OCX_SetDeviceConfig((uint)Enums.DeviceConfigType.Time, devCode, requestMsg));
+            int ret = ServiceBase.InvokeOcxMethod(sdk => sdk.IVS_OCX_SetDeviceConfig((int)Enums.DeviceConfigType.Time, devCode, requestMsg));
             if (ret != 0)
             {
                 throw new IVSException(ret.ToString());

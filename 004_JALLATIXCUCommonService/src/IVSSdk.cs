@@ -1,11 +1,9 @@
 using System.Xml;
 using AxIVS_OCXPlayer;
-using JALLATIX.CU.CommonService.Log;
 using JALLATIX.CU.CommonService.Util;
 using JALLATIX.CU.Entity.Enums;
 using JALLATIX.CU.OCX;
 using JALLATIX.EIVS.CoreService;
-using JALLATIX.EIVS.CoreService.Global;
 using JALLATIX.EIVS.CoreService.Services;
 using JALLATIX.EIVS.CoreService.Utils;
 using System;

@@ -1,11 +1,7 @@
-using JALLATIX.CU.CommonService.DataEntity;
 using JALLATIX.CU.OCX;
 using JALLATIX.EIVS.CoreService;
-using JALLATIX.EIVS.CoreService.Core;
 using JALLATIX.EIVS.CoreService.Services;
 using JALLATIX.CU.Entity.DTO;
-using JALLATIX.EIVS.CoreService.Entity.Response.SMU;
-using JALLATIX.CU.Entity.Status;
 namespace JALLATIX.CU.CommonService
 {
     public class LocalScenarioRecoveryService : ServiceBase

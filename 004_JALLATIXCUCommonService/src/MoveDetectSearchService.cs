@@ -1,6 +1,5 @@
 using JALLATIX.CU.Entity.DTO;
 using JALLATIX.CU.OCX;
-using JALLATIX.CU.OCX.Extentions;
 using JALLATIX.EIVS.CoreService;
 using JALLATIX.EIVS.CoreService.Exceptions;
 using JALLATIX.EIVS.CoreService.Utils;

@@ -1,7 +1,6 @@
 using JALLATIX.CU.Entity.DTO;
 using JALLATIX.CU.Entity.Enums;
 using JALLATIX.CU.OCX;
-using JALLATIX.CU.OCX.Extentions;
 using JALLATIX.EIVS.CoreService;
 using JALLATIX.EIVS.CoreService.Exceptions;
 using JALLATIX.EIVS.CoreService.Utils;
@@ -34,11 +33,11 @@ namespace JALLATIX.CU.CommonService
             requestXml = GetContentXml(requestXml);
 
             var returnInfo = string.Empty;
-            if (storageType == StorageType.Server)
+            if (storageType == StorageType.Plat)
             {
                 returnInfo = InvokeOcxMethod<string>(sdk => sdk.IVS_OCX_GetBookmarkList(requestXml));
             }
-            else if (storageType == StorageType.Record)
+            else if (storageType == StorageType.Backup)
             {
                 returnInfo = InvokeOcxMethod<string>(sdk => sdk.IVS_OCX_GetBookmarkListForBackup(requestXml));
             }
@@ -73,7 +72,7 @@ namespace JALLATIX.CU.CommonService
         /// Server bookmarks return the new BookmarkID; Record bookmarks return null on success;
         /// other storage types return null without a call.
         /// </summary>
-        public string AddBookmark(BookmarkEntity entity, StorageType storageType = StorageType.Server, bool isLive = false)
+        public string AddBookmark(BookmarkEntity entity, StorageType storageType = StorageType.Plat, bool isLive = false)
         {
             var resultCode = CuResultCode.AddRecordBookmarkFaild;
 
@@ -83,7 +82,7 @@ namespace JALLATIX.CU.CommonService
                 throw new IVSException(resultCode, string.Empty);
             }
 
-            if (storageType == StorageType.Server)
+            if (storageType == StorageType.Plat)
             {
                 string returnInfo;
                 // Live bookmarks are keyed by camera only, without the NVR code.
@@ -111,7 +110,7 @@ namespace JALLATIX.CU.CommonService
 
                 throw new IVSException(resultCode, string.Empty);
             }
-            else if (storageType == StorageType.Record)
+            else if (storageType == StorageType.Backup)
             {
                 // The backup call returns a plain int code rather than an XML reply.
                 var returnInfo = InvokeOcxMethod<int>(sdk => sdk.IVS_OCX_AddBookmarkForBackup(entity.DomainCode, entity.NvrCode, entity.CameraCode, entity.BookmarkName, entity.BookmarkTime));
@@ -129,14 +128,14 @@ namespace JALLATIX.CU.CommonService
         /// bookmarkId must parse as uint; uint.Parse throws on null, non-numeric or out-of-range
         /// text.
         /// </summary>
-        public void DeleteBookmark(string domainCode, string nvrCode, string cameraCode, string bookmarkId, StorageType storageType = StorageType.Server, bool isLive = false)
+        public void DeleteBookmark(string domainCode, string nvrCode, string cameraCode, string bookmarkId, StorageType storageType = StorageType.Plat, bool isLive = false)
         {
             var resultCode = CuResultCode.DeleteRecordBookmarkFaild;
 
             LogService.Info(string.Format("Delete Bookmark Begin:domainCode:{0},nvrCode:{1},cameraCode:{2},bookmarkId:{3},storageType:{4}", domainCode, nvrCode, cameraCode, bookmarkId, storageType));
             // Starting at -1 makes an unhandled storage type end in an exception with code "-1".
             int returnInfo = -1;
-            if (storageType == StorageType.Server)
+            if (storageType == StorageType.Plat)
             {
                 if(isLive)
                 {
@@ -147,7 +146,7 @@ namespace JALLATIX.CU.CommonService
                     returnInfo = InvokeOcxMethod<int>(sdk => sdk.IVS_OCX_DeleteBookmark(nvrCode, cameraCode, uint.Parse(bookmarkId)));
                 }
             }
-            else if (storageType == StorageType.Record)
+            else if (storageType == StorageType.Backup)
             {
                 returnInfo = InvokeOcxMethod<int>(sdk => sdk.IVS_OCX_DeleteBookmarkForBackup(domainCode, nvrCode, cameraCode, uint.Parse(bookmarkId)));
             }
@@ -161,14 +160,14 @@ namespace JALLATIX.CU.CommonService
         /// <summary>
         /// Same routing and id rules as DeleteBookmark; the name is passed unchanged.
         /// </summary>
-        public void ModifyBookmark(string domainCode, string nvrCode, string cameraCode, string bookmarkId, string bookmarkName, StorageType storageType = StorageType.Server, bool isLive = false)
+        public void ModifyBookmark(string domainCode, string nvrCode, string cameraCode, string bookmarkId, string bookmarkName, StorageType storageType = StorageType.Plat, bool isLive = false)
         {
             var resultCode = CuResultCode.ModifyRecordBookmarkFaild;
 
             LogService.Info(string.Format("Modify Bookmark Begin:domainCode:{0},nvrCode:{1},cameraCode:{2},bookmarkId:{3},bookmarkName:{4},storageType:{5}", domainCode, nvrCode, cameraCode, bookmarkId, bookmarkName, storageType));
             // Starting at -1 makes an unhandled storage type throw with code "-1".
             int returnInfo = -1;
-            if (storageType == StorageType.Server)
+            if (storageType == StorageType.Plat)
             {
                 if(isLive)
                 {
@@ -179,7 +178,7 @@ namespace JALLATIX.CU.CommonService
                     returnInfo = InvokeOcxMethod<int>(sdk => sdk.IVS_OCX_ModifyBookmark(nvrCode, cameraCode, uint.Parse(bookmarkId), bookmarkName));
                 }
             }
-            else if (storageType == StorageType.Record)
+            else if (storageType == StorageType.Backup)
             {
                 returnInfo = InvokeOcxMethod<int>(sdk => sdk.IVS_OCX_ModifyBookmarkForBackup(domainCode, nvrCode, cameraCode, uint.Parse(bookmarkId), bookmarkName));
             }

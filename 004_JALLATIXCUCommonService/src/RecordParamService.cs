@@ -7,7 +7,6 @@ using JALLATIX.CU.Entity.DTO;
 using JALLATIX.CU.Entity.Exceptions;
 using JALLATIX.CU.OCX;
 using JALLATIX.EIVS.CoreService;
-using JALLATIX.CU.CommonService.Interface;
 using JALLATIX.CU.Entity;
 using JALLATIX.CU.Entity.Enums;
 

@@ -1,5 +1,4 @@
 using JALLATIX.CU.Entity.DTO;
-using JALLATIX.CU.OCX.Extentions;
 using JALLATIX.EIVS.CoreService;
 using JALLATIX.EIVS.CoreService.Exceptions;
 using JALLATIX.EIVS.CoreService.Utils;
@@ -35,7 +34,7 @@ namespace JALLATIX.CU.CommonService
 				// gave none; the caller's entity is changed in place.
 				if (entity.QueryCondition.QueryFieldList.All(p => p.Field != "BookmarkName"))
 				{
-					entity.QueryCondition.QueryFieldList.Add(new QueryField { Field = "BookmarkName", QueryType = JALLATIX.CU.Entity.Enums.QueryType.Equal, Value = string.Empty });
+					entity.QueryCondition.QueryFieldList.Add(new QueryField { Field = "BookmarkName", QueryType = JALLATIX.CU.Entity.Enums.QueryType.Exact, Value = string.Empty });
 				}
 			}
 

@@ -4,6 +4,7 @@ using JALLATIX.CU.Entity.Exceptions;
 using JALLATIX.EIVS.CoreService;
 using JALLATIX.EIVS.CoreService.Exceptions;
 using JALLATIX.EIVS.CoreService.Utils;
+using Utils = JALLATIX.EIVS.CoreService.Utils;
 using ICSharpCode.Core;
 using System;
 using System.Collections.Generic;
@@ -131,7 +132,7 @@ namespace JALLATIX.CU.CommonService
                             // relied on. Absence is forced to ConnectDirect.
                             if (!xml.Contains("ConnectMode"))//配置文件中如果不存在，解析后的值取反
                             {
-                                localParam.ConnectMode = DirectConnectType.ConnectDirect;
+                                localParam.ConnectMode = DirectConnectType.Direct;
                             }
                         }
                     }
@@ -154,7 +155,7 @@ namespace JALLATIX.CU.CommonService
                     localParam.StreamType = 0;
                     localParam.StreamChangeLayoutCount = LocalParameterSetEntity.DefaultStreamChangeLayoutCount;
                     localParam.ProtocolType = ProtocolTypeEnum.Auto;
-                    localParam.ConnectMode = DirectConnectType.ConnectDirect;
+                    localParam.ConnectMode = DirectConnectType.Direct;
                 }
                 return localParam;
             }
@@ -212,15 +213,15 @@ namespace JALLATIX.CU.CommonService
 
                     recordLocalParam.ManualRecordTime = 300;
                     //默认按大小
-                    recordLocalParam.FileSeparateType = FileSeparateType.SizeType;
+                    recordLocalParam.FileSeparateType = FileSeparateType.Capacity;
                     recordLocalParam.TimeLen = 30;
                     recordLocalParam.CapacityLen = 2048;
                     recordLocalParam.MinMemCapacity = 500;
                     recordLocalParam.WarningMemCapacity = 1000;
                     recordLocalParam.VideoType = RecordFormatType.Avi;
                     recordLocalParam.NameRule = NameRuleType.TimeFirst;
-                    recordLocalParam.PuDownloadSpeed = DownloadSpeedType.Max;
-                    recordLocalParam.PlatDownloadSpeed = DownloadSpeedType.Whole;
+                    recordLocalParam.PuDownloadSpeed = DownloadSpeedType.HighSpeed;
+                    recordLocalParam.PlatDownloadSpeed = DownloadSpeedType.FullSpeed;
                     //设置默认录像时长
                     recordLocalParam.RecordInterval = 2;
                 }
@@ -240,14 +241,14 @@ namespace JALLATIX.CU.CommonService
                         recordLocalParam.DownLoadPath = Path.Combine(parentDir, "LocalDownLoadFile");
                     }
                     //增加了一个无限制，是以前所没有的，升级以后会造成和以前的枚举值冲突，到时没有确定
-                    if (recordLocalParam.PlatDownloadSpeed == DownloadSpeedType.Limitless)
+                    if (recordLocalParam.PlatDownloadSpeed == DownloadSpeedType.UnUseable)
                     {
-                        recordLocalParam.PlatDownloadSpeed = DownloadSpeedType.Whole;
+                        recordLocalParam.PlatDownloadSpeed = DownloadSpeedType.FullSpeed;
                     }
                     //成生录像默认为低速，要求默认为高速
-                    if (recordLocalParam.PuDownloadSpeed == DownloadSpeedType.Low || recordLocalParam.PuDownloadSpeed == DownloadSpeedType.Limitless)
+                    if (recordLocalParam.PuDownloadSpeed == DownloadSpeedType.NormalSpeed || recordLocalParam.PuDownloadSpeed == DownloadSpeedType.UnUseable)
                     {
-                        recordLocalParam.PuDownloadSpeed = DownloadSpeedType.Max;
+                        recordLocalParam.PuDownloadSpeed = DownloadSpeedType.HighSpeed;
                     }
                 }
                 //当设置参数的时候不为2-5内的任意一个值则为2s
@@ -256,9 +257,9 @@ namespace JALLATIX.CU.CommonService
                     recordLocalParam.RecordInterval = 2;
                 }
                 //取本地保存的路径
-                recordLocalParam.RecordPath = GetLocalPath(LocalPathId.VideoFilePath);
+                recordLocalParam.RecordPath = GetLocalPath(LocalPathId.LocalRecordPath);
                 //取本地下载路径
-                recordLocalParam.DownLoadPath = GetLocalPath(LocalPathId.DownLoadVideoFilePath);
+                recordLocalParam.DownLoadPath = GetLocalPath(LocalPathId.DownloadRecordPath);
                 // LocalParam never returns null, so this always copies the RTSP and SRTP settings.
                 if (LocalParam != null)
                 {
@@ -397,7 +398,7 @@ namespace JALLATIX.CU.CommonService
                     captureConfig = new CaptureConfigEntity();
                     captureConfig.CapturePath = @"C:\IVS\LocalPictureFile";
                     captureConfig.CaptureDownloadPath = @"C:\IVS\DownloadPictureFile";
-                    captureConfig.SnapshotMode = SnapshotMode.Once;
+                    captureConfig.SnapshotMode = SnapshotMode.SingleSnapshot;
                     //SDK抓拍次数范围限制为1-100
                     captureConfig.SnapshotCount = 1;
                     //SDK抓拍时间间隔范围为1~60
@@ -420,7 +421,7 @@ namespace JALLATIX.CU.CommonService
                 }
                 //兼容旧版本配置
                 captureConfig.CapturePath = GetLocalPath(LocalPathId.CapturePath);
-                captureConfig.CaptureDownloadPath = GetLocalPath(LocalPathId.DownloadPicturePath);
+                captureConfig.CaptureDownloadPath = GetLocalPath(LocalPathId.DownloadCapturePath);
                 return captureConfig;
             }
         }
@@ -446,19 +447,19 @@ namespace JALLATIX.CU.CommonService
             List<LocalPathInfoEntity> residentFilePathList = PropertyService.Get<List<LocalPathInfoEntity>>(pathRoot, new List<LocalPathInfoEntity>());
             switch (pathId)
             {
-                case LocalPathId.VideoFilePath:
+                case LocalPathId.LocalRecordPath:
                     pathValue = @"C:\IVS\LocalRecordFile";
                     break;
-                case LocalPathId.DownLoadVideoFilePath:
+                case LocalPathId.DownloadRecordPath:
                     pathValue = @"C:\IVS\DownloadRecordFile";
                     break;
                 case LocalPathId.CapturePath:
                     pathValue = @"C:\IVS\LocalPictureFile";
                     break;
-                case LocalPathId.DownloadPicturePath:
+                case LocalPathId.DownloadCapturePath:
                     pathValue = @"C:\IVS\DownloadPictureFile";
                     break;
-                case LocalPathId.AlarmMusicPath:
+                case LocalPathId.DefaultAlarmVoicePath:
                     pathValue = Path.Combine(Directory.GetParent(Directory.GetParent(AppDomain.CurrentDomain.BaseDirectory).FullName).FullName, "Data\\Default\\Alarm.wav");
                     break;
                 case LocalPathId.TVWallAlarmMusicPath:

@@ -16,8 +16,6 @@ using System.Text;
 using Domain = JALLATIX.CU.Entity.DTO.DomainEntity;
 using JALLATIX.EIVS.CoreService.Exceptions;
 using JALLATIX.CU.Entity.DTO.TVWall;
-using JALLATIX.EIVS.CoreService.WS;
-using JALLATIX.CU.Entity.Enums.OCXServices;
 using System.Data;
 using System.Xml.Linq;
 
@@ -223,7 +221,7 @@ namespace JALLATIX.CU.CommonService
             LogService.DebugFormatted("Start IVS_OCX_GetTVWallAbility_Async");
             // A new proxy to the IPC helper process is made for each call and disconnected right
             // after it, so no connection is kept between calls.
-            var proxyWrapper = new ProxyWrapper(SubProcessType.OCXIPCSubProcess);
+            var proxyWrapper = new ProxyWrapper(SubProcessType.TVWall);
             var result = proxyWrapper.Proxy.IVS_OCX_GetTVWallAbility(pDecoderID);
             proxyWrapper.Disconnect();
 
@@ -243,7 +241,7 @@ namespace JALLATIX.CU.CommonService
         public void IVS_OCX_GetTVWallPortConfig_Async(string pDecoderID)
         {
             LogService.DebugFormatted("Start IVS_OCX_GetTVWallPortConfig_Async");
-            var proxyWrapper = new ProxyWrapper(SubProcessType.OCXIPCSubProcess);
+            var proxyWrapper = new ProxyWrapper(SubProcessType.TVWall);
             var result = proxyWrapper.Proxy.IVS_OCX_GetTVWallPortConfig(pDecoderID);
             proxyWrapper.Disconnect();
 
@@ -264,7 +262,7 @@ namespace JALLATIX.CU.CommonService
         {
             //lint -esym(429, configPara)
             LogService.DebugFormatted("Start IVS_OCX_SetTVWallPortConfig");
-            var proxyWrapper = new ProxyWrapper(SubProcessType.OCXIPCSubProcess);
+            var proxyWrapper = new ProxyWrapper(SubProcessType.TVWall);
             // configPara goes to the helper process as it is, with no content or header envelope
             // added.
             var result = proxyWrapper.Proxy.IVS_OCX_SetTVWallPortConfig(configPara);
@@ -452,7 +450,7 @@ namespace JALLATIX.CU.CommonService
             }
             else
             {
-                var proxyWrapper = new ProxyWrapper(SubProcessType.OCXIPCSubProcess);
+                var proxyWrapper = new ProxyWrapper(SubProcessType.TVWall);
                 msg = proxyWrapper.Proxy.IVS_OCX_GetDecoderList();
                 proxyWrapper.Disconnect();
             }
@@ -495,7 +493,7 @@ namespace JALLATIX.CU.CommonService
             else
             {
                 LogService.DebugFormatted("Func:SetDisplayConfig() start------IVS_OCX_SetDecoderConfig,configPara is {0}", configXml);
-                var proxyWrapper = new ProxyWrapper(SubProcessType.OCXIPCSubProcess);
+                var proxyWrapper = new ProxyWrapper(SubProcessType.TVWall);
                 result = proxyWrapper.Proxy.IVS_OCX_SetDecoderConfig(configXml);
                 proxyWrapper.Disconnect();
                 LogService.DebugFormatted("Func:SetDisplayConfig() end------IVS_OCX_SetDecoderConfig, result is {0}", result);
@@ -523,7 +521,7 @@ namespace JALLATIX.CU.CommonService
             else
             {
                 LogService.DebugFormatted("Func:GetDisplayConfig() start------IVS_OCX_GetDecoderConfig, pDecoderId is {0}", pDecoderId);
-                var proxyWrapper = new ProxyWrapper(SubProcessType.OCXIPCSubProcess);
+                var proxyWrapper = new ProxyWrapper(SubProcessType.TVWall);
                 response = proxyWrapper.Proxy.IVS_OCX_GetDecoderConfig(pDecoderId);
                 proxyWrapper.Disconnect();
                 LogService.DebugFormatted("Func:GetDisplayConfig() end------IVS_OCX_GetDecoderConfig,resp xml：{0}", response);
@@ -571,7 +569,7 @@ namespace JALLATIX.CU.CommonService
             else
             {
                 LogService.Debug("Func:GetDecoderList() start------IVS_OCX_AddDecoder");
-                var proxyWrapper = new ProxyWrapper(SubProcessType.OCXIPCSubProcess);
+                var proxyWrapper = new ProxyWrapper(SubProcessType.TVWall);
                 resXml = proxyWrapper.Proxy.IVS_OCX_AddDecoder(reqXml);
                 proxyWrapper.Disconnect();
             }
@@ -612,7 +610,7 @@ namespace JALLATIX.CU.CommonService
         public bool ValidateDecoder(DecoderEntity decoderEntity, string userName, string pwd)
         {
             //lint -esym(429, proxyWrapper)
-            var proxyWrapper = new ProxyWrapper(SubProcessType.OCXIPCSubProcess);
+            var proxyWrapper = new ProxyWrapper(SubProcessType.TVWall);
             LogService.DebugFormatted("Start IVS_OCX_ValidateDecoder ");
             // Credentials are passed as separate arguments along with IP, port and vendor from the
             // entity. A non-zero result is raised, so true is the only value returned.
@@ -633,7 +631,7 @@ namespace JALLATIX.CU.CommonService
         public DecoderEntity GetDecoderInfo(string decoderID)
         {
             //lint -esym(429, proxyWrapper)
-            var proxyWrapper = new ProxyWrapper(SubProcessType.OCXIPCSubProcess);
+            var proxyWrapper = new ProxyWrapper(SubProcessType.TVWall);
             string res = proxyWrapper.Proxy.IVS_OCX_GetDecoderInfo(decoderID);
 
             // The response is parsed with no check for an empty string, unlike GetDecoderList and
@@ -681,7 +679,7 @@ namespace JALLATIX.CU.CommonService
             }
             else
             {
-                var proxyWrapper = new ProxyWrapper(SubProcessType.OCXIPCSubProcess);
+                var proxyWrapper = new ProxyWrapper(SubProcessType.TVWall);
                 var res = proxyWrapper.Proxy.IVS_OCX_ModifyDecoder(reqXml);
                 if (res != 0)
                 {
@@ -713,7 +711,7 @@ namespace JALLATIX.CU.CommonService
             }
             else
             {
-                var proxyWrapper = new ProxyWrapper(SubProcessType.OCXIPCSubProcess);
+                var proxyWrapper = new ProxyWrapper(SubProcessType.TVWall);
                 //lint -esym(438, res)，该消息无日志
                 var res = proxyWrapper.Proxy.IVS_OCX_DeleteDecoder(code);
                 if (res != 0)

@@ -200,7 +200,7 @@ namespace JALLATIX.CU.CommonService
                     // The non-Tvu save runs through a Scheme sub-process proxy and waits one
                     // second after creating it before calling. That call returns an int, where 0
                     // means success.
-                    proxy = new ProxyWrapper(SubProcessType.Scheme);
+                    proxy = new ProxyWrapper(SubProcessType.TVWall);
                     Thread.Sleep(1000);
                     int result = proxy.Proxy.IVS_OCX_ModifyTVWallLayout(ServiceBase.GetContentXml(reqString));
 

@@ -132,6 +132,13 @@ namespace JALLATIX.CU.Entity
         public void SetOcxVisible(bool isvisible) => InvokeProxyAction(channel => channel.SetOcxVisible(isvisible));
         public bool GetLiveStatus(string cellID) => InvokeProxyFunc(channel => channel.GetLiveStatus(cellID));
         public void SetReplayStatus(string cellID, bool isPlay, bool isVideo) => InvokeProxyAction(channel => channel.SetReplayStatus(cellID, isPlay, isVideo));
+        public void SetLiveStatus(string cellID, bool isPlay, bool isVideo) => InvokeProxyAction(channel => channel.SetLiveStatus(cellID, isPlay, isVideo));
+        public bool GetReplayStatus(string cellID) => InvokeProxyFunc(channel => channel.GetReplayStatus(cellID));
+        public bool QueryWndIsAlarm(int pTVWallId, int pPanelId) => InvokeProxyFunc(channel => channel.QueryWndIsAlarm(pTVWallId, pPanelId));
+        public bool QueryWndIsUsing(int pTVWallId, int pPanelId) => InvokeProxyFunc(channel => channel.QueryWndIsUsing(pTVWallId, pPanelId));
+        public int IVS_OCX_IALocusOverlyEx(uint ulWinID, uint ulRuleType, uint ulStartOverly, string nvrCode) => InvokeProxyFunc(channel => channel.IVS_OCX_IALocusOverlyEx(ulWinID, ulRuleType, ulStartOverly, nvrCode));
+        public int IVS_OCX_SetPolygonGraphicsByPercent(uint ulWindowID, string pGraphicsXml) => InvokeProxyFunc(channel => channel.IVS_OCX_SetPolygonGraphicsByPercent(ulWindowID, pGraphicsXml));
+        public string IVS_OCX_GetPolygonGraphicsByPercent(uint ulWindowID) => InvokeProxyFunc(channel => channel.IVS_OCX_GetPolygonGraphicsByPercent(ulWindowID));
         public void IVS_OCX_RefreshWnd(uint itype) => InvokeProxyAction(channel => channel.IVS_OCX_RefreshWnd(itype));
         public int IVS_OCX_SetWndType(uint ulWndID, uint ulType) => InvokeProxyFunc(channel => channel.IVS_OCX_SetWndType(ulWndID, ulType));
         public int IVS_OCX_GetWndType(uint ulWndID) => InvokeProxyFunc(channel => channel.IVS_OCX_GetWndType(ulWndID));

@@ -34,6 +34,8 @@ namespace JALLATIX.EIVS.Contract
         [OperationContract] int IVS_OCX_SetGraphics(uint ulWindowID, string pGraphicsXml);
         [OperationContract] string IVS_OCX_GetGraphics(uint ulWindowID);
         [OperationContract] string IVS_OCX_GetGraphicsByPercent(uint ulWindowID);
+        [OperationContract] int IVS_OCX_SetPolygonGraphicsByPercent(uint ulWindowID, string pGraphicsXml);
+        [OperationContract] string IVS_OCX_GetPolygonGraphicsByPercent(uint ulWindowID);
         [OperationContract] int IVS_OCX_SetGraphicsByPercent(uint ulWindowID, string pGraphicsXml);
         [OperationContract] string IVS_OCX_GetGraphicSelected(uint ulWindowID);
         [OperationContract] string IVS_OCX_GetGraphicsByGroup(uint ulWindowID, uint ulGroupId);
@@ -46,6 +48,7 @@ namespace JALLATIX.EIVS.Contract
         [OperationContract] int IVS_OCX_StopDrawGraphics(uint ulWindowID, uint ulGraphicGroup);
         [OperationContract] int IVS_OCX_SetRelationShip(uint ulWindowID, uint ulGraphicA, uint ulGraphicB, uint ulRelationShipType);
         [OperationContract] int IVS_OCX_SetIAToolbar(uint dwToolbarBtn);
+        [OperationContract] int IVS_OCX_IALocusOverlyEx(uint ulWinID, uint ulRuleType, uint ulStartOverly, string nvrCode);
         [OperationContract] string IVS_OCX_QueryDeviceList(uint ulDeviceType, string pReqGetList);
         [OperationContract] uint IVS_OCX_Set3DPTZ(uint ulWindowID, uint ulStart3D);
         [OperationContract] int IVS_OCX_SetLocalPTZConfig(string ptzparam);
@@ -125,6 +128,10 @@ namespace JALLATIX.EIVS.Contract
         [OperationContract] string IVS_OCX_TvuStartPatrol(string pReqXml);
         [OperationContract] bool GetLiveStatus(string cellID);
         [OperationContract] void SetReplayStatus(string cellID, bool isPlay, bool isVideo);
+        [OperationContract] void SetLiveStatus(string cellID, bool isPlay, bool isVideo);
+        [OperationContract] bool GetReplayStatus(string cellID);
+        [OperationContract] bool QueryWndIsAlarm(int pTVWallId, int pPanelId);
+        [OperationContract] bool QueryWndIsUsing(int pTVWallId, int pPanelId);
         [OperationContract] int IVS_OCX_StartRealPlay_Async(string pMediaPara, string pCameraCode, int lWndID, uint lTransID);
         [OperationContract] int IVS_OCX_StopRealPlay_Async(int wndId);
         [OperationContract] int IVS_OCX_ChangePlayerLogo(string fileName, int currentSkinValue);

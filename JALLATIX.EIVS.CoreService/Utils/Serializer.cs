@@ -46,7 +46,7 @@ namespace JALLATIX.EIVS.CoreService.Utils
         }
 
         /// <summary>One entity per child element of the node.</summary>
-        public static List<T> DeserializeToList<T>(XmlNode node)
+        public static List<T> DeserializeToList<T>(this XmlNode node)
         {
             return DeserializeToList<T>(node.ChildNodes);
         }

@@ -37,6 +37,28 @@ namespace JALLATIX.EIVS.CoreService.Utils
             return null;
         }
 
+        /// <summary>
+        /// Walks the tree from root without recursion: for each node, link(node, child) is called for
+        /// every child that children gives (null counts as none), and the node it returns is walked next.
+        /// </summary>
+        public static void AntiRecursive<T>(this T root, Func<T, IEnumerable<T>> children, Func<T, T, T> link) where T : class
+        {
+            var stack = new Stack<T>();
+            stack.Push(root);
+            while (stack.Count > 0)
+            {
+                var node = stack.Pop();
+                foreach (var child in children(node) ?? Enumerable.Empty<T>())
+                {
+                    var next = link(node, child);
+                    if (next != null)
+                    {
+                        stack.Push(next);
+                    }
+                }
+            }
+        }
+
         /// <summary>Whether match holds for target and start or any of start's ancestors, walking up until parent gives null.</summary>
         public static bool CheckParentRecursion<TTarget, T>(TTarget target, T start, Func<T, T> parent, Func<TTarget, T, bool> match) where T : class
         {

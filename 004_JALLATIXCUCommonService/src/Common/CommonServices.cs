@@ -31,7 +31,7 @@ namespace JALLATIX.CU.CommonService.Common
                 // The domain route is fetched again on every read and not cached. Null is returned
                 // when no route is marked IsLocal.
                 var domainList = new CommonServices().GetEntityList<DomainEntity>(() => InvokeOcxMethod(ocx => ocx.IVS_OCX_GetDomainRoute()), "DomainRoutes", true);
-                return domainList.FirstOrDefault(p => p.IsLocal);
+                return domainList.FirstOrDefault(p => p.IsLocalDomain == "1");
             }
         }
 
@@ -86,7 +86,7 @@ namespace JALLATIX.CU.CommonService.Common
                 return new VideoChannelBasicInfo() { CameraCode = cameraCode, RealCameraName = cameraCode, NVRCode = string.Empty };
             }
             string responseMsg = InvokeOcxMethod(ocx => ocx.IVS_OCX_GetDeviceConfig
-                ((int)EConfigType.VideoInChan, cameraCode, nvrCode));
+                ((int)Enums.DeviceConfigType.VideoInChan, cameraCode, nvrCode));
             OcxResult ocxResult = ProcessOcxResponseMsg(responseMsg);
             if (ocxResult.ResultCode != "0")
             {

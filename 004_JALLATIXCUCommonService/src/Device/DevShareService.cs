@@ -9,7 +9,6 @@ using JALLATIX.CU.OCX;
 using JALLATIX.EIVS.CoreService.Extensions;
 using JALLATIX.EIVS.CoreService.Exceptions;
 using JALLATIX.CU.Entity.DTO.Device;
-using JALLATIX.CU.Entity.Configs;
 
 namespace JALLATIX.CU.CommonService.Device
 {
@@ -34,7 +33,7 @@ namespace JALLATIX.CU.CommonService.Device
             });
             // The passed true flag is the only difference from the share-catalog queries, which
             // pass a cancel hook in its place.
-            return GetEntityList(pageInfo, getList, "ExDomainList", true).ToList();
+            return GetEntityList<ExDomainEntity>(pageInfo, getList, "ExDomainList", true).ToList();
         }
 
         /// <summary>
@@ -50,7 +49,7 @@ namespace JALLATIX.CU.CommonService.Device
                 requestMsg = ServiceBase.GetContentXml(requestMsg);
                 return InvokeOcxMethod(ocx => ocx.IVS_OCX_GetExDomainListEx(requestMsg, domainCode));
             });
-            return GetEntityList(pageInfo, getList, "ExDomainList", true).ToList();
+            return GetEntityList<ExDomainEntity>(pageInfo, getList, "ExDomainList", true).ToList();
         }
 
         #region 设备共享(服务处理部分)
@@ -68,7 +67,7 @@ namespace JALLATIX.CU.CommonService.Device
                 requestMsg = ServiceBase.GetContentXml(requestMsg);
                 return InvokeOcxMethod(ocx => ocx.IVS_OCX_GetShareCatalogList(requestMsg));
             });
-            return GetEntityList(pageInfo, getList, "ShareDevList", cancelHook).ToList();
+            return GetEntityList<ShareDevEntity>(pageInfo, getList, "ShareDevList", cancelHook).ToList();
         }
 
 
@@ -85,7 +84,7 @@ namespace JALLATIX.CU.CommonService.Device
                 requestMsg = ServiceBase.GetContentXml(requestMsg);
                 return InvokeOcxMethod(ocx => ocx.IVS_OCX_GetShareCatalogListEx(requestMsg, domainCode));
             });
-            return GetEntityList(pageInfo, getList, "ShareDevList", cancelHook).ToList();
+            return GetEntityList<ShareDevEntity>(pageInfo, getList, "ShareDevList", cancelHook).ToList();
         }
 
         /// <summary>

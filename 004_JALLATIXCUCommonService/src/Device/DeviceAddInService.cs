@@ -1,6 +1,5 @@
 using JALLATIX.CU.Entity.DTO;
 using JALLATIX.CU.Entity.Exceptions;
-using JALLATIX.CU.Entity.Pager;
 using JALLATIX.CU.OCX;
 using JALLATIX.EIVS.CoreService.Extensions;
 using JALLATIX.EIVS.CoreService.Utils;

@@ -45,7 +45,7 @@ namespace JALLATIX.CU.CommonService.Device
 
             // GetEntityList drives the paging and reads items from the "NVRList" node of each
             // response.
-            return GetEntityList<NVREntity>(pageInfo, action, "NVRList").ToList();
+            return GetEntityList<NVREntity>(pageInfo, action, "NVRList", true).ToList();
         }
 
         /// <summary>
@@ -113,7 +113,7 @@ namespace JALLATIX.CU.CommonService.Device
                 return ocxMsg;
             };
 
-            return GetEntityList<AlarmDevEntity>(pageInfo, action, "AlarmDevList");
+            return GetEntityList<AlarmDevEntity>(pageInfo, action, "AlarmDevList", true);
         }
 
         public IEnumerable<List<T>> GetDeviceList<T>(IVSDeviceType deviceType,PageInfo pageInfo) where T: DeviceBase
@@ -449,7 +449,7 @@ namespace JALLATIX.CU.CommonService.Device
 
                     // The direction is set from the node the item came from. Inputs are added
                     // before outputs.
-                    diList.ForEach(p => p.IoType = NvrIoTypeEnum.IN); 
+                    diList.ForEach(p => p.IoType = NvrIoTypeEnum.In); 
 
                     nvrIoEntityList.AddRange(diList);
                 }
@@ -460,7 +460,7 @@ namespace JALLATIX.CU.CommonService.Device
                 {
                     var doList = Serializer.DeserializeToList<NvrOutEntity>(doListNode);
 
-                    doList.ForEach(p => p.IoType = NvrIoTypeEnum.OUT);
+                    doList.ForEach(p => p.IoType = NvrIoTypeEnum.Out);
 
                     nvrIoEntityList.AddRange(doList);
                 }
@@ -513,7 +513,7 @@ namespace JALLATIX.CU.CommonService.Device
                 strOneDevGrpItem = string.Empty;
                 //<group><group-code></group-code><group-name></group-name><parent-group-code></parent-group-code></group>
                 strOneDevGrpItem = string.Format(
-                    "<group><group-code>{0}</group-code><group-name>{1}</group-name><parent-group-code>{2}</parent-group-code></group>", dev.GroupID, dev.GroupName, dev.ParentGroupID);
+                    "<group><group-code>{0}</group-code><group-name>{1}</group-name><parent-group-code>{2}</parent-group-code></group>", dev.GroupCode, dev.GroupName, dev.ParentCode);
                 sb.Append(strOneDevGrpItem);
             }
 

@@ -259,7 +259,7 @@ namespace JALLATIX.CU.CommonService.Intelligent
         {
             // Registering in the constructor lets the handler manager find the XmlMsgHandler
             // methods below, so notifications are routed only once an instance exists.
-            IVSSdk.HandlerManager.AddHandler(this);
+            CommonService.IVSSdk.HandlerManager.AddHandler(this);
         }
 
         #endregion

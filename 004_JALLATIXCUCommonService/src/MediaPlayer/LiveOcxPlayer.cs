@@ -1,4 +1,3 @@
-using JALLATIX.CU.Entity.Devices;
 using JALLATIX.CU.Entity.DTO;
 using JALLATIX.CU.Entity.Enums;
 using JALLATIX.CU.Entity.Message;
@@ -92,17 +91,17 @@ namespace JALLATIX.CU.CommonService.MediaPlayer
                     break;
                 case CuMessageType.MsgVeryBeginning:
                     break;
-                case CuMessageType.MsgAppLanguageChanged:
+                case CuMessageType.ChangeLanguage:
                     ChangeLanguage(paras.MessageContent.ToString());
                     break;
-                case CuMessageType.MsgSkinChanged:
+                case CuMessageType.ChangeSkin:
                     ChangeLogo();
                     // The skin id comes as text and is parsed as uint, so non-numeric or negative
                     // content throws a FormatException or OverflowException out of the message
                     // handler.
                     ChangeSkin(uint.Parse(paras.MessageContent.ToString()));
                     break;
-                case CuMessageType.MsgMainStateChanged:
+                case CuMessageType.MainWindowStateChanged:
                     Ocx.SetOcxVisible(false);
                     // MessageContent must be a WindowState here, or the cast throws. When the
                     // window is minimized the player stays hidden and the timer is not restarted.
@@ -607,6 +606,7 @@ namespace JALLATIX.CU.CommonService.MediaPlayer
             {
                 throw new IVSException(result.ToString(), String.Format("IVS_OCX_SetTVWallWndLayout,{0},failed", ulTVWallID));
             }
+            MarkTVWallAlive(ulTVWallID);
         }
 
         /// <summary>
@@ -760,7 +760,7 @@ namespace JALLATIX.CU.CommonService.MediaPlayer
         }
 
 
-        public void SetButtonEnable(int wndID, bool enable, LivePlayerToolType tool)
+        public void SetButtonEnable(int wndID, bool enable, ReplayPlayerToolType tool)
         {
             // Button state is sent as 1 for enabled and 0 for disabled; the tool enum value is
             // passed as the button id.

@@ -3,14 +3,12 @@ using System.ServiceModel;
 using System.Windows;
 using System.Windows.Forms.Integration;
 using System.Xml;
-using JALLATIX.CU.CommonService.Component;
 using JALLATIX.CU.Entity.DTO;
 using JALLATIX.CU.Entity.Enums.User;
 using JALLATIX.CU.Entity.Message;
 using JALLATIX.CU.Entity.Exceptions;
 using JALLATIX.EIVS.Contract;
 using JALLATIX.EIVS.CoreService;
-using JALLATIX.EIVS.CoreService.Base;
 using JALLATIX.EIVS.CoreService.Exceptions;
 using JALLATIX.EIVS.CoreService.Services;
 using JALLATIX.EIVS.CoreService.Utils;
@@ -39,8 +37,8 @@ namespace JALLATIX.CU.CommonService.MediaPlayer
             if (!SingletonObj.LoginUserOperationCode.Contains(RoleOperationCode.OperationCode_16))
             {
                 //音量调整按钮、截图按钮
-                var toolType = ReplayPlayerToolType.NoAllBtns ^ ReplayPlayerToolType.SupportVolume;
-                toolType = toolType ^ ReplayPlayerToolType.NoScreenCut;
+                var toolType = ReplayPlayerToolType.NoAllBtns ^ ReplayPlayerToolType.PlaySound;
+                toolType = toolType ^ ReplayPlayerToolType.Snapshot;
                 // Only users without OperationCode_16 get the volume and screenshot flags flipped;
                 // users holding it keep the plain NoAllBtns mask set below.
                 InvokePlayerMethod<int>(ocx => ocx.IVS_OCX_SetToolbar((uint)toolType));
@@ -119,17 +117,17 @@ namespace JALLATIX.CU.CommonService.MediaPlayer
                 // Restore needs no action here; visibility comes back through the resize timer.
                 case CuMessageType.ReplayCenterRestore:
                     break;
-                case CuMessageType.ResourceLanguageChanged:
+                case CuMessageType.ChangeLanguage:
                     ChangeLanguage(paras.MessageContent.ToString());
                     break;
-                case CuMessageType.ScenarioSkinChange:
+                case CuMessageType.ChangeSkin:
                     ChangeLogo();
                     // The message content must be a numeric skin id. uint.Parse throws on anything
                     // else, and nothing here catches it.
                     ChangeSkin(uint.Parse(paras.MessageContent.ToString()));
                     break;
 
-                case CuMessageType.HwPlatWindowStateChanged:
+                case CuMessageType.MainWindowStateChanged:
                     // Hidden on every window state change. The timer is restarted only when the
                     // new state is not Minimized, so a minimized window stays hidden.
                     Ocx.SetOcxVisible(false);
@@ -247,7 +245,7 @@ namespace JALLATIX.CU.CommonService.MediaPlayer
                 {
                     // The TV-wall override is applied after the local setting, so TCP always wins
                     // on a TV wall.
-                    pPlaybackParam.ProtocolType = ((int)ProtocolType.TCP).ToString();
+                    pPlaybackParam.ProtocolType = ((int)ProtocolTypeEnum.TCP).ToString();
                 }
 
                 // The caller's pPlaybackParam is mutated and then serialized with ToString for the
@@ -320,7 +318,7 @@ namespace JALLATIX.CU.CommonService.MediaPlayer
                 //大屏强制tcp
                 if (IsTvwall)
                 {
-                    pPlaybackParam.ProtocolType = ((int)ProtocolType.TCP).ToString();
+                    pPlaybackParam.ProtocolType = ((int)ProtocolTypeEnum.TCP).ToString();
                 }
 
                 result =
@@ -366,7 +364,7 @@ namespace JALLATIX.CU.CommonService.MediaPlayer
                 //大屏强制tcp
                 if (IsTvwall)
                 {
-                    pPlaybackParam.ProtocolType = ((int)ProtocolType.TCP).ToString();
+                    pPlaybackParam.ProtocolType = ((int)ProtocolTypeEnum.TCP).ToString();
                 }
 
                 result =
@@ -409,7 +407,7 @@ namespace JALLATIX.CU.CommonService.MediaPlayer
                 //大屏强制tcp
                 if (IsTvwall)
                 {
-                    pPlaybackParam.ProtocolType = ((int)ProtocolType.TCP).ToString();
+                    pPlaybackParam.ProtocolType = ((int)ProtocolTypeEnum.TCP).ToString();
                 }
 
 
@@ -1033,7 +1031,7 @@ namespace JALLATIX.CU.CommonService.MediaPlayer
                 //大屏强制tcp
                 if (IsTvwall)
                 {
-                    param.ProtocolType = ((int)ProtocolType.TCP).ToString();
+                    param.ProtocolType = ((int)ProtocolTypeEnum.TCP).ToString();
                 }
 
                 result = InvokePlayerMethod<int>(ocx =>
@@ -1072,7 +1070,7 @@ namespace JALLATIX.CU.CommonService.MediaPlayer
                 //大屏强制tcp
                 if (IsTvwall)
                 {
-                    param.ProtocolType = ((int)ProtocolType.TCP).ToString();
+                    param.ProtocolType = ((int)ProtocolTypeEnum.TCP).ToString();
                 }
 
                 result = InvokePlayerMethod<int>(ocx =>
@@ -1246,7 +1244,7 @@ namespace JALLATIX.CU.CommonService.MediaPlayer
                     entity.QueryCondition.QueryFieldList.Add(new QueryField()
                     {
                         Field = "BookmarkName",
-                        QueryType = QueryType.Equal,//PlatformAdp对BookmarkName转化成大写查询,传在后台构架兼容书签名称模糊查询，前台传空串
+                        QueryType = QueryType.Exact,//PlatformAdp对BookmarkName转化成大写查询,传在后台构架兼容书签名称模糊查询，前台传空串
                         Value = string.Empty
                     });
                 }
@@ -1542,6 +1540,7 @@ namespace JALLATIX.CU.CommonService.MediaPlayer
                 throw new IVSException(result.ToString(), String.Format("IVS_OCX_SetTVWallWndLayout,{0},failed",
                     ulTVWallID));
             }
+            MarkTVWallAlive((int)ulTVWallID);
         }
 
         public void IVS_OCX_SetTVWallPaneStatus(uint ulTVWallID, uint ulPaneID, uint ulPaneStatus)

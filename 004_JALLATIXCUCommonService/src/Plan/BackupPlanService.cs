@@ -7,7 +7,6 @@ using JALLATIX.CU.OCX;
 using JALLATIX.EIVS.CoreService;
 using JALLATIX.EIVS.CoreService.Exceptions;
 using JALLATIX.EIVS.CoreService.Utils;
-using JALLATIX.EIVS.CoreService.Xml;
 
 namespace JALLATIX.CU.CommonService.Plan
 {
@@ -27,10 +26,10 @@ namespace JALLATIX.CU.CommonService.Plan
             int result;
             // A plan type other than TransPond is forced to the main stream. Only TransPond plans
             // keep the stream type the caller set.
-            if (backupPlanEntity.PlanInfo.PlanType != JALLATIX.CU.Entity.Enums.StorageType.TransPond)
+            if (backupPlanEntity.PlanInfo.PlanType != JALLATIX.CU.Entity.Enums.StorageType.Pu)
             {
                 //if not transpond the recordplan , the basic stream is main ;
-                backupPlanEntity.PlanInfo.StreamType = JALLATIX.CU.Entity.Enums.StreamTypeEnum.Main;
+                backupPlanEntity.PlanInfo.StreamType = JALLATIX.CU.Entity.Enums.StreamTypeEnum.MainCode;
             }
             // The playback bookmark flag is always set to Yes before serializing, whatever the
             // caller passed.
@@ -119,7 +118,7 @@ namespace JALLATIX.CU.CommonService.Plan
         {
             int result;
             //if not transpond the recordplan , the basic stream is main ;
-            backupPlanEntity.PlanInfo.StreamType = JALLATIX.CU.Entity.Enums.StreamTypeEnum.Main;
+            backupPlanEntity.PlanInfo.StreamType = JALLATIX.CU.Entity.Enums.StreamTypeEnum.MainCode;
 
             backupPlanEntity.PlanInfo.EventBookmark = JALLATIX.CU.Entity.Enums.YesOrNo.Yes; // 设置回放打点参数为默认值：是
             string msgReq = Serializer.SerializeToXml(backupPlanEntity);

@@ -3,7 +3,6 @@ using JALLATIX.CU.OCX;
 using JALLATIX.EIVS.CoreService;
 using JALLATIX.EIVS.CoreService.Exceptions;
 using JALLATIX.EIVS.CoreService.Utils;
-using JALLATIX.EIVS.CoreService.Xml;
 
 namespace JALLATIX.CU.CommonService.Plan
 {

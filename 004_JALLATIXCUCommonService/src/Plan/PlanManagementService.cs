@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using JALLATIX.CU.CommonService.Interface;
 using JALLATIX.CU.Entity.DTO;
 using JALLATIX.CU.Entity.Exceptions;
 using JALLATIX.CU.OCX;

@@ -4,6 +4,7 @@ using JALLATIX.CU.Entity.Exceptions;
 using JALLATIX.CU.OCX;
 using JALLATIX.EIVS.CoreService;
 using JALLATIX.EIVS.CoreService.Exceptions;
+using Utils = JALLATIX.EIVS.CoreService.Utils;
 using System.Collections.Generic;
 using System.Xml;
 

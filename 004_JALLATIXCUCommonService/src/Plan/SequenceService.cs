@@ -35,7 +35,7 @@ namespace JALLATIX.CU.CommonService.Plan
         {
             // No result code is checked here; how a failed or empty CameraSwitchInfo reply is
             // handled is left to GetEntityDetail.
-            var entity = this.GetEntityDetail<SequenceEntity>(() => this.InvokeOcxMethod<string>(ocx => ocx.IVS_OCX_GetCameraSwitchInfo(ID)), "CameraSwitchInfo");
+            var entity = this.GetEntityDetail<SequenceEntity>(() => InvokeOcxMethod<string>(ocx => ocx.IVS_OCX_GetCameraSwitchInfo(ID)), "CameraSwitchInfo");
             return entity;
         }
 

@@ -479,7 +479,7 @@ namespace JALLATIX.CU.CommonService.Record
             // encryption and send the task's EncodeText as the password.
             if (entity.IsSecurity)
             {
-                param.SplitterType = FileSeparateType.BySecond;
+                param.SplitterType = FileSeparateType.Time;
                 param.SplitterValue = SecurityDownloadSplitValue;
                 param.EncryptRecord = "1";
                 param.RecordPWD = entity.EncodeText;
@@ -540,7 +540,7 @@ namespace JALLATIX.CU.CommonService.Record
 
             if (entity.IsSecurity)
             {
-                param.SplitterType = FileSeparateType.BySecond;
+                param.SplitterType = FileSeparateType.Time;
                 param.SplitterValue = SecurityDownloadSplitValue;
                 param.EncryptRecord = "1"; 
                 param.RecordPWD = entity.EncodeText;

@@ -27,8 +27,8 @@ namespace JALLATIX.CU.CommonService.Record
                 var msgReq = Serializer.SerializeToXml(localParamEntity);
                 // Both local paths are stored before the OCX call, so they stay changed even if
                 // the OCX rejects the config.
-                SetLocalPath(LocalPathId.RecordFile, localParamEntity.RecordPath);
-                SetLocalPath(LocalPathId.DownLoadFile, localParamEntity.DownLoadPath);
+                SetLocalPath(LocalPathId.LocalRecordPath, localParamEntity.RecordPath);
+                SetLocalPath(LocalPathId.DownloadRecordPath, localParamEntity.DownLoadPath);
                 result = InvokeOcxMethod(sdk => sdk.IVS_OCX_SetLocalRecordConfig(msgReq));
                 // The OCX result can only be 0 after this check, so the returned int is always 0.
                 if (0 != result)

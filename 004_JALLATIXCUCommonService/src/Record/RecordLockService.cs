@@ -25,7 +25,7 @@ namespace JALLATIX.CU.CommonService.Record
             // Only DeviceStorage issues an OCX call. For any other storage type the response stays
             // empty, and the result then depends on how ProcessOcxResponseMsg handles an empty
             // string.
-            if (StorageType.DeviceStorage == storageType)
+            if (StorageType.Plat == storageType)
             {
                 response = InvokeOcxMethod<string>(ocx => ocx.IVS_OCX_LockRecord(requestMsg));
             }
@@ -53,13 +53,13 @@ namespace JALLATIX.CU.CommonService.Record
             // as a failure and throws.
             int resultCode = -1;
             string requestMsg = CoreService.Utils.Serializer.SerializeToXml<RecordUnlockEntity>(entity);
-            if (StorageType.DeviceStorage == storageType)
+            if (StorageType.Plat == storageType)
             {
                 // Device and platform storage use separate OCX unlock calls that take the same
                 // serialized request.
                 resultCode = InvokeOcxMethod<int>(sdk => sdk.IVS_OCX_UnlockRecord(requestMsg));
             }
-            else if (StorageType.PlatformStorage == storageType)
+            else if (StorageType.Backup == storageType)
             {
                 resultCode = InvokeOcxMethod<int>(sdk => sdk.IVS_OCX_UnlockBackupRecord(requestMsg));
             }
@@ -114,11 +114,11 @@ namespace JALLATIX.CU.CommonService.Record
             // silently.
             int resultCode = -1;
             string requestMsg = CoreService.Utils.Serializer.SerializeToXml<RecordModifyLockEntity>(entity);
-            if (StorageType.DeviceStorage == storageType)
+            if (StorageType.Plat == storageType)
             {
                 resultCode = InvokeOcxMethod<int>(sdk => sdk.IVS_OCX_ModLockRecord(requestMsg));
             }
-            else if (StorageType.PlatformStorage == storageType)
+            else if (StorageType.Backup == storageType)
             {
                 resultCode = InvokeOcxMethod<int>(sdk => sdk.IVS_OCX_ModLockBackupRecord(requestMsg));
             }

@@ -18,6 +18,9 @@ namespace JALLATIX.CU.Entity.DTO
         [XmlElement("GroupName")]
         public string GroupName { get; set; }
 
+        [XmlElement("ParentGroupCode")]
+        public string ParentCode { get; set; }
+
         [XmlElement("DomainCode")]
         public string DomainCode { get; set; }
 

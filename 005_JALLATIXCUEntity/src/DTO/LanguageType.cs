@@ -61,7 +61,11 @@ namespace JALLATIX.CU.Entity.DTO
         /// 自定义的报警声音文件的信息
         /// </summary>
         // ReSharper disable once InconsistentNaming
-        CustomAlarmVoiceInfo
+        CustomAlarmVoiceInfo,
+        /// <summary>
+        /// 电视墙报警声音的路径
+        /// </summary>
+        TVWallAlarmMusicPath
     };
     /// <summary>
     /// 登陆验证

@@ -87,6 +87,11 @@ namespace JALLATIX.CU.Entity.Enums
         /// Each camera kind is 20 plus its CameraType value, e.g. BULLET 52 = 20 + 32. All and FIX
         /// through BULLET have no XML code.
         /// </summary>
-        BULLET = 52
+        BULLET = 52,
+
+        /// <summary>
+        /// 控制器（共享目录中不显示经纬度）
+        /// </summary>
+        Controller = 136
     }
 }

@@ -182,7 +182,19 @@ namespace JALLATIX.CU.Entity.Enums
         /// PCU-A形态 级联
         /// </summary>
         [XmlIgnore]
-        PCUA = 28
+        PCUA = 28,
+
+        /// <summary>
+        /// 球机（查询时不按设备类型过滤）
+        /// </summary>
+        [XmlIgnore]
+        BALL = 29,
+
+        /// <summary>
+        /// 存储设备（查询时不按设备类型过滤）
+        /// </summary>
+        [XmlIgnore]
+        STORAGE = 30
 
     }
 }

@@ -8,6 +8,11 @@ namespace JALLATIX.CU.Entity.Enums
     public enum DevShareDirectType
     {
         /// <summary>
+        /// 本域已共享的设备（查询已共享目录时用）
+        /// </summary>
+        Internal = 0,
+
+        /// <summary>
         /// 共享给上级设备
         /// </summary>
         Out = 1,

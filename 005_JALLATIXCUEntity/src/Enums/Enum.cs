@@ -11,6 +11,10 @@ namespace JALLATIX.CU.Entity.Enums
     public enum ReplayPlayerToolType
     {
         /// <summary>
+        /// 不显示任何按钮
+        /// </summary>
+        NoAllBtns = 0,
+        /// <summary>
         /// Every tool is a distinct power of two, so tools can be combined with | and tested with
         /// &amp;. Any new tool must take the next unused bit (16384) and not reuse a value.
         /// </summary>
@@ -840,6 +844,8 @@ namespace JALLATIX.CU.Entity.Enums
         VideoPlayer,
         TVWall,
         TvWallKeepAlive,
+        Statistics,
+        History,
     }
 
     public enum SubscribeEnum

@@ -166,6 +166,18 @@ namespace JALLATIX.CU.Entity.Message
 
         RealPlayDownWall,
 
-        ChangePlayerLogo
+        ChangePlayerLogo,
+
+        MsgHadSwitchToMap,
+
+        MsgMaximizeToNormal,
+
+        MsgVeryBeginning,
+
+        ReplayCenterMinimized,
+
+        ReplayCenterClosed,
+
+        ReplayCenterRestore
     }
 }

@@ -12,6 +12,7 @@ namespace JALLATIX.CU.Entity.Enums.TVWall
         RDA = 0,
         SDK = 1,
         HIKSDK = 2,
-        HWSDK = 3
+        HWSDK = 3,
+        PELCOD = 4
     }
 }

@@ -153,6 +153,7 @@ namespace JALLATIX.CU.Entity.Enums.User
         /// <summary>
         /// 图像告警
         /// </summary>
-        OR_IMGU = 0x32
+        OR_IMGU = 0x32,
+        OperationCode_16 = 0x10
     }
 }

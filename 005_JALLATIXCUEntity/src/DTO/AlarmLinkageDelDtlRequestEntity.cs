@@ -1,0 +1,25 @@
+using System;
+using System.Xml.Serialization;
+
+namespace JALLATIX.CU.Entity.DTO
+{
+    /// <summary>
+    /// 按告警源与告警类型查询联动动作的请求
+    /// </summary>
+    [Serializable]
+    [XmlRoot("AlarmLinkage")]
+    public class AlarmLinkageDelDtlRequestEntity
+    {
+        [XmlElement("ActionType")]
+        public string ActionType { get; set; }
+
+        [XmlElement("AlarmInCode")]
+        public string AlarmInCode { get; set; }
+
+        [XmlElement("AlarmInType")]
+        public string AlarmInType { get; set; }
+
+        [XmlElement("AlarmType")]
+        public string AlarmType { get; set; }
+    }
+}

@@ -1,0 +1,14 @@
+using System.Collections.Generic;
+
+namespace JALLATIX.CU.Entity.DTO
+{
+    /// <summary>
+    /// 录像查询结果：分页信息与一页录像（RecordQueryResultEntity.cs 里放的是 RecordUnlockEntity）
+    /// </summary>
+    public class RecordQueryResultEntity
+    {
+        public PageInfo PageInfo { get; set; }
+
+        public List<RecordDataInfoEntity> RecordDataList { get; set; }
+    }
+}

@@ -1,0 +1,8 @@
+namespace JALLATIX.EIVS.Framework.Gui.Interface
+{
+    /// <summary>The window of the shell that shows a view.</summary>
+    public interface IDesktopWindow
+    {
+        void CloseWindow(bool force);
+    }
+}

@@ -1,0 +1,15 @@
+namespace JALLATIX.EIVS.CoreService
+{
+    public static class ObjectExtensions
+    {
+        public static bool IsNull(this object value)
+        {
+            return value == null;
+        }
+
+        public static bool IsNotNull(this object value)
+        {
+            return value != null;
+        }
+    }
+}
