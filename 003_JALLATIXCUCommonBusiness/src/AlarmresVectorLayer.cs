@@ -2,7 +2,6 @@ using JALLATIX.CU.CommonService;
 using JALLATIX.CU.CommonService.Device;
 using JALLATIX.CU.Entity;
 using JALLATIX.CU.Entity.DTO;
-using JALLATIX.CU.Entity.ServiceEntity.Device;
 using ICSharpCode.Core;
 using System;
 using System.Collections.Generic;

@@ -31,11 +31,11 @@ namespace JALLATIX.CU.CommonBusiness
             int totalcount = DeviceTreeBusiness.CameraList.Count - beginindex;
             // Keeps polling while cache loading is unfinished, even when no new cameras are
             // available yet.
-            while (totalcount > 0 || !DeviceTreeBusiness.CheckCached(ClientDataCacheType.IVSCameraList))
+            while (totalcount > 0 || !DeviceTreeBusiness.CheckCached(ClientDataCacheType.Camera))
             {
                 // A recorded load failure ends the sequence at once; batches already yielded stay
                 // with the caller.
-                if (DeviceTreeBusiness.CachExceptions.ContainsKey(ClientDataCacheType.IVSCameraList))
+                if (DeviceTreeBusiness.CachExceptions.ContainsKey(ClientDataCacheType.Camera))
                 {
                     yield break;
                 }
@@ -68,17 +68,17 @@ namespace JALLATIX.CU.CommonBusiness
         public List<DomainEntity> GetDomainList()
         {
             //等待缓存加载完成
-            DeviceTreeBusiness.CheckCachedAndSleep(ClientDataCacheType.DomainList);
+            DeviceTreeBusiness.CheckCachedAndSleep(ClientDataCacheType.Domain);
             // Returns a copy so callers can modify the list without touching the shared cache.
             return DeviceTreeBusiness.IVSDomainList.ToList();
         }
         public List<DeviceGroupEntity> GetGroupList(DomainEntity domainEntity)
         {
             //等待缓存加载完成
-            DeviceTreeBusiness.CheckCachedAndSleep(ClientDataCacheType.DeviceGroupList);
+            DeviceTreeBusiness.CheckCachedAndSleep(ClientDataCacheType.Group);
             // Matches domains by reference equality, so the argument must be an instance taken
             // from the cached domain list.
-            return DeviceTreeBusiness.DeviceGroupList.Where(p => p.domain == domainEntity).ToList();
+            return DeviceTreeBusiness.DeviceGroupList.Where(p => p.Domain == domainEntity).ToList();
         }
         public void SaveDeviceLabel(string cameraCode, DeviceLabelType deviceLabelType)
         {

@@ -15,7 +15,7 @@ namespace JALLATIX.CU.CommonBusiness
         /// totalNum is passed by ref so the service can report the full count alongside the current
         /// page.
         /// </summary>
-        public static IEnumerable<UserInfo> GetUserList(PageInfo pageInfo, ref uint totalNum)
+        public static IEnumerable<UserEntity> GetUserList(PageInfo pageInfo, ref uint totalNum)
         {
             return commomUserService.GetUserList(pageInfo, ref totalNum);
         }

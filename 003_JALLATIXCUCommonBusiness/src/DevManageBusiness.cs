@@ -1,5 +1,5 @@
 using JALLATIX.CU.CommonService;
-using JALLATIX.CU.CommonService.IVSSdk;
+using static JALLATIX.CU.CommonService.IVSSdk;
 using JALLATIX.CU.Entity.DTO;
 using JALLATIX.CU.Entity.DTO.Device;
 using JALLATIX.CU.Entity.Enums;
@@ -160,7 +160,7 @@ namespace JALLATIX.CU.CommonBusiness
 
             if (!string.IsNullOrEmpty(searchEntity.NVRCode))
             {
-                pageInfo.QueryCondition.QueryFieldList.Add(new QueryField { Field = "NVRCode", QueryType = QueryType.Accurate, Value = searchEntity.NVRCode });
+                pageInfo.QueryCondition.QueryFieldList.Add(new QueryField { Field = "NVRCode", QueryType = QueryType.Exact, Value = searchEntity.NVRCode });
             }
 
             if (!string.IsNullOrEmpty(searchEntity.GatewayIP))
@@ -177,7 +177,7 @@ namespace JALLATIX.CU.CommonBusiness
             // returned.
             if (searchEntity.DevForm != DevFormType.BALL && searchEntity.DevForm != DevFormType.STORAGE)
             {
-                pageInfo.QueryCondition.QueryFieldList.Add(new QueryField { Field = "DevType", QueryType = QueryType.Accurate, Value = searchEntity.DevForm.ToString() });
+                pageInfo.QueryCondition.QueryFieldList.Add(new QueryField { Field = "DevType", QueryType = QueryType.Exact, Value = searchEntity.DevForm.ToString() });
             }
 
             // The "all vendors" choice is recognised by comparing against the localised resource
@@ -194,7 +194,7 @@ namespace JALLATIX.CU.CommonBusiness
 
             if (searchEntity.OnlineStatue != OnlineStatueType.AllType)
             {
-                pageInfo.QueryCondition.QueryFieldList.Add(new QueryField { Field = "IsOnline", QueryType = QueryType.Accurate, Value = searchEntity.OnlineStatue.ToString() });
+                pageInfo.QueryCondition.QueryFieldList.Add(new QueryField { Field = "IsOnline", QueryType = QueryType.Exact, Value = searchEntity.OnlineStatue.ToString() });
             }
 
             if (!string.IsNullOrEmpty(searchEntity.DevModelType))
@@ -208,14 +208,14 @@ namespace JALLATIX.CU.CommonBusiness
             // fall back to all.
             switch (searchEntity.DevCategoryStatue)
             {
-                case CloneDevOrNot.AllType:
+                case CloneDevOrNot.All:
                     // 全部类型
                     devCategoryStatus = "0";
                     break;
-                case CloneDevOrNot.CommonDev:
+                case CloneDevOrNot.NotShadowIpc:
                     devCategoryStatus = "1";
                     break;
-                case CloneDevOrNot.CloneDev:
+                case CloneDevOrNot.ShadowIpc:
                     devCategoryStatus = "2";
                     break;
                 default:
@@ -224,10 +224,10 @@ namespace JALLATIX.CU.CommonBusiness
                     break;
             }
 
-            pageInfo.QueryCondition.QueryFieldList.Add(new QueryField { Field = "DevCategory", QueryType = QueryType.Accurate, Value = devCategoryStatus });
+            pageInfo.QueryCondition.QueryFieldList.Add(new QueryField { Field = "DevCategory", QueryType = QueryType.Exact, Value = devCategoryStatus });
             // The delete status is sent as the enum's integer value, so the enum numbers must
             // match what the service expects.
-            pageInfo.QueryCondition.QueryFieldList.Add(new QueryField { Field = "DeleteStatus", QueryType = QueryType.Accurate, Value = ((int)searchEntity.MainDeviceDeleteStatus).ToString() });
+            pageInfo.QueryCondition.QueryFieldList.Add(new QueryField { Field = "DeleteStatus", QueryType = QueryType.Exact, Value = ((int)searchEntity.MainDeviceDeleteStatus).ToString() });
 
             var result = devManageService.SearchMainDevice(pageInfo, searchEntity.DomainCode);
             LogService.Debug("Search Main Device End!");
@@ -381,7 +381,7 @@ namespace JALLATIX.CU.CommonBusiness
 
             // In NTP mode the server IP is always replaced with a fixed address, whatever the
             // caller set.
-            if (time.TimeType == TimeTypeEnum.NTPSETTIME)
+            if (time.TimeType == TimeTypeEnum.NTP)
             {
                 time.NtpServerIp = "192.168.0.1";
             }

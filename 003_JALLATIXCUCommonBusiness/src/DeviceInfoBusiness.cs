@@ -2,12 +2,10 @@ using System.Collections.Generic;
 using JALLATIX.CU.CommonService;
 using JALLATIX.CU.CommonService.Device;
 using JALLATIX.CU.Entity;
-using JALLATIX.CU.Entity.Device;
 using JALLATIX.CU.Entity.DTO;
 using System.Windows;
 using System.Collections;
 using System.Windows.Controls;
-using JALLATIX.CU.Entity.ServiceEntity.DevicePower;
 
 namespace JALLATIX.CU.CommonBusiness
 {

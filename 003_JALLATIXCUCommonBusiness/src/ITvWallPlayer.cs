@@ -1,8 +1,5 @@
-using JALLATIX.CU.Common.Log;
 using JALLATIX.CU.Entity;
 using JALLATIX.CU.Entity.DTO;
-using JALLATIX.CU.OCX.OpenGOSWrapper;
-using JALLATIX.EIVS.Framework.Ocx.Communication;
 using JALLATIX.CU.OCX;
 using System;
 using JALLATIX.CU.Entity.Enums;

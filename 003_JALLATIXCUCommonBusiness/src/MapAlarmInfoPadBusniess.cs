@@ -1,4 +1,4 @@
-using JALLATIX.CU.CommonService.IVSSdk;
+using static JALLATIX.CU.CommonService.IVSSdk;
 using JALLATIX.EIVS.CoreService;
 
 namespace JALLATIX.CU.CommonBusiness

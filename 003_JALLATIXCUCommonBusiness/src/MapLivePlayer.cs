@@ -4,7 +4,6 @@ using JALLATIX.CU.CommonBusiness.MediaPlayer;
 using JALLATIX.CU.CommonService;
 using JALLATIX.CU.CommonService.MediaPlayer;
 using JALLATIX.CU.Entity;
-using JALLATIX.CU.Entity.Alarm;
 using JALLATIX.CU.Entity.DTO;
 using JALLATIX.CU.Entity.Enums;
 using JALLATIX.CU.Entity.Enums.User;
@@ -344,7 +343,7 @@ namespace JALLATIX.CU.CommonBusiness
         {
             // Captures only when the logged-in user holds the media player operation; otherwise it
             // returns without notice.
-            if (SingletonObj.LoginUserOperationCode.Contains(RoleOperationCode.MediaPlayer))
+            if (SingletonObj.LoginUserOperationCode.Contains(RoleOperationCode.OR_SNAPSHOT_LOCAL))
             {
                 // Always captures pane 1, not the active pane or the one under the mouse.
                 CaptureByLocal(1);

@@ -127,7 +127,7 @@ namespace JALLATIX.CU.CommonBusiness
         /// </summary>
         private void RestartPlayerProcess()
         {
-            if (this.ProcessServiceWrapper.CheckSubProcessExistByType(SubProcessType.LiveProcess))
+            if (this.ProcessServiceWrapper.CheckSubProcessExistByType(SubProcessType.VideoPlayer))
             {
                 Process[] processesByName = Process.GetProcessesByName("eivs_player");
                 if (processesByName.Length > 0)
@@ -141,7 +141,7 @@ namespace JALLATIX.CU.CommonBusiness
             }
             else
             {
-                this.RunSubProcess(SubProcessType.LiveProcess);
+                this.RunSubProcess(SubProcessType.VideoPlayer);
                 this.CloseWorkBenchWindow("LiveVideoViewContent");
                 this.CloseWorkBenchWindow("ReplayVideoViewContent");
                 this.CloseWorkBenchWindow("MapContent");
@@ -150,7 +150,7 @@ namespace JALLATIX.CU.CommonBusiness
 
         public void SendTvWallExitSubprocessMessage()
         {
-            IVSMessageSingletonManager.GetInstance<TypeMessenger>(new object[0]).NotifyAll<CommonMessageBetweenPlugIns>(new CommonMessageBetweenPlugIns { MessageType = CuMessageType.CloseTvWall });
+            IVSMessageSingletonManager.GetInstance<TypeMessenger>(new object[0]).NotifyAll<CommonMessageBetweenPlugIns>(new CommonMessageBetweenPlugIns { MessageType = CuMessageType.TvWallSubprocessExit });
             LogService.Debug("send close tvwall message");
         }
 

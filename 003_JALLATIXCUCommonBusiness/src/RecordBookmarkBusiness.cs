@@ -95,7 +95,7 @@ namespace JALLATIX.CU.CommonBusiness
         /// <param name="storageType"></param>
         /// <param name="isLive"></param>
         /// <returns></returns>
-        public static string AddBookmark(BookmarkEntity entity, StorageType storageType = StorageType.SERVER, bool isLive = false)
+        public static string AddBookmark(BookmarkEntity entity, StorageType storageType = StorageType.Plat, bool isLive = false)
         {
             RecordBookmarkService service = new RecordBookmarkService();
             return service.AddBookmark(entity, storageType, isLive);
@@ -113,7 +113,7 @@ namespace JALLATIX.CU.CommonBusiness
         /// <param name="isLive"></param>
         /// <returns></returns>
         public static void DeleteBookmark(string domainCode, string nvrCode, string cameraCode, string bookmarkId,
-            StorageType storageType = StorageType.SERVER, bool isLive = false)
+            StorageType storageType = StorageType.Plat, bool isLive = false)
         {
             RecordBookmarkService service = new RecordBookmarkService();
             service.DeleteBookmark(domainCode, nvrCode, cameraCode, bookmarkId, storageType, isLive);
@@ -130,7 +130,7 @@ namespace JALLATIX.CU.CommonBusiness
         /// <param name="isLive"></param>
         /// <returns></returns>
         public static void ModifyBookmark(string domainCode, string nvrCode, string cameraCode, string bookmarkId, string bookmarkName,
-            StorageType storageType = StorageType.SERVER, bool isLive = false)
+            StorageType storageType = StorageType.Plat, bool isLive = false)
         {
             RecordBookmarkService service = new RecordBookmarkService();
             service.ModifyBookmark(domainCode, nvrCode, cameraCode, bookmarkId, bookmarkName, storageType, isLive);

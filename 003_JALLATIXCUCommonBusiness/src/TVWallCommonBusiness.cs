@@ -1,6 +1,5 @@
 using JALLATIX.CU.CommonBusiness.Player;
 using JALLATIX.CU.CommonBusiness.TreeView;
-using JALLATIX.CU.CommonService.TVWallSceneOperate;
 using JALLATIX.CU.Entity;
 using JALLATIX.CU.Entity.DTO;
 using JALLATIX.CU.Entity.Enums;
@@ -145,7 +144,7 @@ namespace JALLATIX.CU.CommonBusiness
                 // The updated item is turned into a plain camera item and its sequence data is
                 // cleared, so the cell no longer counts as a switching cell.
                 sceneEntity.ChildPanelName = cell.CameraCode;
-                sceneEntity.SceneItemType = TVWallSceneItemType.camera;
+                sceneEntity.SceneItemType = TVWallSceneItemType.Camera;
                 sceneEntity.SequenceID = string.Empty;
                 sceneEntity.SequenceGuid = string.Empty;
                 sceneEntity.IsAlarm = cell.IsAlarmWnd;
@@ -223,14 +222,14 @@ namespace JALLATIX.CU.CommonBusiness
                     // preview plays only for cameraPlay or both.
                     if (string.IsNullOrWhiteSpace(cease.CameraID) || string.IsNullOrWhiteSpace(cease.DecoderID))
                         StopLive(cease);
-                    else if (cease.PaneStatus == TVWallPaneStatus.cameraPlay ||
-                                cease.PaneStatus == TVWallPaneStatus.both)
+                    else if (cease.PaneStatus == TVWallPaneStatus.LocalPlay_WallDown ||
+                                cease.PaneStatus == TVWallPaneStatus.LocalPlay_WallUp)
                         PlayLive(cease);
 
                     // The on-wall play check is separate from the preview check, so a cell whose
                     // preview was just stopped can still be sent to the wall.
-                    if (cease.PaneStatus == TVWallPaneStatus.tvwallPlay ||
-                            cease.PaneStatus == TVWallPaneStatus.both)
+                    if (cease.PaneStatus == TVWallPaneStatus.LocalStop_WallUp ||
+                            cease.PaneStatus == TVWallPaneStatus.LocalPlay_WallUp)
                         PlayTVWall(cease);
 
                 }
@@ -265,8 +264,8 @@ namespace JALLATIX.CU.CommonBusiness
                 //先停流再停墙，停流会保存通道号
                 player_cell.StopVideo();
 
-                if (item_cell.PaneStatus == TVWallPaneStatus.cameraPlay ||
-                    item_cell.PaneStatus == TVWallPaneStatus.both)
+                if (item_cell.PaneStatus == TVWallPaneStatus.LocalPlay_WallDown ||
+                    item_cell.PaneStatus == TVWallPaneStatus.LocalPlay_WallUp)
                 {
                     if (player_cell.WndType == WndType.Alarm)
                         player_cell.PlayAlarmVideo(player_cell.CameraCode, item_cell.StreamID);
@@ -276,8 +275,8 @@ namespace JALLATIX.CU.CommonBusiness
 
                 player_cell.StopWall();
 
-                if (item_cell.PaneStatus == TVWallPaneStatus.tvwallPlay ||
-                    item_cell.PaneStatus == TVWallPaneStatus.both)
+                if (item_cell.PaneStatus == TVWallPaneStatus.LocalStop_WallUp ||
+                    item_cell.PaneStatus == TVWallPaneStatus.LocalPlay_WallUp)
                 {
                     if (player_cell.WndType == WndType.Alarm)
                         player_cell.PlayAlarmOnWall(player_cell.CameraCode, item_cell.StreamID);
@@ -304,7 +303,7 @@ namespace JALLATIX.CU.CommonBusiness
             // only its title is refreshed; no stream is touched.
             if (string.IsNullOrWhiteSpace(playerCell.DecodeID))
             {
-                playerCell.SceneItemType = TVWallSceneItemType.camera;
+                playerCell.SceneItemType = TVWallSceneItemType.Camera;
                 playerCell.SequenceGuid = string.Empty;
                 playerCell.SetSequenceId(string.Empty);
                 playerCell.SwitchBrowseType = itemCell.SwitchBrowseType;
@@ -312,10 +311,10 @@ namespace JALLATIX.CU.CommonBusiness
                 return true;
             }
             // 视频回放的场景，电视墙显示的时候
-            if (itemCell.PaneStatus == TVWallPaneStatus.videoReplay)
+            if (itemCell.PaneStatus == TVWallPaneStatus.ReplayMode)
             {
-                playerCell.PaneStatus = TVWallPaneStatus.videoReplay;
-                playerCell.SceneItemType = TVWallSceneItemType.camera;
+                playerCell.PaneStatus = TVWallPaneStatus.ReplayMode;
+                playerCell.SceneItemType = TVWallSceneItemType.Camera;
                 playerCell.SequenceGuid = string.Empty;
                 playerCell.SetSequenceId(string.Empty);
                 playerCell.SwitchBrowseType = itemCell.SwitchBrowseType;
@@ -338,9 +337,9 @@ namespace JALLATIX.CU.CommonBusiness
 
             // Switching (sequence) cells are marked Switch and skipped, so their streams stay as
             // they are.
-            if (playerCell.SceneItemType != TVWallSceneItemType.camera)
+            if (playerCell.SceneItemType != TVWallSceneItemType.Camera)
             {
-                playerCell.WndType = WndType.Switch;
+                playerCell.WndType = WndType.Trans;
                 playerCell.SetSequenceId(itemCell.SequenceID);
                 playerCell.SequenceGuid = itemCell.SequenceGuid;
                 return true;
@@ -348,14 +347,14 @@ namespace JALLATIX.CU.CommonBusiness
 
             // From here the item is a camera item, so WndType can only be Alarm or Core, and the
             // Switch branch below never runs.
-            playerCell.WndType = itemCell.IsAlarm ? WndType.Alarm : WndType.Core;
+            playerCell.WndType = itemCell.IsAlarm ? WndType.Alarm : WndType.Normal;
             playerCell.SetSequenceId(string.Empty);
 
             if (playerCell.WndType == WndType.Alarm)
             {
                 playerCell.SetAlarmCameraCode(itemCell.ChildPanelName);
             }
-            else if (playerCell.WndType == WndType.Switch)
+            else if (playerCell.WndType == WndType.Trans)
             {
                 playerCell.CameraCode = string.Empty;
             }
@@ -393,16 +392,16 @@ namespace JALLATIX.CU.CommonBusiness
                 //先停流再停墙，停流会保存通道号
                 player_cell.StopVideo();
 
-                if (item_cell.PaneStatus == TVWallPaneStatus.cameraPlay ||
-                    item_cell.PaneStatus == TVWallPaneStatus.both)
+                if (item_cell.PaneStatus == TVWallPaneStatus.LocalPlay_WallDown ||
+                    item_cell.PaneStatus == TVWallPaneStatus.LocalPlay_WallUp)
                 {
                     if (player_cell.WndType == WndType.Alarm)
                         player_cell.PlayAlarmVideo(player_cell.CameraCode, item_cell.StreamID);
                     else
                         player_cell.PlayVideo(item_cell.StreamID);
                 }
-                if (item_cell.PaneStatus == TVWallPaneStatus.tvwallPlay ||
-                    item_cell.PaneStatus == TVWallPaneStatus.both)
+                if (item_cell.PaneStatus == TVWallPaneStatus.LocalStop_WallUp ||
+                    item_cell.PaneStatus == TVWallPaneStatus.LocalPlay_WallUp)
                 {
                     // Only the on-wall status is restored here, with no StopWall/PlayWall, so
                     // cells already showing on the wall are not restarted.
@@ -440,23 +439,23 @@ namespace JALLATIX.CU.CommonBusiness
                 playerCell.SequenceGuid = itemCell.SequenceGuid;
                 playerCell.SwitchBrowseType = itemCell.SwitchBrowseType;
 
-                if (playerCell.SceneItemType != TVWallSceneItemType.camera)
+                if (playerCell.SceneItemType != TVWallSceneItemType.Camera)
                 {
                     // The alarm flag on a sequence item picks AlarmSwitch over Switch.
                     if (!itemCell.IsAlarm)
                     {
-                        playerCell.WndType = WndType.Switch;
+                        playerCell.WndType = WndType.Trans;
                     }
                     else
                     {
-                        playerCell.WndType = WndType.AlarmSwitch;
+                        playerCell.WndType = WndType.AlarmAndTrans;
                     }
                     playerCell.SetSequenceId(itemCell.SequenceID);
                     playerCell.SequenceGuid = itemCell.SequenceGuid;
                 }
                 else
                 {
-                    playerCell.WndType = itemCell.IsAlarm ? WndType.Alarm : WndType.Core;
+                    playerCell.WndType = itemCell.IsAlarm ? WndType.Alarm : WndType.Normal;
                     playerCell.SetSequenceId(string.Empty);
                     playerCell.SequenceGuid = string.Empty;
                 }
@@ -500,7 +499,7 @@ namespace JALLATIX.CU.CommonBusiness
                 }
 
                 playerCell.SceneItemType = itemCell.SceneItemType;
-                if (playerCell.SceneItemType != TVWallSceneItemType.camera)
+                if (playerCell.SceneItemType != TVWallSceneItemType.Camera)
                 {
                     // Sequence cells are flagged as trans windows and the stored panel name goes
                     // into CameraCode.
@@ -509,7 +508,7 @@ namespace JALLATIX.CU.CommonBusiness
                 }
                 else
                 {
-                    WndType wndType = itemCell.IsAlarm ? WndType.Alarm : WndType.Core;
+                    WndType wndType = itemCell.IsAlarm ? WndType.Alarm : WndType.Normal;
                     if (wndType != playerCell.WndType)
                     {
                         playerCell.WndType = wndType;
@@ -616,11 +615,11 @@ namespace JALLATIX.CU.CommonBusiness
             // count covers sequence cells with a sequence ID. The alarm count covers every alarm
             // cell.
             sceneEntity.LiveCount = sceneEntity.SceneItemList.FindAll(
-                p => p.SceneItemType == TVWallSceneItemType.camera && !p.IsAlarm
-                    && p.PaneStatus != TVWallPaneStatus.noChannel && !string.IsNullOrWhiteSpace(p.ChildPanelName))
+                p => p.SceneItemType == TVWallSceneItemType.Camera && !p.IsAlarm
+                    && p.PaneStatus != TVWallPaneStatus.LocalStop_WallDown && !string.IsNullOrWhiteSpace(p.ChildPanelName))
                     .ToArray().Length;
             sceneEntity.SwitchCount = sceneEntity.SceneItemList.FindAll(
-                p => p.SceneItemType != TVWallSceneItemType.camera && !string.IsNullOrWhiteSpace(p.SequenceID))
+                p => p.SceneItemType != TVWallSceneItemType.Camera && !string.IsNullOrWhiteSpace(p.SequenceID))
                 .ToArray().Length;
             sceneEntity.AlarmCount = sceneEntity.SceneItemList.FindAll(p => p.IsAlarm)
                 .ToArray().Length;
@@ -677,7 +676,7 @@ namespace JALLATIX.CU.CommonBusiness
                 cell.IsAlarm = item.IsAlarm;
                 // Items built from cell entities are always camera items, and their sequence data
                 // is not kept.
-                cell.SceneItemType = TVWallSceneItemType.camera;
+                cell.SceneItemType = TVWallSceneItemType.Camera;
                 cell.PaneStatus = item.PaneStatus;
                 sceneEntity.SceneItemList.Add(cell);
             }
@@ -698,7 +697,7 @@ namespace JALLATIX.CU.CommonBusiness
                 cell = new TVWallSceneItemEntity();
                 cell.CellID = item.WndId;
                 cell.IsAlarm = item.IsAlarmWnd;
-                cell.SceneItemType = TVWallSceneItemType.camera;
+                cell.SceneItemType = TVWallSceneItemType.Camera;
                 cell.SequenceGuid = item.SequenceGuid;
                 cell.SwitchBrowseType = item.SwitchBrowseType;
 
@@ -708,13 +707,13 @@ namespace JALLATIX.CU.CommonBusiness
                     item.SetAlarmCameraCode(string.Empty);
                 }
 
-                if (item.SceneItemType == TVWallSceneItemType.camera)
+                if (item.SceneItemType == TVWallSceneItemType.Camera)
                 {
                     cell.ChildPanelName = item.CameraCode;
                     cell.PaneStatus = item.PaneStatus;
                     cell.StreamID = item.RunningStream;
                 }
-                else if (item.SceneItemType != TVWallSceneItemType.camera)
+                else if (item.SceneItemType != TVWallSceneItemType.Camera)
                 {
                     cell.SequenceID = item.GetSequenceId();
                     cell.SceneItemType = item.SceneItemType;
@@ -744,18 +743,18 @@ namespace JALLATIX.CU.CommonBusiness
                 cell = new TVWallSceneItemEntity();
                 cell.CellID = item.WndId;
                 cell.IsAlarm = item.IsAlarmWnd;
-                cell.SceneItemType = TVWallSceneItemType.camera;
+                cell.SceneItemType = TVWallSceneItemType.Camera;
                 cell.SequenceGuid = item.SequenceGuid;
                 cell.SwitchBrowseType = item.SwitchBrowseType;
                 cell.StreamID = item.RunningStream;
                 
                 // Alarm cells are saved like camera cells even when their cell type is a sequence.
-                if (item.SceneItemType == TVWallSceneItemType.camera || cell.IsAlarm)
+                if (item.SceneItemType == TVWallSceneItemType.Camera || cell.IsAlarm)
                 {
                     cell.ChildPanelName = item.CameraCode;
                     cell.PaneStatus = item.PaneStatus;
                 }
-                else if (item.SceneItemType != TVWallSceneItemType.camera)
+                else if (item.SceneItemType != TVWallSceneItemType.Camera)
                 {
                     // For sequence cells, a matching stored item is reused as is. Its sequence
                     // fields are refreshed only when its SequenceGuid is empty.
@@ -764,7 +763,7 @@ namespace JALLATIX.CU.CommonBusiness
                     if (null == itemCell)
                     {
                         cell.SceneItemType = item.SceneItemType;
-                        cell.PaneStatus = TVWallPaneStatus.noChannel;
+                        cell.PaneStatus = TVWallPaneStatus.LocalStop_WallDown;
                         cell.SequenceGuid = item.SequenceGuid;
                     }
                     else
@@ -946,26 +945,26 @@ namespace JALLATIX.CU.CommonBusiness
         {
             // A browse type that is not handled leaves the status as unknown. Stopping in any
             // handled mode always gives noChannel.
-            TVWallPaneStatus lastStatus = TVWallPaneStatus.unknown;
+            TVWallPaneStatus lastStatus = TVWallPaneStatus.None;
             switch (type)
             {
-                case TVWallBrowseType.CameraLive:
+                case TVWallBrowseType.BrowseOnly:
                     if (isPlay)
-                        lastStatus = TVWallPaneStatus.cameraPlay;
+                        lastStatus = TVWallPaneStatus.LocalPlay_WallDown;
                     else
-                        lastStatus = TVWallPaneStatus.noChannel;
+                        lastStatus = TVWallPaneStatus.LocalStop_WallDown;
                     break;
-                case TVWallBrowseType.TVWall:
+                case TVWallBrowseType.TVWallOnly:
                     if (isPlay)
-                        lastStatus = TVWallPaneStatus.tvwallPlay;
+                        lastStatus = TVWallPaneStatus.LocalStop_WallUp;
                     else
-                        lastStatus = TVWallPaneStatus.noChannel;
+                        lastStatus = TVWallPaneStatus.LocalStop_WallDown;
                     break;
-                case TVWallBrowseType.BOTH:
+                case TVWallBrowseType.BrowseAndTVWall:
                     if (isPlay)
-                        lastStatus = TVWallPaneStatus.both;
+                        lastStatus = TVWallPaneStatus.LocalPlay_WallUp;
                     else
-                        lastStatus = TVWallPaneStatus.noChannel;
+                        lastStatus = TVWallPaneStatus.LocalStop_WallDown;
                     break;
                 default:
                     break;
@@ -986,29 +985,29 @@ namespace JALLATIX.CU.CommonBusiness
             // A status with no listed transition stays the same.
             switch (status)
             {
-                case TVWallStatus.Play:
-                    if (cell.PaneStatus == TVWallPaneStatus.cameraPlay)
-                        cell.PaneStatus = TVWallPaneStatus.both;
-                    else if (cell.PaneStatus == TVWallPaneStatus.noChannel)
-                        cell.PaneStatus = TVWallPaneStatus.tvwallPlay;
+                case TVWallStatus.OnWall:
+                    if (cell.PaneStatus == TVWallPaneStatus.LocalPlay_WallDown)
+                        cell.PaneStatus = TVWallPaneStatus.LocalPlay_WallUp;
+                    else if (cell.PaneStatus == TVWallPaneStatus.LocalStop_WallDown)
+                        cell.PaneStatus = TVWallPaneStatus.LocalStop_WallUp;
                     break;
-                case TVWallStatus.ChangeChannel:
-                    if (cell.PaneStatus == TVWallPaneStatus.tvwallPlay)
-                        cell.PaneStatus = TVWallPaneStatus.both;
-                    else if (cell.PaneStatus == TVWallPaneStatus.noChannel)
-                        cell.PaneStatus = TVWallPaneStatus.cameraPlay;
+                case TVWallStatus.PlayLive:
+                    if (cell.PaneStatus == TVWallPaneStatus.LocalStop_WallUp)
+                        cell.PaneStatus = TVWallPaneStatus.LocalPlay_WallUp;
+                    else if (cell.PaneStatus == TVWallPaneStatus.LocalStop_WallDown)
+                        cell.PaneStatus = TVWallPaneStatus.LocalPlay_WallDown;
                     break;
-                case TVWallStatus.Stop:
-                    if (cell.PaneStatus == TVWallPaneStatus.both)
-                        cell.PaneStatus = TVWallPaneStatus.cameraPlay;
-                    else if (cell.PaneStatus == TVWallPaneStatus.tvwallPlay)
-                        cell.PaneStatus = TVWallPaneStatus.noChannel;
+                case TVWallStatus.DownWall:
+                    if (cell.PaneStatus == TVWallPaneStatus.LocalPlay_WallUp)
+                        cell.PaneStatus = TVWallPaneStatus.LocalPlay_WallDown;
+                    else if (cell.PaneStatus == TVWallPaneStatus.LocalStop_WallUp)
+                        cell.PaneStatus = TVWallPaneStatus.LocalStop_WallDown;
                     break;
-                case TVWallStatus.StopChannel:
-                    if (cell.PaneStatus == TVWallPaneStatus.cameraPlay)
-                        cell.PaneStatus = TVWallPaneStatus.noChannel;
-                    else if (cell.PaneStatus == TVWallPaneStatus.both)
-                        cell.PaneStatus = TVWallPaneStatus.tvwallPlay;
+                case TVWallStatus.StopLive:
+                    if (cell.PaneStatus == TVWallPaneStatus.LocalPlay_WallDown)
+                        cell.PaneStatus = TVWallPaneStatus.LocalStop_WallDown;
+                    else if (cell.PaneStatus == TVWallPaneStatus.LocalPlay_WallUp)
+                        cell.PaneStatus = TVWallPaneStatus.LocalStop_WallUp;
                     break;
                 default: break;
             }
@@ -1036,8 +1035,8 @@ namespace JALLATIX.CU.CommonBusiness
             }
             // This counts as playing only when the cell is on the wall; a cell showing preview
             // only returns false.
-            if (entity.PaneStatus == TVWallPaneStatus.both ||
-                entity.PaneStatus == TVWallPaneStatus.tvwallPlay)
+            if (entity.PaneStatus == TVWallPaneStatus.LocalPlay_WallUp ||
+                entity.PaneStatus == TVWallPaneStatus.LocalStop_WallUp)
                 return true;
             return false;
         }
@@ -1094,7 +1093,7 @@ namespace JALLATIX.CU.CommonBusiness
             }
             else
             {
-                SetCellAlarmEvent(windId, WndType.Core);
+                SetCellAlarmEvent(windId, WndType.Normal);
             }
         }
 

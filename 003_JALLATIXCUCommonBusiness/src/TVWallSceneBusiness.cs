@@ -1,4 +1,3 @@
-using JALLATIX.CU.Common.Log;
 using JALLATIX.CU.Entity.DTO;
 using JALLATIX.CU.CommonService;
 using JALLATIX.CU.Entity;

@@ -5,6 +5,7 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using JALLATIX.CU.CommonService;
+using JALLATIX.CU.Entity.DTO;
 
 namespace JALLATIX.CU.CommonBusiness
 {
@@ -155,9 +156,9 @@ namespace JALLATIX.CU.CommonBusiness
         /// 查找当前地图中存在信息的 alarminfo集合
         /// </summary>
         /// <returns></returns>
-        public List<AlarmInfo> FindPoints(IEnumerable<AlarmInfo> flashAlarmresList, bool visibility)
+        public List<AlarmInfoEntity> FindPoints(IEnumerable<AlarmInfoEntity> flashAlarmresList, bool visibility)
         {
-            List<AlarmInfo> result = new List<AlarmInfo>();
+            List<AlarmInfoEntity> result = new List<AlarmInfoEntity>();
 
             //查找图层数据中是否存在于当前用户范围的
             //存在则返回数据集

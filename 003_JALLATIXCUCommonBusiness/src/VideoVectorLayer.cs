@@ -1,6 +1,5 @@
 using JALLATIX.CU.CommonService;
 using JALLATIX.CU.CommonService.MediaPlayer;
-using JALLATIX.CU.Entity.BusinessEntity.Device;
 using JALLATIX.CU.Entity.DTO;
 using JALLATIX.CU.Entity.Enums;
 using JALLATIX.CU.OCX;

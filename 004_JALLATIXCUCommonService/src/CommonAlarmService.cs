@@ -598,5 +598,74 @@ namespace JALLATIX.CU.CommonService
             List<CaptureInfo> snapshotList = Serializer.DeserializeToList<CaptureInfo>(xmlNode);
             return snapshotList;
         }
+
+        /// <summary>
+        /// 新增告警防区，返回服务器分配的防区ID
+        /// </summary>
+        public string AddAlarmArea(string domainCode, AlarmAreaEntity alarmArea)
+        {
+            string requestMsg = GetContentXml(String.Format("<DomainCode>{0}</DomainCode>", domainCode) + Serializer.SerializeToXml(alarmArea));
+            OcxResult msg = ProcessOcxResponseMsg(InvokeOcxMethod(sdk => sdk.IVS_OCX_AddAlarmArea(requestMsg)));
+            if (msg.ResultCode != "0")
+                throw new IVSException(msg.ResultCode, "");
+            XmlNode idNode = msg.BodyXmlNode.SelectSingleNode("AlarmAreaID");
+            return idNode == null ? null : idNode.InnerText;
+        }
+
+        /// <summary>
+        /// 修改告警防区（名称、布防状态及防区内的告警源）
+        /// </summary>
+        public void ModifyAlarmArea(string domainCode, AlarmAreaEntity alarmArea)
+        {
+            string requestMsg = GetContentXml(String.Format("<DomainCode>{0}</DomainCode>", domainCode) + Serializer.SerializeToXml(alarmArea));
+            int result = InvokeOcxMethod(sdk => sdk.IVS_OCX_ModifyAlarmArea(requestMsg));
+            if (result != 0)
+                throw new IVSException(result.ToString(), "");
+        }
+
+        /// <summary>
+        /// 删除告警防区
+        /// </summary>
+        public void DeleteAlarmArea(string domainCode, string alarmAreaId)
+        {
+            int result = InvokeOcxMethod(sdk => sdk.IVS_OCX_DeleteAlarmArea(domainCode, uint.Parse(alarmAreaId)));
+            if (result != 0)
+                throw new IVSException(result.ToString(), "");
+        }
+
+        /// <summary>
+        /// 查询告警区域或告警类型的警情帮助信息，没有时返回null
+        /// </summary>
+        public HelpInfoEntity QueryHelpInfo(string domainCode, HelpInfoEntity query)
+        {
+            string requestMsg = GetContentXml(String.Format("<DomainCode>{0}</DomainCode>", domainCode) + Serializer.SerializeToXml(query));
+            OcxResult msg = ProcessOcxResponseMsg(InvokeOcxMethod(sdk => sdk.IVS_OCX_QueryHelpInfo(requestMsg)));
+            if (msg.ResultCode != "0")
+                throw new IVSException(msg.ResultCode, "");
+            return Serializer.DeserializeToEntity<HelpInfoEntity>(msg.BodyXmlNode.SelectSingleNode("HelpInfo"));
+        }
+
+        public void AddHelpInfo(string domainCode, HelpInfoEntity helpInfo)
+        {
+            SendHelpInfo(domainCode, helpInfo, (sdk, request) => sdk.IVS_OCX_AddHelpInfo(request));
+        }
+
+        public void ModifyHelpInfo(string domainCode, HelpInfoEntity helpInfo)
+        {
+            SendHelpInfo(domainCode, helpInfo, (sdk, request) => sdk.IVS_OCX_ModifyHelpInfo(request));
+        }
+
+        public void DeleteHelpInfo(string domainCode, HelpInfoEntity helpInfo)
+        {
+            SendHelpInfo(domainCode, helpInfo, (sdk, request) => sdk.IVS_OCX_DeleteHelpInfo(request));
+        }
+
+        private static void SendHelpInfo(string domainCode, HelpInfoEntity helpInfo, Func<OCX.OcxWrapper, string, int> ocxCall)
+        {
+            string requestMsg = GetContentXml(String.Format("<DomainCode>{0}</DomainCode>", domainCode) + Serializer.SerializeToXml(helpInfo));
+            int result = InvokeOcxMethod(sdk => ocxCall(sdk, requestMsg));
+            if (result != 0)
+                throw new IVSException(result.ToString(), "");
+        }
     }
 }

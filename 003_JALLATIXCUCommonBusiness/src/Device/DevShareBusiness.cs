@@ -80,13 +80,13 @@ namespace JALLATIX.CU.CommonBusiness.Device
             pageInfo.QueryCondition.QueryFieldList.Add(new QueryField()
             {
                 Field = "ExDomainCode",
-                QueryType = Entity.Enums.QueryType.Equals,
+                QueryType = Entity.Enums.QueryType.Exact,
                 Value = exDomainCode
             });
             pageInfo.QueryCondition.QueryFieldList.Add(new QueryField()
             {
                 Field = "Direct",
-                QueryType = Entity.Enums.QueryType.Equals,
+                QueryType = Entity.Enums.QueryType.Exact,
                 Value = ((int)devShareDirectType).ToString()
             });
             var deviceTypeStr = string.Empty;
@@ -102,7 +102,7 @@ namespace JALLATIX.CU.CommonBusiness.Device
                     pageInfo.QueryCondition.QueryFieldList.Add(new QueryField()
                     {
                         Field = "DeviceType",
-                        QueryType = Entity.Enums.QueryType.Equals,
+                        QueryType = Entity.Enums.QueryType.Exact,
                         Value = deviceTypeStr
                     });
                 }
@@ -114,7 +114,7 @@ namespace JALLATIX.CU.CommonBusiness.Device
                 pageInfo.QueryCondition.QueryFieldList.Add(new QueryField()
                 {
                     Field = "GroupID",
-                    QueryType = Entity.Enums.QueryType.Equals,
+                    QueryType = Entity.Enums.QueryType.Exact,
                     Value = devGroup
                 });
             }
@@ -145,19 +145,19 @@ namespace JALLATIX.CU.CommonBusiness.Device
             pageInfo.QueryCondition.QueryFieldList.Add(new QueryField()
             {
                 Field = "ExDomainCode",
-                QueryType = Entity.Enums.QueryType.Equals,
+                QueryType = Entity.Enums.QueryType.Exact,
                 Value = exDomainCode
             });
             pageInfo.QueryCondition.QueryFieldList.Add(new QueryField()
             {
                 Field = "Direct",
-                QueryType = Entity.Enums.QueryType.Equals,
+                QueryType = Entity.Enums.QueryType.Exact,
                 Value = ((int)devShareDirectType).ToString()
             });
             pageInfo.QueryCondition.QueryFieldList.Add(new QueryField()
             {
                 Field = "ParentID",
-                QueryType = Entity.Enums.QueryType.Equals,
+                QueryType = Entity.Enums.QueryType.Exact,
                 Value = string.IsNullOrEmpty(parentID) ? "0" : parentID
             });
 
@@ -170,7 +170,7 @@ namespace JALLATIX.CU.CommonBusiness.Device
                     pageInfo.QueryCondition.QueryFieldList.Add(new QueryField()
                     {
                         Field = "DeviceType",
-                        QueryType = Entity.Enums.QueryType.Equals,
+                        QueryType = Entity.Enums.QueryType.Exact,
                         Value = deviceTypeStr
                     });
                 }
@@ -231,7 +231,7 @@ namespace JALLATIX.CU.CommonBusiness.Device
             pageInfo.QueryCondition.QueryFieldList.Add(new QueryField()
             {
                 Field = "ExDomainCode",
-                QueryType = Entity.Enums.QueryType.Equals,
+                QueryType = Entity.Enums.QueryType.Exact,
                 Value = exDomainCode
             });
             // The already-shared tree is always queried in the Internal direction, whatever the
@@ -239,7 +239,7 @@ namespace JALLATIX.CU.CommonBusiness.Device
             pageInfo.QueryCondition.QueryFieldList.Add(new QueryField()
             {
                 Field = "Direct",
-                QueryType = Entity.Enums.QueryType.Equals,
+                QueryType = Entity.Enums.QueryType.Exact,
                 Value = ((int)DevShareDirectType.Internal).ToString()
             });
             var deviceTypeStr = string.Empty;
@@ -251,7 +251,7 @@ namespace JALLATIX.CU.CommonBusiness.Device
                     pageInfo.QueryCondition.QueryFieldList.Add(new QueryField()
                     {
                         Field = "DeviceType",
-                        QueryType = Entity.Enums.QueryType.Equals,
+                        QueryType = Entity.Enums.QueryType.Exact,
                         Value = deviceTypeStr
                     });
                 }
@@ -262,7 +262,7 @@ namespace JALLATIX.CU.CommonBusiness.Device
                 pageInfo.QueryCondition.QueryFieldList.Add(new QueryField()
                 {
                     Field = "GroupID",
-                    QueryType = Entity.Enums.QueryType.Equals,
+                    QueryType = Entity.Enums.QueryType.Exact,
                     Value = groupID
                 });
             }
@@ -273,7 +273,7 @@ namespace JALLATIX.CU.CommonBusiness.Device
                 pageInfo.QueryCondition.QueryFieldList.Add(new QueryField()
                 {
                     Field = "OriginDomainCode",
-                    QueryType = Entity.Enums.QueryType.Equals,
+                    QueryType = Entity.Enums.QueryType.Exact,
                     Value = originDomainCode
                 });
             }
@@ -283,7 +283,7 @@ namespace JALLATIX.CU.CommonBusiness.Device
                 pageInfo.QueryCondition.QueryFieldList.Add(new QueryField()
                 {
                     Field = "ParentID",
-                    QueryType = Entity.Enums.QueryType.Equals,
+                    QueryType = Entity.Enums.QueryType.Exact,
                     Value = parentID
                 });
             }

@@ -3,7 +3,7 @@ using System.Windows;
 using System.Windows.Controls;
 
 using JALLATIX.CU.CommonService.MediaPlayer;
-using JALLATIX.CU.CommonService.IVSSdk;
+using static JALLATIX.CU.CommonService.IVSSdk;
 using JALLATIX.CU.Entity;
 using JALLATIX.CU.Entity.DTO;
 using JALLATIX.CU.Entity.Enums;
@@ -363,13 +363,13 @@ namespace JALLATIX.CU.CommonBusiness.MediaPlayer
             if (1 == streamType)
                 tvwallstreamType = TVWallStreamType.Main;
             else if (2 == streamType)
-                tvwallstreamType = TVWallStreamType.Sub;
+                tvwallstreamType = TVWallStreamType.Auxiliary1;
             else if (3 == streamType)
-                tvwallstreamType = TVWallStreamType.Third;
+                tvwallstreamType = TVWallStreamType.Auxiliary2;
 
             // The protocol is always TCP. A connection mode of 1 gives Indirect, and every other
             // value gives Direct.
-            string realPlayParam = TVWallInfoBusiness.GetRealPlayParam(tvwallstreamType, TVWallProtocol.Tcp, connectMode == 1 ? TVWallDirect.Indirect : TVWallDirect.Direct, 0);
+            string realPlayParam = TVWallInfoBusiness.GetRealPlayParam(tvwallstreamType, TVWallProtocol.TCP, connectMode == 1 ? TVWallDirect.No : TVWallDirect.Yes, 0);
             return realPlayParam;
         }
 
@@ -386,11 +386,11 @@ namespace JALLATIX.CU.CommonBusiness.MediaPlayer
             if (1 == streamType)
                 tvwallstreamType = TVWallStreamType.Main;
             else if (2 == streamType)
-                tvwallstreamType = TVWallStreamType.Sub;
+                tvwallstreamType = TVWallStreamType.Auxiliary1;
             else if (3 == streamType)
-                tvwallstreamType = TVWallStreamType.Third;
+                tvwallstreamType = TVWallStreamType.Auxiliary2;
 
-            string realPlayParam = TVWallInfoBusiness.GetTvuRealPlayParam(tvwallstreamType, TVWallProtocol.Tcp, connectMode == 1 ? TVWallDirect.Indirect : TVWallDirect.Direct, 0);
+            string realPlayParam = TVWallInfoBusiness.GetTvuRealPlayParam(tvwallstreamType, TVWallProtocol.TCP, connectMode == 1 ? TVWallDirect.No : TVWallDirect.Yes, 0);
             return realPlayParam;
         }
         /// <summary>

@@ -52,7 +52,7 @@ namespace JALLATIX.CU.CommonBusiness.Plan
         {
             // Rule types such as passenger flow and weather are not tied to one camera. They are
             // queried with an empty camera id and a fixed NVR_VIDEO type.
-            return GetPlanInfoList(string.Empty, VideoType.NVR_VIDEO, ruleType);
+            return GetPlanInfoList(string.Empty, VideoType.Live, ruleType);
         }
 
         /// <summary>
@@ -91,7 +91,7 @@ namespace JALLATIX.CU.CommonBusiness.Plan
                 CameraIdList = cameraList,
                 PlanInfo = planInfo,
                 RuleGroupId = ruleGroupId,
-                VideoType = VideoType.NVR_VIDEO
+                VideoType = VideoType.Live
             };
 
             // The response is discarded. A failure reaches the caller only if SendMsg itself

@@ -173,7 +173,7 @@ namespace JALLATIX.CU.CommonBusiness.Plan
                  
              }
             // RecordMethod is always NONE for a plan built from a capture plan.
-            oldplanentity.RecordMethod = StorageType.NONE;
+            oldplanentity.RecordMethod = StorageType.None;
             oldplanentity.PlanList = CaptureEntityListToRecordPlanEntityList(capturePlan.PlanList);
             return oldplanentity;
         }

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using JALLATIX.CU.CommonService.IBLL;
 using JALLATIX.CU.CommonService.Plan;
 using JALLATIX.CU.Entity.DTO;
 using JALLATIX.EIVS.CoreService;

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using JALLATIX.CU.CommonService.IBLL;
 using JALLATIX.CU.CommonService.Plan;
 using JALLATIX.CU.Entity.DTO;
 using JALLATIX.EIVS.CoreService;

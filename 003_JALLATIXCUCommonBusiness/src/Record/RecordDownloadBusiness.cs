@@ -1,5 +1,5 @@
 using JALLATIX.CU.CommonBusiness.TreeView;
-using JALLATIX.CU.CommonService.IVSSdk;
+using static JALLATIX.CU.CommonService.IVSSdk;
 using JALLATIX.CU.CommonService.Record;
 using JALLATIX.CU.Entity.DTO;
 

@@ -185,7 +185,7 @@ namespace JALLATIX.CU.CommonBusiness.TreeView
             // VideoIn and AlarmIn read the Alarm static data, VideoInChannel and AlarmIn_2 read
             // Alarm_2; all other types read their own type.
             var tempDeviceType = (DeviceType == IVSDeviceType.VideoIn || DeviceType == IVSDeviceType.AlarmIn)
-                ? IVSDeviceType.Alarm
+                ? IVSDeviceType.ALARMDEVICE
                 : (DeviceType == IVSDeviceType.VideoInChannel || DeviceType == IVSDeviceType.AlarmIn_2)
                     ? IVSDeviceType.Alarm_2
                     : DeviceType;
@@ -197,16 +197,16 @@ namespace JALLATIX.CU.CommonBusiness.TreeView
                 deviceCollection = deviceCollection.Where(p => !p.IsExDomain);
             }
 
-            var channelType = ChannelTypeEnum.Camera;
+            var channelType = ChannelTypeEnum.CameraDev;
             if (DeviceType == IVSDeviceType.VideoIn || DeviceType == IVSDeviceType.VideoInChannel)
             {
-                channelType = ChannelTypeEnum.NvrIpc;
+                channelType = ChannelTypeEnum.IPCDev;
             }
             else if (DeviceType == IVSDeviceType.AlarmIn || DeviceType == IVSDeviceType.AlarmIn_2)
             {
-                channelType = ChannelTypeEnum.NvrDi;
+                channelType = ChannelTypeEnum.AlarmInputDev;
             }
-            if (channelType != ChannelTypeEnum.Camera)
+            if (channelType != ChannelTypeEnum.CameraDev)
             {
                 LogService.Debug("Load Device Info ChannelType:" + channelType);
                 // Non-camera channel types are stored as alarm devices, so the cast assumes T is
@@ -340,20 +340,20 @@ namespace JALLATIX.CU.CommonBusiness.TreeView
 
         private Func<AlarmDevEntity, Boolean> GetFilter()
         {
-            ChannelTypeEnum channelType = ChannelTypeEnum.Camera;
+            ChannelTypeEnum channelType = ChannelTypeEnum.CameraDev;
             // Unlike the base class, only VideoIn and AlarmIn are mapped; VideoInChannel and
             // AlarmIn_2 fall through to the camera filter.
             if (DeviceType == IVSDeviceType.VideoIn)
             {
-                channelType = ChannelTypeEnum.NvrIpc;
+                channelType = ChannelTypeEnum.IPCDev;
             }
             else if (DeviceType == IVSDeviceType.AlarmIn)
             {
-                channelType = ChannelTypeEnum.NvrDi;
+                channelType = ChannelTypeEnum.AlarmInputDev;
             }
 
             Func<AlarmDevEntity, Boolean> filter = null;
-            if (channelType != ChannelTypeEnum.Camera)
+            if (channelType != ChannelTypeEnum.CameraDev)
             {
                 if (!IsExDomain)
                 {
@@ -385,7 +385,7 @@ namespace JALLATIX.CU.CommonBusiness.TreeView
         public override IEnumerable<AlarmDevEntity> GetDevicesFromGroup(string groupCode)
         {
             // 防止报警从内存中获取不到数据
-            while (!IsLoadingAlarm)
+            while (IsLoadingAlarm)
             {
                 Thread.Sleep(50);
             }
@@ -399,7 +399,7 @@ namespace JALLATIX.CU.CommonBusiness.TreeView
     {
         private VideoService videoService = new VideoService();
         public CameraDeviceTreeBusiness()
-            : base(IVSDeviceType.Camera)
+            : base(IVSDeviceType.CAMERA)
         {
         }
 
@@ -462,7 +462,7 @@ namespace JALLATIX.CU.CommonBusiness.TreeView
             CheckCachedAndSleep(ClientDataCacheType.Group);
             // Groups are matched by reference, so the domain passed in must be the same instance
             // as in the cached domain list.
-            return DeviceGroupList.Where(p => (object)p.domain == (object)domainEntity).ToList();
+            return DeviceGroupList.Where(p => (object)p.Domain == (object)domainEntity).ToList();
         }
 
         /// <summary> 保存设备标签。</summary>
@@ -471,7 +471,7 @@ namespace JALLATIX.CU.CommonBusiness.TreeView
             // The old label is always removed first; Empty therefore clears the label without
             // adding a new one.
             videoService.DeleteKeyword(cameraCode);
-            if (deviceLabelType != DeviceLabelType.Empty)
+            if (deviceLabelType != DeviceLabelType.None)
             {
                 videoService.AddKeyword(cameraCode, deviceLabelType);
             }

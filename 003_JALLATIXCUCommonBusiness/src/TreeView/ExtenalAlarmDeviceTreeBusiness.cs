@@ -21,17 +21,17 @@ namespace JALLATIX.CU.CommonBusiness.TreeView
             // Stays null when the device type is neither alarm input nor output and cross-domain
             // devices are included, meaning no filtering.
             Func<AlarmDevEntity, bool> predicate = null;
-            ChannelTypeEnum channelType = ChannelTypeEnum.Unknown;
+            ChannelTypeEnum channelType = ChannelTypeEnum.None;
 
             if (DeviceType == IVSDeviceType.AlarmInput)
             {
-                channelType = ChannelTypeEnum.AlarmInput;
+                channelType = ChannelTypeEnum.AlarmInputDev;
             }
             else if (DeviceType == IVSDeviceType.AlarmOutput)
             {
-                channelType = ChannelTypeEnum.AlarmOutput;
+                channelType = ChannelTypeEnum.AlarmOutputDev;
             }
-            if (channelType != ChannelTypeEnum.Unknown)
+            if (channelType != ChannelTypeEnum.None)
             {
                 if (!IsExDomain)
                 {
@@ -52,14 +52,14 @@ namespace JALLATIX.CU.CommonBusiness.TreeView
             }
             // Total and loading state are passed as lambdas so they are re-read on every check
             // while the cache fills.
-            LoadCachedList<AlarmDevEntity>(DeviceTreeBusiness.ExtenalAlarmDevList, () => DeviceTreeBusiness.IsLoadingAlarm, predicate, () => DeviceTreeBusiness.ExtenalAlarmTotal);
+            LoadCachedList(DeviceTreeBusiness.ExtenalAlarmDevList, () => DeviceTreeBusiness.IsLoadingAlarm, predicate, () => DeviceTreeBusiness.ExtenalAlarmTotal);
         }
 
         public override IEnumerable<IEnumerable<AlarmDevEntity>> GetDevices()
         {
             // No filter here: returns all cached alarm devices regardless of channel type or
             // domain.
-            return GetDevicesFromCache<AlarmDevEntity>(DeviceTreeBusiness.ExtenalAlarmDevList, () => { return DeviceTreeBusiness.IsLoadingAlarm; }, null, null);
+            return GetDevicesFromCache(DeviceTreeBusiness.ExtenalAlarmDevList, () => { return DeviceTreeBusiness.IsLoadingAlarm; }, null, null);
         }
 
         public override IEnumerable<AlarmDevEntity> GetDevicesFromGroup(string groupCode)

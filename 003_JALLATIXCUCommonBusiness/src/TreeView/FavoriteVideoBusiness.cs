@@ -130,7 +130,7 @@ namespace JALLATIX.CU.CommonBusiness.TreeView
             return _service.AddVideo(lstVideoEntity, string.Empty, false);
         }
 
-        public void MoveFavorite(FavoriteDeviceEntity target, FavoriteDeviceEntity source, DragOverState moveStatus = DragOverState.InBlank)
+        public void MoveFavorite(FavoriteDeviceEntity target, FavoriteDeviceEntity source, DragOverState moveStatus = DragOverState.In)
         {
             string parentFolderId = string.Empty;
             int currOrderNo = 0;
@@ -143,7 +143,7 @@ namespace JALLATIX.CU.CommonBusiness.TreeView
             {
                 switch (moveStatus)
                 {
-                    case DragOverState.InBlank:
+                    case DragOverState.In:
                         parentFolderId = target.FolderId;
                         // Dropped into a folder's blank area, the item goes last, one past the
                         // highest order number.
@@ -152,7 +152,7 @@ namespace JALLATIX.CU.CommonBusiness.TreeView
                         target.AddChildFavorite(source);
                         target.IsNeedToInvokeServiceForOrder = true;
                         break;
-                    case DragOverState.Down:
+                    case DragOverState.After:
                         target.Parent.IsNeedToInvokeServiceForOrder = true;
                         parentFolderId = target.ParentFolderId;
                         // Down places the item just after the target; when the target is the last
@@ -172,7 +172,7 @@ namespace JALLATIX.CU.CommonBusiness.TreeView
                         movedAfterId = target.IsFolder ? target.FolderId : target.DeviceFavoriteId;
                         parentNode = target.Parent;
                         break;
-                    case DragOverState.Up:
+                    case DragOverState.Before:
                         target.Parent.IsNeedToInvokeServiceForOrder = true;
                         parentFolderId = target.ParentFolderId;
                         currOrderNo = target.OrderNo;
@@ -191,11 +191,11 @@ namespace JALLATIX.CU.CommonBusiness.TreeView
             }
             if (source.IsFolder)
             {
-                _service.MoveFolder(parentFolderId, source, movedAfterId, moveStatus == DragOverState.Up);
+                _service.MoveFolder(parentFolderId, source, movedAfterId, moveStatus == DragOverState.Before);
             }
             else
             {
-                _service.MoveDevice(parentFolderId, source, movedAfterId, moveStatus == DragOverState.Up);
+                _service.MoveDevice(parentFolderId, source, movedAfterId, moveStatus == DragOverState.Before);
             }
             // Order, parent id and parent node are written only after the service call.
             source.OrderNo = currOrderNo;

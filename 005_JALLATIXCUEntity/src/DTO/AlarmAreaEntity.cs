@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.Xml.Serialization;
+using JALLATIX.CU.Entity.Enums;
 
 namespace JALLATIX.CU.Entity.DTO
 {
@@ -10,5 +12,28 @@ namespace JALLATIX.CU.Entity.DTO
     [XmlRoot("AlarmAreaInfo")]
     public class AlarmAreaEntity : EntityBase
     {
+        [XmlElement("AlarmAreaID")]
+        public string AlarmAreaID { get; set; }
+
+        [XmlElement("AlarmAreaName")]
+        public string AlarmAreaName { get; set; }
+
+        /// <summary>
+        /// 布防状态
+        /// </summary>
+        [XmlElement("IsGuard")]
+        public IsGuardEnum IsGuard { get; set; }
+
+        /// <summary>
+        /// 所属域（请求里以 DomainCode 单独发送）
+        /// </summary>
+        [XmlIgnore]
+        public DomainEntity Domain { get; set; }
+
+        /// <summary>
+        /// 防区内的告警源
+        /// </summary>
+        [XmlArray("AlarmInList"), XmlArrayItem("AlarmInInfo")]
+        public List<AlarmInEntity> AlarmInList { get; set; }
     }
 }

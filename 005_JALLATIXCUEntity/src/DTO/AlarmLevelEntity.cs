@@ -6,8 +6,27 @@ using System.Xml.Serialization;
 namespace JALLATIX.CU.Entity.DTO
 {
     [Serializable]
+    [XmlRoot("AlarmLevel")]
     public partial class AlarmLevelEntity
     {
+        /// <summary>
+        /// 告警级别ID
+        /// </summary>
+        [XmlElement(ElementName = "AlarmLevelID")]
+        public int Id { get; set; }
+
+        /// <summary>
+        /// 排序用的级别权值，越大越靠前
+        /// </summary>
+        [XmlElement(ElementName = "AlarmLevelSortValue")]
+        public int AlarmSorLevelValue { get; set; }
+
+        /// <summary>
+        /// 系统预置还是用户自定义
+        /// </summary>
+        [XmlElement(ElementName = "IsUserDefined")]
+        public UserDefinedEnum IsUserDefined { get; set; }
+
         /// <summary>
         /// 告警级别值
         /// </summary>
@@ -24,8 +43,7 @@ namespace JALLATIX.CU.Entity.DTO
         public string AlarmLevelName { get; set; }
 
         /// <summary>
-        /// These fields are ignored by XmlSerializer; only Value, ColorDesc and AlarmLevelName are
-        /// written, and Value under its property name.
+        /// These fields are ignored by XmlSerializer; Value is written under its property name.
         /// </summary>
         [XmlIgnore]
         public string AlarmLeveNamelEn { get; set; }

@@ -10,6 +10,12 @@ namespace JALLATIX.CU.Entity.DTO
     [XmlRoot("AlarmLinkage")]
     public class AlarmLinkageDelDtlRequestEntity
     {
+        /// <summary>
+        /// 联动规则ID（查详情、删除时填写）
+        /// </summary>
+        [XmlElement("ID")]
+        public string Id { get; set; }
+
         [XmlElement("ActionType")]
         public string ActionType { get; set; }
 

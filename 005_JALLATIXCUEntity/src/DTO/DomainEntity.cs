@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Xml.Serialization;
 
 namespace JALLATIX.CU.Entity.DTO
@@ -45,5 +46,22 @@ namespace JALLATIX.CU.Entity.DTO
         /// </summary>
         [XmlIgnore]
         public ExDomainEntity SourceEntity { get; set; }
+
+        /// <summary>
+        /// 上级域
+        /// </summary>
+        [XmlIgnore]
+        public DomainEntity Parent { get; set; }
+
+        private List<EntityBase> children;
+
+        /// <summary>
+        /// 下级域、用户组和直属用户
+        /// </summary>
+        [XmlIgnore]
+        public List<EntityBase> Children
+        {
+            get { return this.children ?? (this.children = new List<EntityBase>()); }
+        }
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Xml.Serialization;
 
 namespace JALLATIX.CU.Entity.DTO
 {
@@ -8,5 +9,7 @@ namespace JALLATIX.CU.Entity.DTO
     [Serializable]
     public class PuCommonParamEntity
     {
+        [XmlElement("CameraID")]
+        public string CameraID { get; set; }
     }
 }

@@ -1,0 +1,65 @@
+using System.Data;
+using System.Linq;
+using System.Windows;
+using ICSharpCode.Core;
+
+namespace JALLATIX.CU.CommonBusiness
+{
+    /// <summary>
+    /// A stored map: a row of the mapfile table (mapname, filename, aliasname) whose file lies in a
+    /// folder under mapPath. The map tables are read on the map connection.
+    /// </summary>
+    public class MapData : IMapData
+    {
+        public const string mapConnnectionName = "sqliteConStrMap";
+        public const string mapPath = @"\UI\CommonUI\Map\MapFramework\MapFiles\";
+        private static DataTable mapFiles;
+
+        public MapData(string mapName, string fileName, string aliasName)
+        {
+            MapName = mapName;
+            FileName = fileName;
+            ShowName = aliasName;
+        }
+
+        /// <summary>The mapfile rows, read once and again after a map is deleted.</summary>
+        public static DataTable dtMapFiles
+        {
+            get { return mapFiles ?? (mapFiles = DbHelper.GetDataTable(mapConnnectionName, "select * from mapfile")); }
+        }
+
+        /// <summary>The map named by the setting "DefaultMap".</summary>
+        public static MapData DefaultMap
+        {
+            get { return new MapData(PropertyService.Get("DefaultMap", string.Empty), null, null); }
+        }
+
+        public string MapName { get; private set; }
+
+        public string FileName { get; private set; }
+
+        public string ShowName { get; set; }
+
+        public MapDataFolder Parent { get; set; }
+
+        public bool IsSelected { get; set; }
+
+        public Visibility IsDefault { get; set; }
+
+        public static bool CheckMapNameExist(string mapName)
+        {
+            return dtMapFiles.Rows.Cast<DataRow>().Any(row => row["mapname"].ToString() == mapName);
+        }
+
+        /// <summary>Removes the map's rows: its file entry, bookmarks, links to and from it, and its points.</summary>
+        public void DeleteData()
+        {
+            foreach (string sql in new[] { "delete from mapfile where mapname={0}", "delete from mapbookmark where mapname={0}",
+                "delete from maplink where mapname={0} or targetname={0}", "delete from video where mapname={0}", "delete from alarmres where mapname={0}" })
+            {
+                DbHelper.ExecuteNonQuery(mapConnnectionName, string.Format(sql, DbHelper.GetParameter("mapname")), DbHelper.MakeParameters("mapname", MapName));
+            }
+            mapFiles = null;
+        }
+    }
+}

@@ -1,0 +1,57 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading.Tasks;
+using JALLATIX.CU.CommonBusiness.TreeView;
+using JALLATIX.CU.Entity.DTO;
+using JALLATIX.CU.Entity.Enums;
+using Xunit;
+
+namespace JALLATIX.CU.CommonBusiness.Tests
+{
+    public class DeviceTreeTests
+    {
+        [Fact]
+        public void GroupsSortedByCode_AreFoundByCode()
+        {
+            var groups = new[] { "D#3", "D#1", "D#2" }.Select(c => new DeviceGroupEntity { GroupCode = c }).ToList();
+            groups.Sort(new DeviceGroupCodeComparer());
+            DeviceTreeBusiness.DeviceGroupList.Clear();
+            DeviceTreeBusiness.DeviceGroupList.AddRange(groups);
+
+            Assert.Equal(new[] { "D#1", "D#2", "D#3" }, groups.Select(g => g.GroupCode));
+            Assert.Same(groups[1], DeviceTreeBusiness.GetDeviceGroup("D#2"));
+            Assert.Null(DeviceTreeBusiness.GetDeviceGroup("D#4"));
+        }
+
+        [Fact]
+        public void CameraName_IsAliasOfCachedCamera()
+        {
+            DeviceTreeBusiness.CameraList.Clear();
+            DeviceTreeBusiness.CameraList.Add(new VideoInChanInfo { CameraCode = "c1", RealCameraName = "Gate", AliasName = "Main gate" });
+
+            Assert.Equal("Main gate", DeviceTreeBusiness.GetCameraName("c1"));
+            Assert.Equal(string.Empty, DeviceTreeBusiness.GetCameraName("c2"));
+        }
+
+        [Fact]
+        public void AlarmTree_ShowsLocalChannelsOfItsTypeAndGroup()
+        {
+            DeviceTreeBusiness.AlarmDevList.Clear();
+            DeviceTreeBusiness.AlarmDevList.AddRange(new[]
+            {
+                new AlarmDevEntity { DevCode = "ipc", ChannelType = ChannelTypeEnum.IPCDev, SourceGroupID = "g1" },
+                new AlarmDevEntity { DevCode = "in", ChannelType = ChannelTypeEnum.AlarmInputDev, SourceGroupID = "g1" },
+                new AlarmDevEntity { DevCode = "ex", ChannelType = ChannelTypeEnum.IPCDev, SourceGroupID = "g1", IsExDomain = true },
+            });
+            var tree = new AlarmDeviceTreeBusiness(IVSDeviceType.VideoIn);
+            var loaded = new List<AlarmDevEntity>();
+            tree.DeviceLoaded += loaded.AddRange;
+
+            tree.LoadInfo();
+            Assert.Equal(new[] { "ipc" }, loaded.Select(d => d.DevCode));
+            var byGroup = Task.Run(() => tree.GetDevicesFromGroup("g1").Select(d => d.DevCode).ToList());
+            Assert.True(byGroup.Wait(2000));
+            Assert.Equal(new[] { "ipc" }, byGroup.Result);
+        }
+    }
+}
