@@ -12,6 +12,11 @@ namespace JALLATIX.EIVS.CoreService.Extensions
             return ResourcesService.FindResouce(key);
         }
 
+        public static string FindResouce(this string key)
+        {
+            return ResourcesService.FindResouce(key);
+        }
+
         /// <summary>The time a platform text "yyyyMMddHHmmss" (in UTC) gives.</summary>
         public static DateTime ToDateTime(this string value)
         {

@@ -866,7 +866,17 @@ namespace JALLATIX.CU.Entity.Enums
         /// 指定警情级别。
         /// </summary>
         [XmlEnum("3")]
-        AlarmLevel = 2
+        AlarmLevel = 2,
+
+        /// <summary>
+        /// 告警输入（整域）。
+        /// </summary>
+        SubscribAlarmIn = 3,
+
+        /// <summary>
+        /// 外部告警输入（整域）。
+        /// </summary>
+        SubscribExtenalAlarmIn = 4
     }
 
 
@@ -1247,6 +1257,7 @@ namespace JALLATIX.CU.Entity.Enums
         /// </summary>
         IfChildUncheckedThenParentUnchecked = 1,
         ChildStatusNotAffectParent = 2,
+        SingleSelect = 3,
     }
 
     public enum TreeItemType
