@@ -201,6 +201,12 @@ namespace JALLATIX.CU.UserBusiness
                 GetContentXml(DomainXml(user.Domain?.DomainCode) + "<UserID>" + user.UserId + "</UserID>" + Serializer.SerializeToXml(p)))), "DevList", hook);
         }
 
+        public void SetUserDev(UserEntity user, List<UserDeviceOpEntity> devices)
+        {
+            CheckResultThrowException(InvokeOcxMethod(ocx => ocx.IVS_OCX_SetUserDeviceList(
+                GetContentXml(DomainXml(user.Domain?.DomainCode) + "<UserID>" + user.UserId + "</UserID>" + Serializer.SerializeToXml(devices, "DevList")))));
+        }
+
         public List<OnLineUserEntity> GetOnLineUserList(DomainEntity domain, string loginName)
         {
             var page = new PageInfo { FromIndex = 1, ToIndex = 300, PageSize = 300, QueryCondition = new QueryCondition() };

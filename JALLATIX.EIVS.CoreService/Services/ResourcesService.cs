@@ -21,6 +21,11 @@ namespace JALLATIX.EIVS.CoreService.Services
             return key;
         }
 
+        /// <summary>Would merge the language resources of these add-ins; none ship, so there is nothing to merge.</summary>
+        public static void MergeLanguageByAddInNames(string addInNames)
+        {
+        }
+
         public static string FindLanguageResource(string key)
         {
             return FindResouce(key);

@@ -25,5 +25,21 @@ namespace JALLATIX.CU.Entity.DTO
         /// </summary>
         [XmlIgnore]
         public string AlarmAreaID { get; set; }
+
+        /// <summary>
+        /// 列表中是否勾选（客户端状态）
+        /// </summary>
+        [XmlIgnore]
+        public bool IsChecked
+        {
+            get { return isChecked; }
+            set
+            {
+                isChecked = value;
+                NotifyPropertyChanged(() => IsChecked);
+            }
+        }
+
+        private bool isChecked;
     }
 }

@@ -92,6 +92,16 @@ namespace JALLATIX.CU.Entity.Enums
         /// <summary>
         /// 控制器（共享目录中不显示经纬度）
         /// </summary>
-        Controller = 136
+        Controller = 136,
+
+        /// <summary>
+        /// 解码器（平台类型编码未知，查询条件中不带）
+        /// </summary>
+        DECODER,
+
+        /// <summary>
+        /// 通信单元（平台类型编码未知，查询条件中不带）
+        /// </summary>
+        COMMUNICATION_UNIT
     }
 }

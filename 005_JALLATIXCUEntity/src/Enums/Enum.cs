@@ -1299,7 +1299,12 @@ namespace JALLATIX.CU.Entity.Enums
 
         AlarmIn = 9,
 
-        AlarmOut = 10
+        AlarmOut = 10,
+
+        /// <summary>
+        /// 社会资源（共享进来的非本平台视频）
+        /// </summary>
+        SOCIAL_RESOURCE = 11
     }
     public enum TreeViewType
     {

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows;
 using JALLATIX.CU.Common.UI;
 using DevExpress.Xpf.Grid;
-using DevExpress.Xpf.Grid.TreeList;
 using JALLATIX.CU.Common.Utils;
 using JALLATIX.CU.Common.ViewModel;
 using JALLATIX.CU.User.ViewModel;
@@ -317,7 +316,7 @@ namespace JALLATIX.CU.User.UI
                 }
                 else
                 {
-                    var viewmodel = this.DataContext as prmUser.UserManageViewModel;
+                    var viewmodel = this.DataContext as prmUser.UserGroupViewModel;
                     if (viewmodel != null) viewmodel.TreeViewModel.RootDataSource.Remove(item.Key);
                 }
                 if (item.Value != null)
@@ -399,7 +398,7 @@ namespace JALLATIX.CU.User.UI
         {
 
             this.treeList.BeginDataUpdate();
-            var viewmodel = this.DataContext as UserManageViewModel;
+            var viewmodel = this.DataContext as UserGroupViewModel;
             if (viewmodel != null)
             {
                 // All re-rooted items go under the first root item.

@@ -63,7 +63,7 @@ namespace JALLATIX.CU.User.UI
             if (pUserID != SingletonObj.LoginInfo.UserId || domainCode != SingletonObj.LoginDomainCode)
             {
                 // A null opList counts as not having tdqx36.
-                bool isHadExDomainManageRole = opList != null && opList.Contains(RoleOperationCode.tdqx36);
+                bool isHadExDomainManageRole = opList != null && opList.Contains(RoleOperationCode.OR_MANAGER_OUT_DOMAIN);
                 // The lambda reads UserDeviceOpCameras and UserDeviceOpGroups each time it runs,
                 // so UserDeviceOps must be set before the tree loads.
                 deviceTreeView.ViewModel.AddPriFilter(p => IsMergedDevice(p, UserDeviceOpCameras, UserDeviceOpGroups, isHadExDomainManageRole, domainCode));
@@ -361,7 +361,7 @@ namespace JALLATIX.CU.User.UI
                         };
                         LogService.Info("Start load alarmin tree");
                         // Must be set before LoadTreeData so the tree loads alarm-in/out devices.
-                        alarmInTree.TreeViewModel.ShowDeviceType = IVSDeviceType.AlarmInOut;
+                        alarmInTree.TreeViewModel.ShowDeviceType = IVSDeviceType.ALARMDEVICE;
                         alarmInTree.LoadTreeData();
                         
 

@@ -9,7 +9,6 @@ using DevExpress.XtraEditors.DXErrorProvider;
 using JALLATIX.CU.Common.Utils;
 using DevExpress.Xpf.Grid;
 using DevExpress.Xpf.Grid.DragDrop;
-using DevExpress.Xpf.Grid.TreeList;
 using JALLATIX.CU.Common.ViewModel;
 using JALLATIX.CU.User.UI;
 using JALLATIX.CU.User.ViewModel;
@@ -299,8 +298,8 @@ namespace JALLATIX.CU.User.UserUI
             CanDrag = true;
             // Only drops onto a row are allowed. Dropping between rows would reorder items, which
             // this screen does not support.
-            if (e.Manager.ViewInfo.DropTargetType == DropTargetType.BeforeDataRow ||
-                e.Manager.ViewInfo.DropTargetType == DropTargetType.AfterDataRow)
+            if (e.Manager.ViewInfo.DropTargetType == DropTargetType.InsertRowsBefore ||
+                e.Manager.ViewInfo.DropTargetType == DropTargetType.InsertRowsAfter)
             {
                 e.AllowDrop = false;
                 manager.AllowDrop = false;

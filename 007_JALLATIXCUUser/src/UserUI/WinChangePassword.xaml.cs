@@ -49,5 +49,25 @@ namespace JALLATIX.CU.User.UserUI
                 e.Handled = true;
             }
         }
+
+        private UserChangePasswordViewModel ViewModel
+        {
+            get { return (UserChangePasswordViewModel)DataContext; }
+        }
+
+        private void txtOldPsd_PasswordChanged(object sender, RoutedEventArgs e)
+        {
+            ViewModel.OldPassword = txtOldPsd.Password;
+        }
+
+        private void txtNewPsd_PasswordChanged(object sender, RoutedEventArgs e)
+        {
+            ViewModel.NewPassword = txtNewPsd.Password;
+        }
+
+        private void txtConfirmPsd_PasswordChanged(object sender, RoutedEventArgs e)
+        {
+            ViewModel.ConfirmPassword = txtConfirmPsd.Password;
+        }
     }
 }

@@ -5,6 +5,7 @@ using JALLATIX.CU.User.ViewModel;
 using JALLATIX.EIVS.CoreService.Services;
 using JALLATIX.CU.Common.UI;
 using JALLATIX.CU.User.Interface;
+using JALLATIX.CU.Entity.Enums.User;
 
 namespace JALLATIX.CU.User.UserUI
 {
@@ -23,6 +24,10 @@ namespace JALLATIX.CU.User.UserUI
             // made during binding are seen too.
             tbPWDExpireTime.TextChanged += viewModel.PWDExpireTimeChanged;
             DataContext = viewModel;
+            radioButtonMale.IsChecked = viewModel.Sex == UserSexType.Male;
+            radioButtonFemale.IsChecked = viewModel.Sex == UserSexType.Female;
+            radioButtonMale.Checked += (s, e) => viewModel.Sex = UserSexType.Male;
+            radioButtonFemale.Checked += (s, e) => viewModel.Sex = UserSexType.Female;
             realName.Focus();
             // Focus set here may be lost before the window shows, so OnLoaded sets it again.
             realName.CaretIndex = realName.Text.Length;

@@ -53,5 +53,15 @@ namespace JALLATIX.CU.User.UserUI
                 e.Handled = true;
             }
         }
+
+        private void pwbNewPwd_PasswordChanged(object sender, System.Windows.RoutedEventArgs e)
+        {
+            ((ResetPasswordViewModel)DataContext).NewPassword = pwbNewPwd.Password;
+        }
+
+        private void pwbConfirmPwd_PasswordChanged(object sender, System.Windows.RoutedEventArgs e)
+        {
+            ((ResetPasswordViewModel)DataContext).ConfirmPassword = pwbConfirmPwd.Password;
+        }
     }
 }

@@ -8,7 +8,6 @@ using System.Threading.Tasks;
 using JALLATIX.CU.Common.Utils;
 using JALLATIX.CU.Common.ViewModel;
 using JALLATIX.CU.User.ViewModel;
-using JALLATIX.CU.Common.Helper;
 
 namespace JALLATIX.CU.User.UserUI
 {

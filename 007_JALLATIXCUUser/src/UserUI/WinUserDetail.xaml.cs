@@ -32,6 +32,15 @@ namespace JALLATIX.CU.User.UserUI
             System.Threading.Tasks.Task.Factory.StartNew(ViewModel.LoadDevData);
         }
 
+        /// <summary>
+        /// The rights are ticked off the UI thread once the tree is loaded; the visible rows are
+        /// then told their check states.
+        /// </summary>
+        void viewModel_LoadDataComplete(object sender, System.EventArgs e)
+        {
+            Dispatcher.BeginInvoke(DevTree.ViewModel.RaiseTreeItemCheck);
+        }
+
         #endregion
         // ReSharper disable once MemberCanBeMadeStatic.Local
         private UserDetailViewModel ViewModel

@@ -10,7 +10,6 @@ using JALLATIX.CU.Entity.Enums;
 using JALLATIX.CU.UserBusiness;
 using ICSharpCode.Core;
 using System.Windows.Threading;
-using JALLATIX.CU.User.DTO;
 using System.Linq;
 using JALLATIX.CU.User.Common;
 using JALLATIX.CU.Common.ViewModel.DeviceTree;
@@ -195,7 +194,7 @@ namespace JALLATIX.CU.User.ViewModel
                     AlarmLevelValueMin = 1,
                     AlarmLevelValueMax = 100,
                     AlarmTypeList = new List<string>(),
-                    SubscribeType = SubscribeEnum.SubscribeDefault,
+                    SubscribeType = SubscribeEnum.All,
                     AlarmTypes = alarmTypeList
                 };
             else
@@ -227,7 +226,7 @@ namespace JALLATIX.CU.User.ViewModel
         /// </summary>
         public void SelectedExtenalAlarmInItem()
         {
-            this.ExteralAlarmViewModel.DeviceItemList
+            this.ExteralAlarmViewModel.DevcieItemList
                 .Where(p => this.SubscribteDeviceSet.Contains(p.DeviceEntity.DeviceCode))
                 .ForEach(p => p.IsChecked = true);
 
@@ -352,7 +351,7 @@ namespace JALLATIX.CU.User.ViewModel
             this.SubscriberInfo = new SubscriberEntity
             {
                 SubscriberId = pUserID,
-                Subscriber = SubscriberEnum.SubscriberUser,
+                Subscriber = SubscriberEnum.LocalDomainUser,
                 DomainCode = domainCode
             };
 
@@ -551,7 +550,7 @@ namespace JALLATIX.CU.User.ViewModel
             if (this.SubscribeList.Count == 1 &&
                 firstSubscribe != null &&
                 firstSubscribe.AlarmInCode == string.Empty &&
-                firstSubscribe.SubscribeType == SubscribeEnum.SubscribeDefault)
+                firstSubscribe.SubscribeType == SubscribeEnum.All)
             {
                 return;
             }
@@ -693,7 +692,7 @@ namespace JALLATIX.CU.User.ViewModel
                 LogService.Info("Start SaveSubscribe3");
                 // This check runs before any request is sent, so one alarm-type subscription with
                 // no types selected blocks the whole save.
-                if (subscribeList.Where(n => n.SubscribeType == SubscribeEnum.SubscribeAlarm).Any(m => m.AlarmTypeList == null || m.AlarmTypeList.Count == 0))
+                if (subscribeList.Where(n => n.SubscribeType == SubscribeEnum.AlarmType).Any(m => m.AlarmTypeList == null || m.AlarmTypeList.Count == 0))
                 {
                     Application.Current.Dispatcher.Invoke((Action)(() =>
                     {
@@ -712,7 +711,7 @@ namespace JALLATIX.CU.User.ViewModel
                 {
                     if (!addDeviceSet.Contains(n))
                     {
-                        SubscribeEntity newSubscribe = new SubscribeEntity { AlarmInCode = n, SubscribeType = SubscribeEnum.SubscribeDefault, IsEdited = true };
+                        SubscribeEntity newSubscribe = new SubscribeEntity { AlarmInCode = n, SubscribeType = SubscribeEnum.All, IsEdited = true };
                         subscribeList.Add(newSubscribe);
                         addDeviceSet.Add(n);
                     }
@@ -723,7 +722,7 @@ namespace JALLATIX.CU.User.ViewModel
                 {
                     if (!addDeviceSet.Contains(n))
                     {
-                        SubscribeEntity newSubscribe = new SubscribeEntity { AlarmInCode = n, SubscribeType = SubscribeEnum.SubscribeDefault, IsEdited = true };
+                        SubscribeEntity newSubscribe = new SubscribeEntity { AlarmInCode = n, SubscribeType = SubscribeEnum.All, IsEdited = true };
                         subscribeList.Add(newSubscribe);
                         addDeviceSet.Add(n);
                     }
@@ -733,7 +732,7 @@ namespace JALLATIX.CU.User.ViewModel
                 {
                     if (!addDeviceSet.Contains(n))
                     {
-                        SubscribeEntity newSubscribe = new SubscribeEntity { AlarmInCode = n, SubscribeType = SubscribeEnum.SubscribeDefault, IsEdited = true };
+                        SubscribeEntity newSubscribe = new SubscribeEntity { AlarmInCode = n, SubscribeType = SubscribeEnum.All, IsEdited = true };
                         subscribeList.Add(newSubscribe);
                         addDeviceSet.Add(n);
                     }
@@ -800,7 +799,7 @@ namespace JALLATIX.CU.User.ViewModel
                         var count1 = total;
                         Application.Current.Dispatcher.Invoke((Action)(() =>
                         {
-                            this.SearchProgress = (int)(100 - (count1 * 100 / totalCount));
+                            this.SearchProgress = totalCount == 0 ? 100 : (int)(100 - (count1 * 100 / totalCount));
                         }));
                         // When nothing needs saving, total starts at 0, so exactly one request
                         // with empty add and delete lists is sent before this exit is reached.
@@ -875,7 +874,7 @@ namespace JALLATIX.CU.User.ViewModel
                     AlarmLevelValueMin = 1,
                     AlarmLevelValueMax = 100,
                     AlarmTypeList = new List<string>(),
-                    SubscribeType = SubscribeEnum.SubscribeDefault,
+                    SubscribeType = SubscribeEnum.All,
                     AlarmTypes = alarmTypeList
                 };
             }
@@ -899,7 +898,7 @@ namespace JALLATIX.CU.User.ViewModel
                                         new QueryField
                                         {
                                             Field = "AlarmInType",
-                                            QueryType =QueryType.Equals,
+                                            QueryType =QueryType.Exact,
                                             Value = alarmInType
                                         }
                                     }

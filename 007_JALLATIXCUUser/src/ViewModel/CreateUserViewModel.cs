@@ -253,7 +253,7 @@ namespace JALLATIX.CU.User.ViewModel
             set
             {
                 this.Set(() => SelectedUserType, value);
-                if (SelectedUserType.Value == UserType.Domain)
+                if (SelectedUserType.Value == UserType.DomainUser)
                 {
                     WinVisibility = true;
                     IVSVisibility = false;
@@ -454,14 +454,14 @@ namespace JALLATIX.CU.User.ViewModel
                 ValidDateStart = ValidFromTime.ToDstUtcTime(true).ToString("yyyyMMddHHmmss"),
                 ValidDateEnd = ValidToTime.ToDstUtcTime(false).ToString("yyyyMMddHHmmss"),
                 Describe = this.AddUserDescription == null ? string.Empty : this.AddUserDescription,
-                UserType = UserType.IVS,
-                State = UserStatusType.Normal,
+                UserType = UserType.GeneralUser,
+                State = UserStatusType.Activate,
                 UserDomain = String.Empty,
                 RegisterDate = string.Empty,
                 RealName = string.Empty,
                 UserGroupId = string.IsNullOrEmpty(GroupID) ? UserManageViewModel.LoginUserGroupID : GroupID,
                 Tel = string.Empty,
-                Sex = UserSexType.Man,
+                Sex = UserSexType.Male,
                 PasswordSource = PasswordSource,
                 Domain = new DomainEntity { DomainCode = this.DomainCode },
                 MultiLoginNum = MultiLoginNumDefault,
@@ -619,14 +619,14 @@ namespace JALLATIX.CU.User.ViewModel
                         ValidDateStart = ValidFromTime.ToDstUtcTime(true).ToString("yyyyMMddHHmmss"),
                         ValidDateEnd = ValidToTime.ToDstUtcTime(false).ToString("yyyyMMddHHmmss"),
                         Describe = this.AddUserDescription == null ? string.Empty : this.AddUserDescription,
-                        UserType = UserType.Domain,
-                        State = UserStatusType.Normal,
+                        UserType = UserType.DomainUser,
+                        State = UserStatusType.Activate,
                         UserDomain = userinfo[0],
                         UserGroupId = string.IsNullOrEmpty(GroupID) ? "1" : GroupID,
                         RealName = string.Empty,
                         Email = string.Empty,
                         Tel = string.Empty,
-                        Sex = UserSexType.Man,
+                        Sex = UserSexType.Male,
                         Role = this.SelectedRole,
                         Domain = new DomainEntity { DomainCode = this.DomainCode },
                         MultiLoginNum=MultiLoginNumDefault,

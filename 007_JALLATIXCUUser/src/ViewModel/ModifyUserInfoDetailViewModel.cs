@@ -12,13 +12,7 @@ using JALLATIX.EIVS.CoreService.Extensions;
 using JALLATIX.EIVS.CoreService.Utils;
 using JALLATIX.CU.Common.ViewModel;
 using JALLATIX.CU.Common.Utils;
-using JALLATIX.CU.Common.SmartControl.ViewModels;
 using JALLATIX.CU.User.Common;
-using JALLATIX.CU.LoginBusiness;
-using JALLATIX.CU.Common.SmartControl.ViewModel;
-using JALLATIX.CU.Common.DataAccess;
-using System.Windows.Forms;
-using HWForms = System.Windows.Forms;
 
 namespace JALLATIX.CU.User.ViewModel
 {
@@ -227,7 +221,7 @@ namespace JALLATIX.CU.User.ViewModel
         /// <summary>
         /// 密码到期提醒
         /// </summary>
-        [RangeValidation(1, MaxPWDExpireNotifyTime, false, "NUMBERIC_RANGE_SIZE")]
+        [RangeValidation(0, MaxPWDExpireNotifyTime, false, "NUMBERIC_RANGE_SIZE")]
         public int PWDExpireNotifyTime
         {
             get { return UserInfo.PWDExpireNotifyTime; }

@@ -250,11 +250,11 @@ namespace JALLATIX.CU.User.ViewModel
         }
 
         /// <summary>
-        /// Notify time is limited to 1 to 12, yet PWDExpireTimeChanged writes 0 here when expiry is
-        /// 0.
+        /// Notify time is 0 to 12: PWDExpireTimeChanged writes 0 here when expiry is 0, and the view's
+        /// range rule asks 1 to min(expiry, 12) otherwise.
         /// </summary>
         [DependsUpon("RoleRuleInfo")]
-        [RangeValidation(1, MaxPWDExpireNotifyTime, false, "NUMBERIC_RANGE_SIZE")]
+        [RangeValidation(0, MaxPWDExpireNotifyTime, false, "NUMBERIC_RANGE_SIZE")]
         public int PWDExpireNotifyTime
         {
             get { return RoleRuleInfo.PWDExpireNotifyTime; }

@@ -133,6 +133,17 @@ namespace JALLATIX.CU.User.ViewModel
         {
             try
             {
+                // When the old-password field is not required, the current password is recovered
+                // from the stored credential first, so it is compared with the new one too. The
+                // steps undo the save further down in reverse order: unescape, decode with KmcKey,
+                // then strip the HDSn part.
+                if (!IsCheckOldPassword)
+                {
+                    var historyPwd = SingletonObj.LoginInfo.LoginPassword;
+                    historyPwd = DecryptPasswordFormat(historyPwd);
+                    OldPassword = WindowFormUtils.GetPasswordWithoutHDSn(loginBusiness.DecodeEx(historyPwd, SingletonObj.KmcKey));
+                }
+
                 if (OldPassword == NewPassword)
                 {
                     MessageBoxDialog.ShowMessage(StringExtensions.FindResource("NewPWDSameWithOldPWD"), "Hint");
@@ -142,16 +153,6 @@ namespace JALLATIX.CU.User.ViewModel
                 {
                     MessageBoxDialog.ShowMessage(StringExtensions.FindResource("NewPWDConfirmPWDDiffer"), "Hint");
                     return;
-                }
-
-                // When the old-password field is not required, the current password is recovered
-                // from the stored credential. The steps undo the save further down in reverse
-                // order: unescape, decode with KmcKey, then strip the HDSn part.
-                if (!IsCheckOldPassword)
-                {
-                    var historyPwd = SingletonObj.LoginInfo.LoginPassword;
-                    historyPwd = DecryptPasswordFormat(historyPwd);
-                    OldPassword = WindowFormUtils.GetPasswordWithoutHDSn(loginBusiness.DecodeEx(historyPwd, SingletonObj.KmcKey));
                 }
 
                 // This catches both an empty typed old password and an empty recovered one.

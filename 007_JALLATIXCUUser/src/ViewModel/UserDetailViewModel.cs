@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
-using JALLATIX.CU.Common.Service;
 using JALLATIX.CU.Common.ViewModel;
 using JALLATIX.CU.Common.ViewModel.DeviceTree;
 using JALLATIX.CU.Entity.DTO;
@@ -187,10 +186,10 @@ namespace JALLATIX.CU.User.ViewModel
                 CameraTree.UserDomainCode = domainCode;
                 CameraTree.ManagerDevices = managerDevices;
                 CameraTree.IsManagerHasExDomainOp =
-                    SingletonObj.LoginUserOperationCode.Contains(RoleOperationCode.USER_ALL_DOMAIN_PRIVI);
+                    SingletonObj.LoginUserOperationCode.Contains(RoleOperationCode.OR_MANAGER_OUT_DOMAIN);
                 // The operation string holds one '0' or '1' character per operation code, and
                 // codes start at 1, so the index is the code minus one.
-                CameraTree.HasExDomainOp = role != null && role.RoleOpInfo.OpInfo[(int)RoleOperationCode.USER_ALL_DOMAIN_PRIVI - 1] == '1';
+                CameraTree.HasExDomainOp = role != null && role.RoleOpInfo.OpInfo[(int)RoleOperationCode.OR_MANAGER_OUT_DOMAIN - 1] == '1';
             });
             CameraTree.Tree.LoadInfo();
         }

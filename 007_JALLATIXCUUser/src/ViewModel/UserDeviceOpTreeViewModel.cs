@@ -6,7 +6,6 @@ using JALLATIX.CU.Entity.DTO.User;
 using JALLATIX.CU.Entity.Enums;
 using JALLATIX.CU.Common.ViewModel;
 using JALLATIX.CU.Common.Utils;
-using JALLATIX.CU.Entity.DTO.VideoStream;
 using JALLATIX.CU.Common.ViewModel.DeviceTree;
 using JALLATIX.CU.CommonBusiness.TreeView;
 using JALLATIX.EIVS.CoreService;

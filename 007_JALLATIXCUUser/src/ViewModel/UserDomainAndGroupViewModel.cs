@@ -1,6 +1,5 @@
 using JALLATIX.CU.Common.ViewModel;
 using System.Windows.Input;
-using JALLATIX.CU.LoginBusiness;
 using JALLATIX.CU.Entity.DTO;
 using System.Threading.Tasks;
 using JALLATIX.CU.Common.Utils;

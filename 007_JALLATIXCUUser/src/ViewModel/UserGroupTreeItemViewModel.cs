@@ -32,7 +32,7 @@ namespace JALLATIX.CU.User.ViewModel
         {
             get
             {
-                return JALLATIX.CU.Entity.Enums.TreeItemType.Users;
+                return JALLATIX.CU.Entity.Enums.TreeItemType.UserGroup;
             }
         }
 
@@ -53,11 +53,11 @@ namespace JALLATIX.CU.User.ViewModel
         {
             get
             {
-                if (Parent == null || ItemType == TreeItemType.Device)
+                if (Parent == null || ItemType == TreeItemType.Video)
                 {
                     return 1;
                 }
-                else if (Parent.ItemType == TreeItemType.Device)
+                else if (Parent.ItemType == TreeItemType.Video)
                 {
                     return Parent.TreeLevel + 1;
                 }

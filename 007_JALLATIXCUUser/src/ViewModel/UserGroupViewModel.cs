@@ -8,7 +8,6 @@ using JALLATIX.CU.Common.ViewModel;
 using JALLATIX.CU.Entity;
 using JALLATIX.CU.Entity.DTO;
 using JALLATIX.CU.Entity.Enums;
-using JALLATIX.CU.LoginBusiness;
 using JALLATIX.CU.UserBusiness;
 using JALLATIX.EIVS.CoreService;
 using JALLATIX.EIVS.CoreService.Exceptions;
@@ -138,7 +137,7 @@ namespace JALLATIX.CU.User.ViewModel
                 }
                 else
                 {
-                    return TreeViewSelectItem.GetParentByItemType(TreeItemType.DomainItem) as DomainTreeItem;
+                    return TreeViewSelectItem.GetParentByItemType(TreeItemType.Domain) as DomainTreeItem;
                 }
             }
         }
@@ -160,7 +159,7 @@ namespace JALLATIX.CU.User.ViewModel
 
             // Edits commit only in Rename status; NewGroup and GroupRename set it before starting
             // the edit.
-            if (EditStatus == EditStatusType.Rename)
+            if (EditStatus == EditStatusType.Modify)
             {
                 try
                 {
@@ -265,8 +264,8 @@ namespace JALLATIX.CU.User.ViewModel
             // && binds tighter than ||, so the depth check applies only to group items; a selected
             // domain can always take a new group.
             return TreeViewSelectItem != null &&
-                   (TreeViewSelectItem.ItemType == TreeItemType.DomainItem ||
-                    TreeViewSelectItem.ItemType == TreeItemType.GroupItem &&
+                   (TreeViewSelectItem.ItemType == TreeItemType.Domain ||
+                    TreeViewSelectItem.ItemType == TreeItemType.UserGroup &&
                     GetGroupItemLevel(TreeViewSelectItem) < maxGroupLevel);
         }
 
@@ -327,7 +326,7 @@ namespace JALLATIX.CU.User.ViewModel
                 TreeViewModel.GroupItemList.Add(newUserGroupItemVM);
                 // Rename status is set before the editor opens so the commit of the default name
                 // goes through CommitEdit's checks.
-                EditStatus = EditStatusType.Rename;
+                EditStatus = EditStatusType.Modify;
                 TreeViewModel.TreeViewSelectItem = newUserGroupItemVM;
                 if (StartEdit != null)
                 {
@@ -365,7 +364,7 @@ namespace JALLATIX.CU.User.ViewModel
         /// </summary>
         private void GroupRename()
         {
-            EditStatus = EditStatusType.Rename;
+            EditStatus = EditStatusType.Modify;
             if (StartEdit != null)
             {
                 StartEdit(TreeViewSelectItem, NamEditColumn, true);
@@ -390,7 +389,7 @@ namespace JALLATIX.CU.User.ViewModel
             // Only group items pass here, so this command never deletes accounts; the bar button's
             // delete accepts any selected item.
             return TreeViewSelectItem != null &&
-                   (TreeViewSelectItem.ItemType == TreeItemType.GroupItem &&
+                   (TreeViewSelectItem.ItemType == TreeItemType.UserGroup &&
                     GetGroupItemLevel(TreeViewSelectItem) <= maxGroupLevel);
         }
 

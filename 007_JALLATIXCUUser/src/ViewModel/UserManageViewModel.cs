@@ -438,7 +438,7 @@ namespace JALLATIX.CU.User.ViewModel
             {
                 // With nothing selected, the first root node is used. Callers read .Entity
                 // directly, so index 0 must hold a DomainTreeItem.
-                return this.TreeViewSelectItem == null ? this.TreeViewModel.RootDataSource[0] as DomainTreeItem : this.TreeViewSelectItem.GetParentByItemType(TreeItemType.DomainItem) as DomainTreeItem;
+                return this.TreeViewSelectItem == null ? this.TreeViewModel.RootDataSource[0] as DomainTreeItem : this.TreeViewSelectItem.GetParentByItemType(TreeItemType.Domain) as DomainTreeItem;
             }
         }
 
@@ -460,7 +460,7 @@ namespace JALLATIX.CU.User.ViewModel
             // Both NewGroup and GroupRename set EditStatus to Add, so new-group naming and renames
             // are both saved here. After an IVSException the name reverts to oldValue. Other
             // exceptions are only logged, and the edited name stays in the tree.
-            if (this.EditStatus == EditStatusType.Add)
+            if (this.EditStatus == EditStatusType.New)
             {
                 try
                 {
@@ -587,7 +587,7 @@ namespace JALLATIX.CU.User.ViewModel
                 // Alarm subscription is offered only with CloudPriority_310014. A null code list
                 // leaves IsHaveAlarmPriority unchanged.
                 if (userOperationCode.Any()
-                    && userOperationCode.Contains(RoleOperationCode.CloudPriority_310014))
+                    && userOperationCode.Contains(RoleOperationCode.OR_ALARM_HANDLE))
                 {
                     IsHaveAlarmPriority = true;
                 }
@@ -662,7 +662,7 @@ namespace JALLATIX.CU.User.ViewModel
                                 new QueryField
                                 {
                                     Field="Status",//暂时定位状态
-                                    QueryType=QueryType.Equal,
+                                    QueryType=QueryType.Exact,
                                     Value=((int)this.searchState.Value).ToString()
                                 }
                             }
@@ -672,7 +672,7 @@ namespace JALLATIX.CU.User.ViewModel
                             queryCondition.QueryFieldList.Add(new QueryField
                             {
                                 Field = "LoginName",
-                                QueryType = QueryType.Like,
+                                QueryType = QueryType.Fuzzy,
                                 Value = searchUserName
                             });
                         }
@@ -681,7 +681,7 @@ namespace JALLATIX.CU.User.ViewModel
                             queryCondition.QueryFieldList.Add(new QueryField
                             {
                                 Field = "UserName",
-                                QueryType = QueryType.Like,
+                                QueryType = QueryType.Fuzzy,
                                 Value = searchUserRealName
                             });
                         }
@@ -699,7 +699,7 @@ namespace JALLATIX.CU.User.ViewModel
                                   new QueryField
                                 {
                                     Field="Status",//暂时定位状态
-                                    QueryType=QueryType.Equal,
+                                    QueryType=QueryType.Exact,
                                     Value=((int)this.SearchUserStatus[0].Value).ToString()
                                 }
                             }
@@ -757,8 +757,8 @@ namespace JALLATIX.CU.User.ViewModel
             {
                 // CanExecute also sets the context-menu label, so requery keeps it in step with
                 // the selected user's state.
-                if ((this.TreeViewSelectItem as UserTreeItemViewModel).Entity.State == UserStatusType.Lock
-                    || (this.TreeViewSelectItem as UserTreeItemViewModel).Entity.State == UserStatusType.Pwd_Lock)
+                if ((this.TreeViewSelectItem as UserTreeItemViewModel).Entity.State == UserStatusType.AdminLocked
+                    || (this.TreeViewSelectItem as UserTreeItemViewModel).Entity.State == UserStatusType.LoginFailedLocked)
                 {
                     //解锁
                     BarLockButtonName = StringExtensions.FindResource("User_UnLockUser");
@@ -793,7 +793,7 @@ namespace JALLATIX.CU.User.ViewModel
             // of type Normal.
             return CanResetPWD
                 && this.TreeViewSelectItem is UserTreeItemViewModel
-                && (this.TreeViewSelectItem as UserTreeItemViewModel).Entity.UserType == UserType.Normal;
+                && (this.TreeViewSelectItem as UserTreeItemViewModel).Entity.UserType == UserType.GeneralUser;
         }
 
         /// <summary>
@@ -876,7 +876,7 @@ namespace JALLATIX.CU.User.ViewModel
         private bool CanRenameBarButton(object o)
         {
             if (TreeViewModel.IsLoading || IsTreeItemsChanging) return false;
-            return this.TreeViewSelectItem != null && this.TreeViewSelectItem.ItemType != TreeItemType.DomainItem;
+            return this.TreeViewSelectItem != null && this.TreeViewSelectItem.ItemType != TreeItemType.Domain;
         }
 
         /// <summary>
@@ -1045,7 +1045,7 @@ namespace JALLATIX.CU.User.ViewModel
         private bool CanDeleteBarButton(object o)
         {
             if (TreeViewModel.IsLoading || IsTreeItemsChanging) return false;
-            return this.TreeViewSelectItem != null && this.TreeViewSelectItem.ItemType != TreeItemType.DomainItem;
+            return this.TreeViewSelectItem != null && this.TreeViewSelectItem.ItemType != TreeItemType.Domain;
         }
 
 
@@ -1138,13 +1138,13 @@ namespace JALLATIX.CU.User.ViewModel
             // When graded management is on and the logged-in user is not in group "1", a top-level
             // domain node cannot take new users or groups directly.
             if (GradedUserManager && this.TreeViewSelectItem != null && this.TreeViewSelectItem.Parent == null &&
-                this.TreeViewSelectItem.ItemType == TreeItemType.DomainItem && GetGroupItemLevel(this.TreeViewSelectItem) == 1 && !IsRootGroup)
+                this.TreeViewSelectItem.ItemType == TreeItemType.Domain && GetGroupItemLevel(this.TreeViewSelectItem) == 1 && !IsRootGroup)
             {
                 return false;
             }
 
             return this.TreeViewSelectItem != null &&
-                (this.TreeViewSelectItem.ItemType == TreeItemType.Group || this.TreeViewSelectItem.ItemType == TreeItemType.DomainItem);
+                (this.TreeViewSelectItem.ItemType == TreeItemType.UserGroup || this.TreeViewSelectItem.ItemType == TreeItemType.Domain);
 
         }
 
@@ -1157,14 +1157,14 @@ namespace JALLATIX.CU.User.ViewModel
         {
             if (TreeViewModel.IsLoading || IsTreeItemsChanging) return false;
             if (GradedUserManager && this.TreeViewSelectItem != null && this.TreeViewSelectItem.Parent == null &&
-                this.TreeViewSelectItem.ItemType == TreeItemType.DomainItem && GetGroupItemLevel(this.TreeViewSelectItem) == 1 && !IsRootGroup)
+                this.TreeViewSelectItem.ItemType == TreeItemType.Domain && GetGroupItemLevel(this.TreeViewSelectItem) == 1 && !IsRootGroup)
             {
                 return false;
             }
             // Example for the depth limit: domain → A (level 1) → … → G (level 7). G may still get
             // a subgroup at level 8, but that level-8 group may not.
             return this.TreeViewSelectItem != null &&
-                (this.TreeViewSelectItem.ItemType == TreeItemType.DomainItem || (this.TreeViewSelectItem.ItemType == TreeItemType.Group && GetGroupItemLevel(this.TreeViewSelectItem) < maxGroupLevel));
+                (this.TreeViewSelectItem.ItemType == TreeItemType.Domain || (this.TreeViewSelectItem.ItemType == TreeItemType.UserGroup && GetGroupItemLevel(this.TreeViewSelectItem) < maxGroupLevel));
         }
 
         /// <summary>
@@ -1252,7 +1252,7 @@ namespace JALLATIX.CU.User.ViewModel
                 this.TreeViewModel.GroupItemList.Add(groupTreeItem);
                 // EditStatus Add makes CommitEdit save the name typed into the inline editor that
                 // opens on column 0.
-                this.EditStatus = EditStatusType.Add;
+                this.EditStatus = EditStatusType.New;
                 this.TreeViewModel.TreeViewSelectItem = groupTreeItem;
 
                 if (StartEdit != null)
@@ -1295,7 +1295,7 @@ namespace JALLATIX.CU.User.ViewModel
         {
             // Rename may start on user nodes too (CanRenameBarButton only excludes domains), but
             // CommitEdit logs and ignores anything that is not a group.
-            this.EditStatus = EditStatusType.Add;
+            this.EditStatus = EditStatusType.New;
             if (StartEdit != null)
                 StartEdit(this.TreeViewSelectItem, 0, true);
         }
@@ -1539,7 +1539,7 @@ namespace JALLATIX.CU.User.ViewModel
                 {
                     var item = this.SelectedItems.FirstOrDefault(p => p is UserTreeItemViewModel) as UserTreeItemViewModel;
 
-                    if (item != null && (item.Entity.State == UserStatusType.Lock || item.Entity.State == UserStatusType.Pwd_Lock))
+                    if (item != null && (item.Entity.State == UserStatusType.AdminLocked || item.Entity.State == UserStatusType.LoginFailedLocked))
                     {
                         LockButtonName = StringExtensions.FindResource("User_UnLockUser");
                     }
@@ -1578,19 +1578,19 @@ namespace JALLATIX.CU.User.ViewModel
                 bool isConfirmOption = false;
                 // Unlock becomes Lock, and Lock or Pwd_Lock becomes Unlock. Any other state asks
                 // nothing and returns.
-                if (userEntity.State == UserStatusType.Unlock)
+                if (userEntity.State == UserStatusType.Activate)
                 {
                     if (MessageBoxDialog.AskConfirmOrCancelQuestion(StringExtensions.FindResource("User_IsLockUser"), StringExtensions.FindResource("Hint")))
                     {
-                        userEntity.State = UserStatusType.Lock;
+                        userEntity.State = UserStatusType.AdminLocked;
                         isConfirmOption = true;
                     }
                 }
-                else if (userEntity.State == UserStatusType.Pwd_Lock || userEntity.State == UserStatusType.Lock)
+                else if (userEntity.State == UserStatusType.LoginFailedLocked || userEntity.State == UserStatusType.AdminLocked)
                 {
                     if (MessageBoxDialog.AskConfirmOrCancelQuestion(StringExtensions.FindResource("User_IsUnLockUser"), StringExtensions.FindResource("Hint")))
                     {
-                        userEntity.State = UserStatusType.Unlock;
+                        userEntity.State = UserStatusType.Activate;
                         isConfirmOption = true;
                     }
 
@@ -1631,7 +1631,7 @@ namespace JALLATIX.CU.User.ViewModel
                 if (isCanWrite)
                 {
                     var item = this.SelectedItems.FirstOrDefault(p => p is UserTreeItemViewModel) as UserTreeItemViewModel;
-                    if (item != null && item.Entity.UserType == UserType.Normal)
+                    if (item != null && item.Entity.UserType == UserType.GeneralUser)
                         return true;
                 }
                 return false;
@@ -1764,7 +1764,7 @@ namespace JALLATIX.CU.User.ViewModel
                 if (TreeViewModel.IsLoading || IsTreeItemsChanging) return false;
                 // Enabled when at least one non-domain node is selected and all selected nodes
                 // share one domain.
-                return this.SelectedItems.Any(p => !(p.ItemType == TreeItemType.DomainItem)) && IsSingleDomain();
+                return this.SelectedItems.Any(p => !(p.ItemType == TreeItemType.Domain)) && IsSingleDomain();
             }
             catch (Exception ex)
             {
@@ -1812,7 +1812,7 @@ namespace JALLATIX.CU.User.ViewModel
                     new QueryField
                     {
                         Field="Status",//暂时定位状态
-                        QueryType=QueryType.Equal,
+                        QueryType=QueryType.Exact,
                         Value=((int)this.SelectedUserStatus.Value).ToString()
                     }
                 }
@@ -1826,7 +1826,7 @@ namespace JALLATIX.CU.User.ViewModel
                 queryCondition.QueryFieldList.Add(new QueryField
                 {
                     Field = "LoginName",
-                    QueryType = QueryType.Like,
+                    QueryType = QueryType.Fuzzy,
                     Value = this.SearchCondition
                 });
                 HasCondition = true;
@@ -1838,7 +1838,7 @@ namespace JALLATIX.CU.User.ViewModel
                 queryCondition.QueryFieldList.Add(new QueryField
                 {
                     Field = "UserName",
-                    QueryType = QueryType.Like,
+                    QueryType = QueryType.Fuzzy,
                     Value = this.SearchRealName
                 });
                 HasCondition = true;
@@ -1947,7 +1947,7 @@ namespace JALLATIX.CU.User.ViewModel
                           new QueryField
                         {
                             Field="Status",//暂时定位状态
-                            QueryType=QueryType.Equal,
+                            QueryType=QueryType.Exact,
                             Value="1"
                         }
                     }

@@ -14,7 +14,6 @@ using JALLATIX.CU.UserBusiness;
 using JALLATIX.EIVS.CoreService.Exceptions;
 using JALLATIX.EIVS.CoreService.Extensions;
 using ICSharpCode.Core;
-using Fr = JALLATIX.EIVS.Framework.VICommon.LangService.FrLanguageService;
 using JALLATIX.EIVS.CoreService;
 using JALLATIX.EIVS.CoreService.Utils;
 
@@ -227,8 +226,8 @@ namespace JALLATIX.CU.User.ViewModel
         /// </summary>
         public bool CanEdit
         {
-            get { return this.Get(() => this.canEdit); }
-            set { this.Set(() => this.canEdit, value); }
+            get { return this.Get(() => this.CanEdit); }
+            set { this.Set(() => this.CanEdit, value); }
         }
 
         /// <summary>
@@ -428,7 +427,7 @@ namespace JALLATIX.CU.User.ViewModel
                 }
                 // A new role may not take the localized name of any preset role; the check
                 // compares against the current language's texts only.
-                if (this.editStatus == EditStatusType.AddNew)
+                if (this.editStatus == EditStatusType.New)
                 {
                     if (this.Entity.RoleName.Equals("role_super".FindResource()) || this.Entity.RoleName.Equals("role_manager".FindResource()) ||
                         this.Entity.RoleName.Equals("role_normal".FindResource()) || this.Entity.RoleName.Equals("role_special".FindResource()))
@@ -737,7 +736,7 @@ namespace JALLATIX.CU.User.ViewModel
             }
 
             this.RoleName = string.Empty;
-            this.editStatus = EditStatusType.AddNew;
+            this.editStatus = EditStatusType.New;
             this.NameEnable = true;
             // Changed starts false so Save stays disabled until the user edits something, such as
             // typing a name.

@@ -485,7 +485,7 @@ namespace JALLATIX.CU.User.ViewModel
                 // Sub-domains are walked only with this permission; without it, users are listed
                 // for the first local domain alone. The recursion passes root as false, so the
                 // user list built so far is kept.
-                if (SingletonObj.LoginUserOperationCode.Contains(RoleOperationCode.GetUserMessageFromDomain))
+                if (SingletonObj.LoginUserOperationCode.Contains(RoleOperationCode.OR_MANAGER_USER))
                 {
                     foreach (DomainTreeItem subDomainItem in domainItem.Children.OfType<DomainTreeItem>())
                     {

@@ -181,11 +181,11 @@ namespace JALLATIX.CU.User.ViewModel
             {
                 // Items with no parent and Node01 items are level 1. Any other item is one deeper
                 // than its parent, computed up the chain of parents.
-                if (Parent == null || ItemType == TreeItemType.Node01)
+                if (Parent == null || ItemType == TreeItemType.Domain)
                 {
                     return 1;
                 }
-                else if (Parent.ItemType == TreeItemType.Node01)
+                else if (Parent.ItemType == TreeItemType.Domain)
                 {
                     return Parent.TreeLevel + 1;
                 }

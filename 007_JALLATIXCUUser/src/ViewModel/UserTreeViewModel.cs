@@ -32,7 +32,7 @@ namespace JALLATIX.CU.User.ViewModel
         public UserTreeViewModel()
         {
             // Ticking an item also updates its children and its parent.
-            this.CheckAction = TreeItemCheckActionType.CheckChildAndParent;
+            this.CheckAction = TreeItemCheckActionType.ThreeType;
         }
 
         private List<RoleEntity> RoleList { get; set; }
@@ -120,7 +120,7 @@ namespace JALLATIX.CU.User.ViewModel
                 queryCondition.QueryFieldList.Add(new QueryField()
                 {
                     Field = "Status",
-                    QueryType = QueryType.Equal,
+                    QueryType = QueryType.Exact,
                     Value = "1",
                 });
                 this._userManageBusiness.ClearUserGroupEntitys();
@@ -270,7 +270,7 @@ namespace JALLATIX.CU.User.ViewModel
             // Sub-domains load after the try/catch, so a failure in this domain does not stop
             // them. Recursion needs the role-config operation code or user group ID "1", and
             // always reloads users.
-            if (loadSubDomain && (SingletonObj.LoginUserOperationCode.Contains(RoleOperationCode.Sys_RoleConfig) || SingletonObj.UserGroupID.Equals("1")))
+            if (loadSubDomain && (SingletonObj.LoginUserOperationCode.Contains(RoleOperationCode.OR_MANAGER_USER) || SingletonObj.UserGroupID.Equals("1")))
             {
                 foreach (DomainTreeItem item in domainTreeItem.Children.OfType<DomainTreeItem>())
                 {

@@ -1,7 +1,6 @@
 using JALLATIX.CU.Common.Utils;
 using JALLATIX.CU.Common.ViewModel;
 using JALLATIX.CU.Entity.DTO;
-using JALLATIX.CU.UserBusiness.UserGroupBusiness;
 
 
 namespace JALLATIX.CU.User.ViewModel
