@@ -1,18 +1,11 @@
 using JALLATIX.CU.Common.UI;
 using JALLATIX.CU.Entity.DTO;
 using JALLATIX.CU.Entity.Enums;
-using DevExpress.Xpf.Core;
 using JALLATIX.CU.AlarmBusiness;
 using JALLATIX.CU.Common.Constants;
-using JALLATIX.CU.Common.Resources;
-using JALLATIX.CU.Common.UI.ViewModel;
-using JALLATIX.CU.Entity.Device;
 using JALLATIX.EIVS.CoreService;
 using System.Windows;
 using JALLATIX.CU.CommonBusiness;
-using JALLATIX.CU.Entity.DTO.Base;
-using JALLATIX.CU.Common.Utils.Security;
-using JALLATIX.CU.Common.UI.Validation;
 using JALLATIX.CU.Alarm.UI;
 using JALLATIX.CU.Common.Utils;
 
@@ -96,8 +89,8 @@ namespace JALLATIX.CU.Alarm.UI
         /// </summary>
         private void LogInfo(bool flag)
         {
-            // Changes to AlarmActiveNotify and AlarmActivePopupAlarmView are never logged.
-            if (ID != ActionTypeEnum.AlarmActiveNotify && ID != ActionTypeEnum.AlarmActivePopupAlarmView)
+            // Changes to NO_USE and LKG_USER_INTER are never logged.
+            if (ID != ActionTypeEnum.NO_USE && ID != ActionTypeEnum.LKG_USER_INTER)
             {
                 string info = " ";
                 if (flag)

@@ -80,6 +80,19 @@ namespace JALLATIX.CU.Alarm.UI
             return true;
         }
 
+        /// <summary>Checks the given cameras in the tree, and only them.</summary>
+        protected static void ShowCameras(CameraTreeSuite tree, IEnumerable<string> cameraCodes)
+        {
+            tree.ViewModel.ClearSelected();
+            tree.ViewModel.AddCheckedCameras(cameraCodes);
+        }
+
+        /// <summary>The cameras checked in the tree, as devices of the action.</summary>
+        protected static List<DevCurtInfo> CheckedCameras(CameraTreeSuite tree)
+        {
+            return tree.ViewModel.SelectedCameras.Distinct(p => p.CameraCode).Select(p => new DevCurtInfo { DevCode = p.CameraCode, DevName = p.CameraName }).ToList();
+        }
+
         public bool DevsCheck(List<DevCurtInfo> devs)
         {
             // Fails on null, empty, or more than eight distinct device codes; for example nine

@@ -7,10 +7,8 @@ using ICSharpCode.Core;
 using JALLATIX.CU.Entity;
 using System.Windows.Media;
 using JALLATIX.CU.Entity.Enums;
-using JALLATIX.CU.Common.BaseDataCache;
 using JALLATIX.CU.Entity.DTO;
 using System.Windows.Controls.Primitives;
-using JALLATIX.CU.Entity.Enums.AlarmEvent;
 using JALLATIX.CU.Entity.Enums.Alarm;
 using JALLATIX.CU.Common.Utils;
 using JALLATIX.EIVS.CoreService;
@@ -78,24 +76,24 @@ namespace JALLATIX.CU.Alarm.UI
 
         private List<ActionTypeEnum> actMenuOrder = new List<ActionTypeEnum>()
         {
-            ActionTypeEnum.Record_Bak,
-            ActionTypeEnum.Lkg_Record,
-            ActionTypeEnum.Lkg_FrontRecord,
-            ActionTypeEnum.Lkg_Live,
-            ActionTypeEnum.Lkg_Live_Wall,
-            ActionTypeEnum.Lkg_OnOff,
-            ActionTypeEnum.Lkg_Capture,
-            ActionTypeEnum.Lkg_Preset,
-            ActionTypeEnum.Lkg_Email,
-            ActionTypeEnum.Lkg_SMS,
-            ActionTypeEnum.LKg_MMS,
-            ActionTypeEnum.Lkg_UserInter,
-            ActionTypeEnum.Lkg_StopRecord,
-            ActionTypeEnum.Lkg_OMU_Report
+            ActionTypeEnum.LKG_BAK_RECORD_VIDEO,
+            ActionTypeEnum.LKG_RECORD_VIDEO,
+            ActionTypeEnum.LKG_FRONT_RECORD_VIDEO,
+            ActionTypeEnum.LKG_LIVE_VIDEO,
+            ActionTypeEnum.LKG_LIVE_TO_WALL,
+            ActionTypeEnum.LKG_ON_OFF_OUTPUT,
+            ActionTypeEnum.LKG_CAPTURE,
+            ActionTypeEnum.LKG_PRESET,
+            ActionTypeEnum.LKG_EMAIL,
+            ActionTypeEnum.LKG_SHORT_MSG,
+            ActionTypeEnum.LKG_MULTIMEIA_MSG,
+            ActionTypeEnum.LKG_USER_INTER,
+            ActionTypeEnum.LKG_STOP_RECORD_VIDEO,
+            ActionTypeEnum.LKG_OMU_REPORT
         };
         private List<ActionTypeEnum> optMenuOrder = new List<ActionTypeEnum>()
         {
-            ActionTypeEnum.Del_Action
+            ActionTypeEnum.DELETE
         };
         private Dictionary<string, Style> styles = new Dictionary<string, Style>();
         private bool isEditable = true;
@@ -123,7 +121,7 @@ namespace JALLATIX.CU.Alarm.UI
                     IsAfterUserInter = false,
                     IsTwoBranch = false,
                     Name = "no use",
-                    ID = ActionTypeEnum.Invalid,
+                    ID = ActionTypeEnum.NO_USE,
                     Default = "99"
                 },
                 new ActionInfo()
@@ -132,7 +130,7 @@ namespace JALLATIX.CU.Alarm.UI
                     IsAfterUserInter = false,
                     IsTwoBranch = true,
                     Name = "UserExchangeInterface".FindResource(),
-                    ID = ActionTypeEnum.Lkg_UserInter,
+                    ID = ActionTypeEnum.LKG_USER_INTER,
                     Default = "300"
                 },
                 new ActionInfo()
@@ -141,7 +139,7 @@ namespace JALLATIX.CU.Alarm.UI
                     IsAfterUserInter = false,
                     IsTwoBranch = false,
                     Name = "LkgRecord".FindResource(),
-                    ID = ActionTypeEnum.Lkg_Record,
+                    ID = ActionTypeEnum.LKG_RECORD_VIDEO,
                     Default = "10"
                 },
                 new ActionInfo()
@@ -150,7 +148,7 @@ namespace JALLATIX.CU.Alarm.UI
                     IsAfterUserInter = false,
                     IsTwoBranch = false,
                     Name = "LkgFrontRecord".FindResource(),
-                    ID = ActionTypeEnum.Lkg_FrontRecord,
+                    ID = ActionTypeEnum.LKG_FRONT_RECORD_VIDEO,
                     Default = "300"
                 },
                 new ActionInfo()
@@ -159,7 +157,7 @@ namespace JALLATIX.CU.Alarm.UI
                     IsAfterUserInter = false,
                     IsTwoBranch = false,
                     Name = "LkgCapture".FindResource(),
-                    ID = ActionTypeEnum.Lkg_Capture,
+                    ID = ActionTypeEnum.LKG_CAPTURE,
                     Default = "99"
                 },
                 new ActionInfo()
@@ -168,7 +166,7 @@ namespace JALLATIX.CU.Alarm.UI
                     IsAfterUserInter = true,
                     IsTwoBranch = false,
                     Name = "LkgPreset".FindResource(),
-                    ID = ActionTypeEnum.Lkg_Preset,
+                    ID = ActionTypeEnum.LKG_PRESET,
                     Default = "99"
                 },
                 new ActionInfo()
@@ -177,7 +175,7 @@ namespace JALLATIX.CU.Alarm.UI
                     IsAfterUserInter = true,
                     IsTwoBranch = false,
                     Name = "LkgOnOff".FindResource(),
-                    ID = ActionTypeEnum.Lkg_OnOff,
+                    ID = ActionTypeEnum.LKG_ON_OFF_OUTPUT,
                     Default = "60"
                 },
                 new ActionInfo()
@@ -186,7 +184,7 @@ namespace JALLATIX.CU.Alarm.UI
                     IsAfterUserInter = false,
                     IsTwoBranch = false,
                     Name = "LkgLive".FindResource(),
-                    ID = ActionTypeEnum.Lkg_Live,
+                    ID = ActionTypeEnum.LKG_LIVE_VIDEO,
                     Default = "99"
                 },
                 new ActionInfo()
@@ -195,7 +193,7 @@ namespace JALLATIX.CU.Alarm.UI
                     IsAfterUserInter = false,
                     IsTwoBranch = false,
                     Name = "LkgLiveWall".FindResource(),
-                    ID = ActionTypeEnum.Lkg_Live_Wall,
+                    ID = ActionTypeEnum.LKG_LIVE_TO_WALL,
                     Default = "99"
                 },
                 new ActionInfo()
@@ -204,7 +202,7 @@ namespace JALLATIX.CU.Alarm.UI
                     IsAfterUserInter = true,
                     IsTwoBranch = false,
                     Name = "LkgEmail".FindResource(),
-                    ID = ActionTypeEnum.Lkg_Email,
+                    ID = ActionTypeEnum.LKG_EMAIL,
                     Default = defalutEmailPhone
                 },
                 new ActionInfo()
@@ -213,7 +211,7 @@ namespace JALLATIX.CU.Alarm.UI
                     IsAfterUserInter = true,
                     IsTwoBranch = false,
                     Name = "LkgSMS".FindResource(),
-                    ID = ActionTypeEnum.Lkg_SMS,
+                    ID = ActionTypeEnum.LKG_SHORT_MSG,
                     Default = defalutEmailPhone
                 },
                 new ActionInfo()
@@ -222,7 +220,7 @@ namespace JALLATIX.CU.Alarm.UI
                     IsAfterUserInter = true,
                     IsTwoBranch = false,
                     Name = "LkgMMS".FindResource(),
-                    ID = ActionTypeEnum.LKg_MMS,
+                    ID = ActionTypeEnum.LKG_MULTIMEIA_MSG,
                     Default = defalutEmailPhone
                 },
                 new ActionInfo()
@@ -231,7 +229,7 @@ namespace JALLATIX.CU.Alarm.UI
                     IsAfterUserInter = false,
                     IsTwoBranch = false,
                     Name = "LkgRecordBak".FindResource(),
-                    ID = ActionTypeEnum.Record_Bak,
+                    ID = ActionTypeEnum.LKG_BAK_RECORD_VIDEO,
                     Default = "300"
                 },
                 new ActionInfo()
@@ -240,7 +238,7 @@ namespace JALLATIX.CU.Alarm.UI
                     IsAfterUserInter = true,
                     IsTwoBranch = false,
                     Name = "DeleteAction".FindResource(),
-                    ID = ActionTypeEnum.Del_Action,
+                    ID = ActionTypeEnum.DELETE,
                     Default = "99"
                 },
                 new ActionInfo()
@@ -249,7 +247,7 @@ namespace JALLATIX.CU.Alarm.UI
                     IsAfterUserInter=false,
                     IsTwoBranch =false,
                     Name =   "LkgStopRecord".FindResource(), 
-                    ID=ActionTypeEnum.Lkg_StopRecord
+                    ID=ActionTypeEnum.LKG_STOP_RECORD_VIDEO
                 },
                 new ActionInfo()
                 {
@@ -257,7 +255,7 @@ namespace JALLATIX.CU.Alarm.UI
                     IsAfterUserInter = false,
                     IsTwoBranch = false,
                     Name =  "LkgOMUReport".FindResource(),
-                    ID = ActionTypeEnum.Lkg_OMU_Report,
+                    ID = ActionTypeEnum.LKG_OMU_REPORT,
                     Default = "99"
                 }
             };
@@ -436,7 +434,7 @@ namespace JALLATIX.CU.Alarm.UI
             foreach(AlarmLinkageActionEntity aale in actions)
             {
                 actThis = actCur;
-                if (AlarmLinkageBranchEnum.Main == aale.ActionBranch)
+                if (AlarmLinkageBranchEnum.EXECUTE_ALLWAYS == aale.ActionBranch)
                 {
                     actCur.Info = typeInfos[(int)aale.ActionType];
                     actCur.Info.Data = aale;
@@ -456,7 +454,7 @@ namespace JALLATIX.CU.Alarm.UI
                         actCur = actCur.DownLink.StopAction;
                     }
                 }
-                else if (AlarmLinkageBranchEnum.Left == aale.ActionBranch)
+                else if (AlarmLinkageBranchEnum.EXECUTE_AFTER_CONFIRM == aale.ActionBranch)
                 {
                     actCur.Info = typeInfos[(int)aale.ActionType];
                     actCur.Info.Data = aale;
@@ -465,7 +463,7 @@ namespace JALLATIX.CU.Alarm.UI
                     CreateNormalAction(actCur);
                     actCur = actCur.DownLink.StopAction;
                 }
-                else if (AlarmLinkageBranchEnum.Right == aale.ActionBranch && null != actTmp)
+                else if (AlarmLinkageBranchEnum.EXECUTE_DELAYED == aale.ActionBranch && null != actTmp)
                 {
                     actTmp.Info = typeInfos[(int)aale.ActionType];
                     actTmp.Info.ConfigCtrl.SetData(aale);
@@ -645,7 +643,7 @@ namespace JALLATIX.CU.Alarm.UI
         {
             foreach (ActionInfo ai in typeInfos)
             {
-                if (ai.ID != ActionTypeEnum.Invalid)
+                if (ai.ID != ActionTypeEnum.NO_USE)
                 {
                     ai.IsUsed = isUsed;
                 }
@@ -656,15 +654,15 @@ namespace JALLATIX.CU.Alarm.UI
         /// With the default Invalid, every config control is hidden. Otherwise only the control at
         /// the list position of id stays visible.
         /// </summary>
-        public void CollapsedAllBut(ActionTypeEnum id = ActionTypeEnum.Invalid)
+        public void CollapsedAllBut(ActionTypeEnum id = ActionTypeEnum.NO_USE)
         {
             // The preset editor's device tree state is cleared only when everything is hidden and
             // that editor was showing.
-            if (ActionTypeEnum.Invalid == id && null != TypeInfos && TypeInfos.Count > 0)
+            if (ActionTypeEnum.NO_USE == id && null != TypeInfos && TypeInfos.Count > 0)
             {
                 foreach (ActionInfo ai in TypeInfos)
                 {
-                    if (ai.ID == ActionTypeEnum.Lkg_Preset && null != ai.ConfigCtrl && ai.ConfigCtrl.Visibility == Visibility.Visible)
+                    if (ai.ID == ActionTypeEnum.LKG_PRESET && null != ai.ConfigCtrl && ai.ConfigCtrl.Visibility == Visibility.Visible)
                     {
                         UserCtrlPresetCfg ucpc = ai.ConfigCtrl as UserCtrlPresetCfg;
                         if (null != ucpc)
@@ -865,7 +863,7 @@ namespace JALLATIX.CU.Alarm.UI
             lnk.Line.Style = styles["BtnAlarmLinkageArrowStyle"];
             lnk.Line.Height = lineVerLen;
             lnk.AddChildren(Children);
-            actSelf.Edit.IsEnabled = (actSelf.Info.ID == ActionTypeEnum.Lkg_OMU_Report) ? false : true;
+            actSelf.Edit.IsEnabled = (actSelf.Info.ID == ActionTypeEnum.LKG_OMU_REPORT) ? false : true;
             lnk.CreateConnection(actSelf, actReference);
         }
         /// <summary>
@@ -877,9 +875,9 @@ namespace JALLATIX.CU.Alarm.UI
             actSelf.Info = ti;
             actSelf.Info.Data = new AlarmLinkageActionEntity() { ActionType = actSelf.Info.ID, GlobalParam = actSelf.Info.Default };
             if (actSelf.IsAfterUserInteractive)
-                actSelf.Info.Data.ActionBranch = actSelf.IsLeft ? AlarmLinkageBranchEnum.Left : AlarmLinkageBranchEnum.Right;
+                actSelf.Info.Data.ActionBranch = actSelf.IsLeft ? AlarmLinkageBranchEnum.EXECUTE_AFTER_CONFIRM : AlarmLinkageBranchEnum.EXECUTE_DELAYED;
             else
-                actSelf.Info.Data.ActionBranch = AlarmLinkageBranchEnum.Main;
+                actSelf.Info.Data.ActionBranch = AlarmLinkageBranchEnum.EXECUTE_ALLWAYS;
             // A two-branch type gets two empty slots, left and right. Any other type gets one
             // empty slot below it.
             if (actSelf.Info.IsTwoBranch)
@@ -1031,7 +1029,7 @@ namespace JALLATIX.CU.Alarm.UI
         {
             // Two-branch and report actions open no editor, so they do not set IsEditing.
             // Otherwise no further action could be added until an editor closed.
-            if (!ti.IsTwoBranch && ti.ID != ActionTypeEnum.Lkg_OMU_Report)
+            if (!ti.IsTwoBranch && ti.ID != ActionTypeEnum.LKG_OMU_REPORT)
             {
                 IsEditing = true;
                 if (NeedSave) NeedSave = !NeedSave;
@@ -1059,9 +1057,9 @@ namespace JALLATIX.CU.Alarm.UI
                     LogService.Debug("Begin to create pop up button.....");
                     // Removal is permanent for this instance's menu list, so Record_Bak stays
                     // hidden for a user without the ManualBackup operation.
-                    if (!SingletonObj.LoginUserOperationCode.Contains(RoleOperationCode.ManualBackup))
+                    if (!SingletonObj.LoginUserOperationCode.Contains(RoleOperationCode.OR_MANAGER_RECORD_BACKUP))
                     {
-                        actMenuOrder.Remove(ActionTypeEnum.Record_Bak);
+                        actMenuOrder.Remove(ActionTypeEnum.LKG_BAK_RECORD_VIDEO);
                     }
                     // An empty slot offers the add menu, and a filled action offers only deletion.
                     needPopupMenu = CreateActionSelectorMenu(actMenuOrder, thisAct.IsAfterUserInteractive);
@@ -1093,7 +1091,7 @@ namespace JALLATIX.CU.Alarm.UI
                     // Marking the type used removes it from later menus. It is reverted below if
                     // an editor is still open.
                     ti.IsUsed = true;
-                    if (ti.ID == ActionTypeEnum.Del_Action)
+                    if (ti.ID == ActionTypeEnum.DELETE)
                     {
                         DelAction(actThis, ti);
                         // After a deletion the unsaved flag is recomputed against the loaded
@@ -1111,7 +1109,7 @@ namespace JALLATIX.CU.Alarm.UI
                         ModifyAction(actThis, ti);
                         // The report action has no editor to close (its Edit button is disabled),
                         // so the flag is updated immediately.
-                        if(ti.ID == ActionTypeEnum.Lkg_OMU_Report)
+                        if(ti.ID == ActionTypeEnum.LKG_OMU_REPORT)
                             NeedSave = !IsSame(GetData(false));
                     }
                     

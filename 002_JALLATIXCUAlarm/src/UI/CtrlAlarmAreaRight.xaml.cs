@@ -350,7 +350,7 @@ namespace JALLATIX.CU.Alarm.UI
                 {
                     AlarmInCode = tagCameraInfo.CameraCode,
                     AlarmInName = tagCameraInfo.CameraName,
-                    AlarmInType = AlarmInTypeEnum.Camera
+                    AlarmInType = AlarmInTypeEnum.SHOT_DEVICE
                 };
                 if (!Contains(lstOldData, en))
                 {
@@ -377,11 +377,11 @@ namespace JALLATIX.CU.Alarm.UI
                 //外域报警主机类型需要特殊处理
                 if (tag.Entity.IsExtenal)
                 {
-                    en.AlarmInType = AlarmInTypeEnum.AlarmInExternalDomain;
+                    en.AlarmInType = AlarmInTypeEnum.OUT_ALARM_SUB_DEVICE;
                 }
                 else
                 {
-                    en.AlarmInType = tag.Entity.ChannelType;
+                    en.AlarmInType = (AlarmInTypeEnum)tag.Entity.ChannelType;
                 }
                 if (!Contains(lstOldData, en))
                 {
@@ -564,7 +564,7 @@ namespace JALLATIX.CU.Alarm.UI
             // they are and no error is shown.
             ExecuteWhenException(SetDeviceCheckReadonly, 3);
         }
-        private void ExecuteWhenException(Action action, int time)
+        private void ExecuteWhenException(System.Action action, int time)
         {
             if (null == action)
                 return;
@@ -616,7 +616,7 @@ namespace JALLATIX.CU.Alarm.UI
                 foreach (AlarmInEntity en in vm.AlarmAreaTree.AlarmEntityList)
                 {
                     var channelType = en.AlarmInType;
-                    if (channelType == AlarmInTypeEnum.Camera)
+                    if (channelType == AlarmInTypeEnum.SHOT_DEVICE)
                     {
                         viewModel.HidenCameras.Add(en.AlarmInCode);
                     }

@@ -31,6 +31,7 @@ namespace JALLATIX.CU.Alarm.UI
         public CtrlAlarmHistoryLeft()
         {
             InitializeComponent();
+            DataContext = new AlarmHistoryLeftViewModel();
 
             // The local alarm-input tree is filled only on the first expansion of its group, in
             // barView_GroupExpandedChanged.
@@ -72,8 +73,8 @@ namespace JALLATIX.CU.Alarm.UI
             }
         }
         /// <summary>
-        /// Null until a DataContext of type AlarmHistoryLeftViewModel is set, so handlers that use
-        /// it need the DataContext assigned first.
+        /// The view model the constructor sets as DataContext; null if the DataContext is replaced
+        /// by another type.
         /// </summary>
         public AlarmHistoryLeftViewModel ViewModel
         {

@@ -1,6 +1,5 @@
 using JALLATIX.CU.AlarmBusiness;
 using JALLATIX.CU.CommonBusiness;
-using JALLATIX.CU.Entity.AlarmLinkageConfig;
 using System.Windows;
 using System.Windows.Controls;
 

@@ -2,14 +2,10 @@ using JALLATIX.CU.Common.UI;
 using System.Windows;
 using System.Windows.Controls;
 
-using JALLATIX.EIVS.Framework.Log;
-using LogType = JALLATIX.EIVS.Framework.Log.LogType;
 using JALLATIX.CU.Entity.DTO;
-using JALLATIX.CU.BLL.Alarm.AlarmConfigBS;
 using JALLATIX.CU.Common.Utils;
 using JALLATIX.EIVS.CoreService.Extensions;
 using DevExpress.Xpf.Grid;
-using DevExpress.Xpf.Editors.Validation;
 using DevExpress.Xpf.Editors;
 
 namespace JALLATIX.CU.Alarm.UI

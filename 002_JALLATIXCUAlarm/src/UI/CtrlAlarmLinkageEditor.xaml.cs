@@ -49,64 +49,64 @@ namespace JALLATIX.CU.Alarm.UI
         private void Init()
         {
             // 不需要内部初始化的控件
-            AlarmLinkageControl.TypeInfos[(int)ActionTypeEnum.AlarmSoundPlay].ConfigCtrl = null;
-            AlarmLinkageControl.TypeInfos[(int)ActionTypeEnum.AlarmDlgPop].ConfigCtrl = null;
+            AlarmLinkageControl.TypeInfos[(int)ActionTypeEnum.NO_USE].ConfigCtrl = null;
+            AlarmLinkageControl.TypeInfos[(int)ActionTypeEnum.LKG_USER_INTER].ConfigCtrl = null;
 
             ucLkgRecordVideo.Flag = false;
 
             // TypeInfos is reached through the AlarmLinkageControl type, so every assignment here
             // is shared by all its instances and is overwritten each time an editor is built.
-            AlarmLinkageControl.TypeInfos[(int)ActionTypeEnum.RecordVideo]
+            AlarmLinkageControl.TypeInfos[(int)ActionTypeEnum.LKG_RECORD_VIDEO]
                 .ConfigCtrl = ucLkgRecordVideo;
 
             // 停止正在录像
-            AlarmLinkageControl.TypeInfos[(int)ActionTypeEnum.StopRecordVideo]
+            AlarmLinkageControl.TypeInfos[(int)ActionTypeEnum.LKG_STOP_RECORD_VIDEO]
                 .ConfigCtrl = ucLkgStopRecordVideo;
 
-            AlarmLinkageControl.TypeInfos[(int)ActionTypeEnum.FrontLocRecordVideo]
+            AlarmLinkageControl.TypeInfos[(int)ActionTypeEnum.LKG_FRONT_RECORD_VIDEO]
                 .ConfigCtrl = ucLkgFrontRecordVideo;
 
-            AlarmLinkageControl.TypeInfos[(int)ActionTypeEnum.Capture]
+            AlarmLinkageControl.TypeInfos[(int)ActionTypeEnum.LKG_CAPTURE]
                 .ConfigCtrl = ucLkgCapture;
 
-            AlarmLinkageControl.TypeInfos[(int)ActionTypeEnum.Preset]
+            AlarmLinkageControl.TypeInfos[(int)ActionTypeEnum.LKG_PRESET]
                 .ConfigCtrl = ucLkgPreset;
 
-            AlarmLinkageControl.TypeInfos[(int)ActionTypeEnum.DoOutPut]
+            AlarmLinkageControl.TypeInfos[(int)ActionTypeEnum.LKG_ON_OFF_OUTPUT]
                 .ConfigCtrl = ucLkgOnOffOutput;
             
 
-            AlarmLinkageControl.TypeInfos[(int)ActionTypeEnum.BurstLiveVideo]
+            AlarmLinkageControl.TypeInfos[(int)ActionTypeEnum.LKG_LIVE_VIDEO]
                 .ConfigCtrl = ucLkgLiveVideo;
 
-            AlarmLinkageControl.TypeInfos[(int) ActionTypeEnum.PlayWallLiveVideo]
+            AlarmLinkageControl.TypeInfos[(int) ActionTypeEnum.LKG_LIVE_TO_WALL]
                 .ConfigCtrl = ucLkgLiveToWall;
 
 
             
             // 邮件通知
-            AlarmLinkageControl.TypeInfos[(int)ActionTypeEnum.EmailNotify]
+            AlarmLinkageControl.TypeInfos[(int)ActionTypeEnum.LKG_EMAIL]
                 .ConfigCtrl = ucLkgEmail;
 
 
             
             
-            AlarmLinkageControl.TypeInfos[(int)ActionTypeEnum.ShortMsgNotify]
+            AlarmLinkageControl.TypeInfos[(int)ActionTypeEnum.LKG_SHORT_MSG]
                 .ConfigCtrl = ucLkgShortMsg;
 
             // 彩信
-            AlarmLinkageControl.TypeInfos[(int)ActionTypeEnum.MultiMediaMsgNotify]
+            AlarmLinkageControl.TypeInfos[(int)ActionTypeEnum.LKG_MULTIMEIA_MSG]
                 .ConfigCtrl = ucLkgMultiMediaMsg;
             
         
             ucLkgBakRecordVideo.Flag = true;
 
             // 回放报警录像
-            AlarmLinkageControl.TypeInfos[(int)ActionTypeEnum.PlayAlarmRecordVideo]
+            AlarmLinkageControl.TypeInfos[(int)ActionTypeEnum.LKG_BAK_RECORD_VIDEO]
                 .ConfigCtrl = ucLkgBakRecordVideo;
 
             // TrigOutput has no panel in the hidden grid; it gets a fresh base control instead.
-            AlarmLinkageControl.TypeInfos[(int)ActionTypeEnum.TrigOutput]
+            AlarmLinkageControl.TypeInfos[(int)ActionTypeEnum.LKG_OMU_REPORT]
                 .ConfigCtrl = new AlarmLinkageConfigBaseCtrl();
 
             // Called only after the whole TypeInfos table above is filled.
@@ -186,8 +186,8 @@ namespace JALLATIX.CU.Alarm.UI
             gdStep1.Visibility = Visibility.Visible;
             gdStep2.Visibility = Visibility.Collapsed;
             linkageCfg.IsEditable = true;
-            // Back on step 1, every action panel except alarm sound play is collapsed.
-            linkageCfg.CollapsedAllBut(ActionTypeEnum.AlarmSoundPlay);
+            // Back on step 1, every action panel is collapsed.
+            linkageCfg.CollapsedAllBut(ActionTypeEnum.NO_USE);
 
             btnReturn.Visibility = Visibility.Collapsed;
             btnSave.Visibility = Visibility.Collapsed;
@@ -285,21 +285,21 @@ namespace JALLATIX.CU.Alarm.UI
 
             if (AlarmLinkageVM.IsSelectedIntelligentAlarmType())
             {
-                if (!AlarmLinkageVM.Unexpects.Contains(ActionTypeEnum.FrontLocRecordVideo))
+                if (!AlarmLinkageVM.Unexpects.Contains(ActionTypeEnum.LKG_FRONT_RECORD_VIDEO))
                 {
-                    AlarmLinkageVM.Unexpects.Add(ActionTypeEnum.FrontLocRecordVideo);
+                    AlarmLinkageVM.Unexpects.Add(ActionTypeEnum.LKG_FRONT_RECORD_VIDEO);
                 }
             }
             if (!AlarmLinkageVM.IsSeletedInputDevice())
             {
-                if(!AlarmLinkageVM.Unexpects.Contains(ActionTypeEnum.TrigOutput))
-                    AlarmLinkageVM.Unexpects.Add(ActionTypeEnum.TrigOutput);
+                if(!AlarmLinkageVM.Unexpects.Contains(ActionTypeEnum.LKG_OMU_REPORT))
+                    AlarmLinkageVM.Unexpects.Add(ActionTypeEnum.LKG_OMU_REPORT);
             }
             if (SingletonObj.IsPlat_Vcn500)
             {
-                AlarmLinkageVM.Unexpects.Add(ActionTypeEnum.EmailNotify);
-                AlarmLinkageVM.Unexpects.Add(ActionTypeEnum.ShortMsgNotify);
-                AlarmLinkageVM.Unexpects.Add(ActionTypeEnum.MultiMediaMsgNotify);
+                AlarmLinkageVM.Unexpects.Add(ActionTypeEnum.LKG_EMAIL);
+                AlarmLinkageVM.Unexpects.Add(ActionTypeEnum.LKG_SHORT_MSG);
+                AlarmLinkageVM.Unexpects.Add(ActionTypeEnum.LKG_MULTIMEIA_MSG);
             }
             // SetUnexpects is called only when something is excluded, so an empty list leaves
             // linkageCfg's earlier exclusions as they were.
@@ -363,8 +363,8 @@ namespace JALLATIX.CU.Alarm.UI
                 //延时时间
                 if (null != linkageCfg.DelayTime)
                 {
-                    bool flag = actions.Any(act => act.ActionBranch == AlarmLinkageBranchEnum.TimeLapseOut
-                        || act.ActionBranch == AlarmLinkageBranchEnum.UserInterOut);
+                    bool flag = actions.Any(act => act.ActionBranch == AlarmLinkageBranchEnum.EXECUTE_DELAYED
+                        || act.ActionBranch == AlarmLinkageBranchEnum.EXECUTE_AFTER_CONFIRM);
                     if (!flag)
                     {
                         MessageBoxDialog.ShowMessage("PleaseConfigAfterUserInterAction".FindResource(), "Hint".FindResource());

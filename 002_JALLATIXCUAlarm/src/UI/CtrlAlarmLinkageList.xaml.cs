@@ -7,7 +7,6 @@ using DevExpress.Xpf.Grid;
 
 using JALLATIX.CU.Alarm.ViewModel;
 using JALLATIX.CU.Common.UI;
-using JALLATIX.CU.Common.UI.Controls.Window;
 using JALLATIX.CU.Common.Utils;
 using JALLATIX.CU.Entity.DTO;
 using JALLATIX.CU.Entity.Enums;
@@ -110,16 +109,16 @@ namespace JALLATIX.CU.Alarm.UI
 
                 if (AlarmLinkageVM.IsIntelligentAlarmType())
                 {
-                    if (!AlarmLinkageVM.Unexpects.Contains(ActionTypeEnum.VIDEO_RULE_CFG))
+                    if (!AlarmLinkageVM.Unexpects.Contains(ActionTypeEnum.LKG_FRONT_RECORD_VIDEO))
                     {
-                        AlarmLinkageVM.Unexpects.Add(ActionTypeEnum.VIDEO_RULE_CFG);
+                        AlarmLinkageVM.Unexpects.Add(ActionTypeEnum.LKG_FRONT_RECORD_VIDEO);
                     }
                 }
 
                 if (!AlarmLinkageVM.IsSeletedInputDevice())
                 {
-                    if (!AlarmLinkageVM.Unexpects.Contains(ActionTypeEnum.ALARM_ASSOCIATION_OUTPUT))
-                        AlarmLinkageVM.Unexpects.Add(ActionTypeEnum.ALARM_ASSOCIATION_OUTPUT);
+                    if (!AlarmLinkageVM.Unexpects.Contains(ActionTypeEnum.LKG_OMU_REPORT))
+                        AlarmLinkageVM.Unexpects.Add(ActionTypeEnum.LKG_OMU_REPORT);
                 }
                           
                 // deal with VCN500
@@ -127,9 +126,9 @@ namespace JALLATIX.CU.Alarm.UI
                 {
                     // These are added without a Contains check. The list was just cleared and
                     // nothing above adds these types, so no duplicates arise.
-                    AlarmLinkageVM.Unexpects.Add(ActionTypeEnum.STREAM);
-                    AlarmLinkageVM.Unexpects.Add(ActionTypeEnum.REST);
-                    AlarmLinkageVM.Unexpects.Add(ActionTypeEnum.SERIAL);
+                    AlarmLinkageVM.Unexpects.Add(ActionTypeEnum.LKG_EMAIL);
+                    AlarmLinkageVM.Unexpects.Add(ActionTypeEnum.LKG_SHORT_MSG);
+                    AlarmLinkageVM.Unexpects.Add(ActionTypeEnum.LKG_MULTIMEIA_MSG);
                 }
 
                 // deal with each linkage provider

@@ -11,7 +11,6 @@ using JALLATIX.CU.Entity.DTO;
 using JALLATIX.CU.Common.ViewModel.DeviceTree;
 using JALLATIX.EIVS.CoreService;
 
-using JALLATIX.CU.Common.UI.Controls.Window;
 using JALLATIX.EIVS.CoreService.Extensions;
 
 namespace JALLATIX.CU.Alarm.UI
@@ -37,7 +36,7 @@ namespace JALLATIX.CU.Alarm.UI
         /// Which tree last supplied the alarm input. GotFocus replays a stored selection only when
         /// its tree differs from this.
         /// </summary>
-        private AlarmInTypeEnum type = AlarmInTypeEnum.DESKTOP;
+        private AlarmInTypeEnum type = AlarmInTypeEnum.CU;
 
         public CtrlAlarmLinkageRight()
         {
@@ -82,7 +81,7 @@ namespace JALLATIX.CU.Alarm.UI
                 return;
 
             cameraArg = e;
-            type = AlarmInTypeEnum.ONLINE_CAMERA;
+            type = AlarmInTypeEnum.SHOT_DEVICE;
             // The header checkbox exists only after its template has loaded. It is reset because
             // the list is about to be reloaded for a different input.
             if (linkageList.SelectAllCheckBox != null)
@@ -96,7 +95,7 @@ namespace JALLATIX.CU.Alarm.UI
                 LogService.Debug(" You select a camera on device tree.");
                 alarmLinkageVM.AlarmInName = cameraVm.DisplayText;
                 alarmLinkageVM.AlarmInCode = cameraVm.CameraCode;
-                alarmLinkageVM.AlarmInType = EnumToFixLenStr(AlarmInTypeEnum.ONLINE_CAMERA);
+                alarmLinkageVM.AlarmInType = EnumToFixLenStr(AlarmInTypeEnum.SHOT_DEVICE);
                 // Only cameras supply model and protocol types. The other input kinds clear
                 // DevModelType.
                 alarmLinkageVM.DevModelType = cameraVm.Entity.DevModelType;
@@ -123,7 +122,7 @@ namespace JALLATIX.CU.Alarm.UI
                 return;
 
             alarmInArg = e;
-            type = AlarmInTypeEnum.ONOFF_INPUT_DEVICE;
+            type = AlarmInTypeEnum.ALARM_INPUT_DEVICE;
             if (linkageList.SelectAllCheckBox != null)
             {
                 linkageList.SelectAllCheckBox.IsChecked = false;
@@ -137,8 +136,8 @@ namespace JALLATIX.CU.Alarm.UI
                 alarmLinkageVM.AlarmInName = rowVM.DisplayText;
                 alarmLinkageVM.AlarmInCode = rowVM.Entity.DeviceCode;
                 // External on/off inputs get their own type code but still take the device code.
-                alarmLinkageVM.AlarmInType = rowVM.Entity.IsExtenal ? EnumToFixLenStr(AlarmInTypeEnum.ONOFF_INPUT_DEVICE_EXTENAL)
-                                                                    : EnumToFixLenStr(AlarmInTypeEnum.ONOFF_INPUT_DEVICE);
+                alarmLinkageVM.AlarmInType = rowVM.Entity.IsExtenal ? EnumToFixLenStr(AlarmInTypeEnum.OUT_ALARM_SUB_DEVICE)
+                                                                    : EnumToFixLenStr(AlarmInTypeEnum.ALARM_INPUT_DEVICE);
 
                 // Cleared so that a camera selected earlier does not leave its model type on a
                 // non-camera input.
@@ -159,7 +158,7 @@ namespace JALLATIX.CU.Alarm.UI
                 {
                     alarmLinkageVM.AlarmInName = nvrIoVM.DisplayText;
                     alarmLinkageVM.AlarmInCode = nvrIoVM.Entity.DeviceCode;
-                    alarmLinkageVM.AlarmInType = EnumToFixLenStr(AlarmInTypeEnum.NVR_ONOFF_INPUT_DEVICE);
+                    alarmLinkageVM.AlarmInType = EnumToFixLenStr(AlarmInTypeEnum.ALARM_INPUT_DEVICE);
                     alarmLinkageVM.DevModelType = null;
 
                     bool isLinked = alarmLinkageVM.GetAllLinkages();
@@ -236,9 +235,9 @@ namespace JALLATIX.CU.Alarm.UI
                 {
                     // Only cameras and on/off inputs inside an area are accepted. Any other member
                     // type clears the panel, the same as a group row does.
-                    if (AlarmInTypeEnum.ONLINE_CAMERA == deviceVM.Entity.AlarmInType ||
-                        AlarmInTypeEnum.ONOFF_INPUT_DEVICE == deviceVM.Entity.AlarmInType ||
-                        (AlarmInTypeEnum.ONOFF_INPUT_DEVICE_EXTENAL == deviceVM.Entity.AlarmInType))
+                    if (AlarmInTypeEnum.SHOT_DEVICE == deviceVM.Entity.AlarmInType ||
+                        AlarmInTypeEnum.ALARM_INPUT_DEVICE == deviceVM.Entity.AlarmInType ||
+                        (AlarmInTypeEnum.OUT_ALARM_SUB_DEVICE == deviceVM.Entity.AlarmInType))
                     {
                         LogService.Debug(" You select a SHOT_DEVICE or ALARM_INPUT_DEVICE on alarm area tree.");
                         alarmLinkageVM.AlarmInName = deviceVM.DisplayText;
@@ -249,7 +248,7 @@ namespace JALLATIX.CU.Alarm.UI
                         alarmLinkageVM.DevModelType = null;
 
                         // if alarm type is ONLINE_CAMERA, then we select the camera from camera's tree.
-                        if (deviceVM.Entity.AlarmInType == AlarmInTypeEnum.ONLINE_CAMERA)
+                        if (deviceVM.Entity.AlarmInType == AlarmInTypeEnum.SHOT_DEVICE)
                         {
                             // The camera is looked up in the camera tree to take its model and
                             // protocol. If it is not found, DevModelType stays null.
@@ -299,7 +298,7 @@ namespace JALLATIX.CU.Alarm.UI
 
         public void alarmInList_GotFocus(object sender, System.Windows.RoutedEventArgs e)
         {
-            if (alarmInArg != null && type != AlarmInTypeEnum.ONOFF_INPUT_DEVICE)
+            if (alarmInArg != null && type != AlarmInTypeEnum.ALARM_INPUT_DEVICE)
             {
                 TreeView_FocusedRowChanged(sender, alarmInArg);
             }
@@ -307,7 +306,7 @@ namespace JALLATIX.CU.Alarm.UI
 
         public void cameraList_GotFocus(object sender, System.Windows.RoutedEventArgs e)
         {
-            if (cameraArg != null && type != AlarmInTypeEnum.ONLINE_CAMERA)
+            if (cameraArg != null && type != AlarmInTypeEnum.SHOT_DEVICE)
             {
                 CameraSelectChanged(sender, cameraArg);
             }

@@ -50,7 +50,7 @@ namespace JALLATIX.CU.Alarm.UI
                                      IpAddr = DeviceTreeBusiness.GetDeviceIP(variable),
                                      DevName = variable.CameraName,
                                      DevType = variable.DevModelType,
-                                     IsIntelligent = variable.IsIntelligent == VideoIntelligentSupport.IntelligentVideo
+                                     IsIntelligent = variable.IsIntelligent == VideoIntelligentSupport.Suppoted
                                  }).ToObservableCollection();
 
                     // Begin/EndDataUpdate brackets the swap so the grid refreshes once instead of

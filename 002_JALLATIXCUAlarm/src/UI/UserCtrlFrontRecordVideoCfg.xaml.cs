@@ -1,13 +1,7 @@
 using JALLATIX.CU.Alarm.ViewModel;
-using JALLATIX.CU.BLL.Alarm.AlarmConfigBS;
-using JALLATIX.CU.BLL.AppParamConfig;
-using JALLATIX.CU.BLL.Resource;
-using JALLATIX.CU.Common.AppService;
 using JALLATIX.CU.Common.Utils;
 using JALLATIX.CU.Entity.DTO;
-using JALLATIX.CU.Entity.Resource;
 using JALLATIX.EIVS.CoreService.Extensions;
-using JALLATIX.EIVS.Framework.Log;
 using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;

@@ -145,7 +145,7 @@ namespace JALLATIX.CU.Alarm.UI
         {
             base.SetDataSelf(data);
             cfgVM = DataContext as UserCtrlPresetCfgViewModel;
-            Application.Current.Dispatcher.BeginInvoke(((Action) (() => videoTree.RaiseTreeItemCheck())));
+            Application.Current.Dispatcher.BeginInvoke(((System.Action) (() => videoTree.RaiseTreeItemCheck())));
         }
 
         public override AlarmLinkageActionEntity GetDataSelf()
@@ -217,7 +217,7 @@ namespace JALLATIX.CU.Alarm.UI
                 // and no presets are fetched.
                 if (e.NewItem.Count > 8)
                 {
-                    Application.Current.Dispatcher.BeginInvoke(((Action) (() =>
+                    Application.Current.Dispatcher.BeginInvoke(((System.Action) (() =>
                     {
                         // Unchecks only the cameras added by this change, returning the selection
                         // to its previous set; run at ApplicationIdle so the tree finishes

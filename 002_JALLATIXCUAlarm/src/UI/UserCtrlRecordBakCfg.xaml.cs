@@ -123,7 +123,7 @@ namespace JALLATIX.CU.Alarm.UI
       // check rejects on save.
       int.TryParse(action.GlobalParam, out recordVideoTime);
       if (cfgVM!=null) cfgVM.RecordVideoTime = recordVideoTime;
-      Application.Current.Dispatcher.BeginInvoke(new Action(() => videoTree.RaiseTreeItemCheck()));
+      Application.Current.Dispatcher.BeginInvoke(new System.Action(() => videoTree.RaiseTreeItemCheck()));
     }
 
     public override JALLATIX.CU.Entity.DTO.AlarmLinkageActionEntity GetDataSelf()

@@ -217,7 +217,7 @@ namespace JALLATIX.CU.Alarm.UI
         /// "&amp;amp;" is replaced last; doing it first would turn a stored "&amp;amp;lt;" into
         /// "&lt;" instead of "&amp;lt;".
         /// </summary>
-        private string UnXmlFormatDenotation(string strXmlValue)
+        internal static string UnXmlFormatDenotation(string strXmlValue)
         {
             strXmlValue = strXmlValue.Replace("&copy;", "©");
             strXmlValue = strXmlValue.Replace("&reg;", "®");
@@ -229,7 +229,7 @@ namespace JALLATIX.CU.Alarm.UI
             return strXmlValue;
         }
 
-        private string XmlFormatDenotation(string strXmlValue)
+        internal static string XmlFormatDenotation(string strXmlValue)
         {
             // "&" must be escaped first, or the "&" inside the entities added below would be
             // escaped again. Example: "<" becomes "&lt;", not "&amp;lt;".

@@ -2,16 +2,13 @@ using Microsoft.Win32;
 using System.Windows;
 using System.Windows.Controls;
 using JALLATIX.CU.Common.UI;
-using JALLATIX.CU.Common.Resources;
 using JALLATIX.CU.Common.Constants;
-using JALLATIX.EIVS.Framework.WinFormUI.Controls;
-using JALLATIX.EIVS.Framework.WinFormUI.Framework.UserControl;
 using DevExpress.Xpf.Grid;
-using DevExpress.Xpf.Core;
 using JALLATIX.CU.Entity.DTO;
 using JALLATIX.CU.AlarmBusiness;
 using JALLATIX.CU.Entity.Enums;
 using JALLATIX.CU.CommonBusiness;
+using JALLATIX.CU.Alarm.ViewModel;
 
 namespace JALLATIX.CU.Alarm.UI
 {
@@ -27,6 +24,7 @@ namespace JALLATIX.CU.Alarm.UI
         public WinAlarmLevelTypeSetting()
         {
             InitializeComponent();
+            DataContext = new AlarmLevelTypeSettingViewModel();
         }
     }
 }

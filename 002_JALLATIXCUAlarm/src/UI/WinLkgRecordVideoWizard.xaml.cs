@@ -6,17 +6,11 @@ using DevExpress.Xpf.Grid;
 using JALLATIX.CU.Common.UI;
 using JALLATIX.CU.Common.Constants;
 using JALLATIX.CU.CommonBusiness;
-using JALLATIX.EIVS.Framework.WinFormUI.Interfaces;
 using JALLATIX.CU.Common.Utils;
 using System.Windows.Threading;
 using JALLATIX.CU.Entity.DTO;
 using JALLATIX.CU.Entity.Enums;
 using JALLATIX.CU.AlarmBusiness;
-using JALLATIX.CU.Entity.Device;
-using DevExpress.Xpf.Core;
-using JALLATIX.CU.Entity.DTO.Base;
-using JALLATIX.EIVS.Framework.Constant;
-using JALLATIX.CU.Common.Utils.Security;
 
 
 namespace JALLATIX.CU.Alarm.UI

@@ -39,7 +39,7 @@ namespace JALLATIX.CU.Alarm.UI
         /// 进入数据刷新状态
         /// </summary>
         /// <param name="action"></param>
-        private void StartDataUpdate(Action action)
+        private void StartDataUpdate(System.Action action)
         {
             // A null action returns before the grid is touched, so no unmatched BeginDataUpdate is
             // left open.

@@ -7,7 +7,6 @@ using JALLATIX.CU.Alarm;
 
 
 using JALLATIX.CU.Alarm.ViewModel;
-using JALLATIX.CU.Entity.Alarm;
 using JALLATIX.CU.AlarmBusiness;
 using DevExpress.Xpf.Grid;
 

@@ -1,5 +1,4 @@
 using JALLATIX.CU.AlarmBusiness;
-using JALLATIX.CU.Common.Entities;
 using JALLATIX.CU.Common.Utils;
 using JALLATIX.CU.Common.ViewModel;
 using JALLATIX.CU.Entity.DTO;
@@ -166,7 +165,7 @@ namespace JALLATIX.CU.Alarm.ViewModel
                     // An empty text, the AlarmArea source type and the area's name are set so the
                     // emptied entity can be saved again as this area's help info.
                     EditedHelpInfo.HelpInfo = string.Empty;
-                    EditedHelpInfo.SourceType = HelpInfoSourceTypeEnum.AlarmArea;
+                    EditedHelpInfo.SourceType = HelpInfoSourceTypeEnum.ALARM_AREA;
                     EditedHelpInfo.SourceName = CurSelectedItem.Entity.AlarmAreaName;
                 }
             }

@@ -119,7 +119,7 @@ namespace JALLATIX.CU.Alarm.ViewModel
             foreach (var alarmIn in resAlarmArea.AlarmInList)
             {
                 // Every type other than Camera is treated as a plain alarm input.
-                if (alarmIn.AlarmInType == AlarmInTypeEnum.Camera)
+                if (alarmIn.AlarmInType == AlarmInTypeEnum.SHOT_DEVICE)
                 {
                     HidenCameras.Add(alarmIn.AlarmInCode);
                 }
@@ -172,7 +172,7 @@ namespace JALLATIX.CU.Alarm.ViewModel
             {
                 // With nothing selected it reports success and keeps the previous help text.
                 if (null == CurSelectedItem) return true;
-                ResHelpInfoEntity = alarmAreaBusiness.SearchHelpInfoOfSpecifiedAlarmArea(CurSelectedItem.Entity.Domain.DomainCode,CurSelectedItem.Entity.AlarmAreaID, HelpInfoSourceTypeEnum.AlarmArea);
+                ResHelpInfoEntity = alarmAreaBusiness.SearchHelpInfoOfSpecifiedAlarmArea(CurSelectedItem.Entity.Domain.DomainCode,CurSelectedItem.Entity.AlarmAreaID, HelpInfoSourceTypeEnum.ALARM_AREA);
                 // When the area has no help text yet, a blank entry tied to this area is built so
                 // the editor still has a source ID, type and name to save against.
                 if(null == ResHelpInfoEntity)
@@ -180,7 +180,7 @@ namespace JALLATIX.CU.Alarm.ViewModel
                     ResHelpInfoEntity = new HelpInfoEntity();
                     ResHelpInfoEntity.SourceId = CurSelectedItem.Entity.AlarmAreaID;
                     ResHelpInfoEntity.HelpInfo = string.Empty;
-                    ResHelpInfoEntity.SourceType = HelpInfoSourceTypeEnum.AlarmArea;
+                    ResHelpInfoEntity.SourceType = HelpInfoSourceTypeEnum.ALARM_AREA;
                     ResHelpInfoEntity.SourceName = CurSelectedItem.Entity.AlarmAreaName;
                 }
                 return true;

@@ -38,7 +38,7 @@ namespace JALLATIX.CU.Alarm.ViewModel
                     AlarmInCode = AlarmHisEntity.AlarmInCode,
                     AlarmType = AlarmHisEntity.AlarmType,
                     AlarmInType = AlarmHisEntity.AlarmInType,
-                    ActionType = ActionTypeEnum.Capture
+                    ActionType = ((int)ActionTypeEnum.LKG_CAPTURE).ToString()
                 };
                 // Devices linked for capture.
                 return commonAlarmBusiness.GetAlarmLinkageDeviceList(request);
@@ -53,7 +53,7 @@ namespace JALLATIX.CU.Alarm.ViewModel
                     AlarmInCode = AlarmHisEntity.AlarmInCode,
                     AlarmType = AlarmHisEntity.AlarmType,
                     AlarmInType = AlarmHisEntity.AlarmInType,
-                    ActionType = ActionTypeEnum.RealtimeVideo
+                    ActionType = ((int)ActionTypeEnum.LKG_LIVE_VIDEO).ToString()
                 };
                 // Devices linked for live video.
                 return commonAlarmBusiness.GetAlarmLinkageDeviceList(request);
@@ -68,7 +68,7 @@ namespace JALLATIX.CU.Alarm.ViewModel
                     AlarmInCode = AlarmHisEntity.AlarmInCode,
                     AlarmType = AlarmHisEntity.AlarmType,
                     AlarmInType = AlarmHisEntity.AlarmInType,
-                    ActionType = ActionTypeEnum.HistoryVideo
+                    ActionType = ((int)ActionTypeEnum.LKG_RECORD_VIDEO).ToString()
                 };
                 // Devices linked for recorded video.
                 return commonAlarmBusiness.GetAlarmLinkageDeviceList(request);
@@ -83,7 +83,7 @@ namespace JALLATIX.CU.Alarm.ViewModel
                     AlarmInCode = AlarmHisEntity.AlarmInCode,
                     AlarmType = AlarmHisEntity.AlarmType,
                     AlarmInType = AlarmHisEntity.AlarmInType,
-                    ActionType = ActionTypeEnum.FrontVideo
+                    ActionType = ((int)ActionTypeEnum.LKG_FRONT_RECORD_VIDEO).ToString()
                 };
                 // Devices linked for front-end recorded video.
                 return commonAlarmBusiness.GetAlarmLinkageDeviceList(request);

@@ -2,21 +2,16 @@ using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
-using JALLATIX.CU.Common.Manager;
 using JALLATIX.CU.Common.ViewModel;
 using JALLATIX.CU.Entity.DTO;
 using System.Linq.Expressions;
-using JALLATIX.CU.Common.ViewModel.Tree;
 using JALLATIX.CU.CommonBusiness.TreeView;
 using JALLATIX.CU.Common;
 
-using JALLATIX.EIVS.CoreService.Service;
 
 using System.Windows;
 using DevExpress.Xpf.Grid;
 using System.Windows.Controls;
-using JALLATIX.CU.AlarmBusiness.ServiceAccess;
-using DevExpress.Xpf.Core;
 using JALLATIX.EIVS.CoreService;
 using JALLATIX.CU.Common.Utils;
 using JALLATIX.EIVS.CoreService.Extensions;

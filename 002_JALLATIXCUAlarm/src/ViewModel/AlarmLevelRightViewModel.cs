@@ -163,7 +163,7 @@ namespace JALLATIX.CU.Alarm.ViewModel
             }
 
             // The selected level's id is loaded in UnBind mode before the dialog is shown.
-            viewModel.RefleshUI(SelectedRow.AlarmLevel.Id, SaveAlarmTyepModeEnum.UnBind, ref msg);
+            viewModel.RefleshUI(SelectedRow.AlarmLevel.Id, SaveAlarmTyepModeEnum.DirectSave, ref msg);
             // "0" means the type list loaded and the dialog opens; any other value is shown as an
             // error without opening it.
             if (msg == "0")
@@ -334,7 +334,7 @@ namespace JALLATIX.CU.Alarm.ViewModel
             // This counts only system levels that are also checked; unchecked system levels don't
             // block deletion.
             IEnumerable<AlarmLevelViewModelBase> IsExistingSysAlarmLevel = AlarmLevelInfoList.Where(a =>
-                a.AlarmLevel.IsUserDefined == UserDefinedEnum.Sys && a.IsChecked);
+                a.AlarmLevel.IsUserDefined == UserDefinedEnum.SysDefine && a.IsChecked);
             return IsExistingSysAlarmLevel.Count() != 0;
         }
 
@@ -442,7 +442,7 @@ namespace JALLATIX.CU.Alarm.ViewModel
         /// </summary>
         /// <param name="alarmTypeList"></param>
         /// <param name="alarmLevelID"></param>
-        public void RefleshAlarmType(int alarmLevelID, List<AlarmTypeInfoEntity> alarmTypeList)
+        public void RefleshAlarmType(int alarmLevelID, List<AlarmTypeEntity> alarmTypeList)
         {
             // An id that isn't in the list is skipped, and the list is then reloaded in full from
             // the business layer.
@@ -450,7 +450,7 @@ namespace JALLATIX.CU.Alarm.ViewModel
 
             if (alarmLevel != null)
                 alarmLevel.AlarmType = AlarmUtil.Instance.
-                    MergeAlarmTypeInfoList(new ObservableCollection<AlarmTypeInfoEntity>(alarmTypeList)); 
+                    MergeAlarmTypeInfoList(new ObservableCollection<AlarmTypeEntity>(alarmTypeList)); 
             UpdateUI();
         }
 

@@ -15,18 +15,14 @@ using JALLATIX.EIVS.CoreService.Exceptions;
 using JALLATIX.CU.Common.Utils;
 using JALLATIX.CU.Common.ViewModel;
 using JALLATIX.CU.Common.UI;
-using JALLATIX.CU.Common.Service;
 
 using JALLATIX.CU.Entity.Enums;
 using JALLATIX.CU.Entity.DTO;
 using JALLATIX.CU.Entity.DTO.Alarm;
-using JALLATIX.CU.Entity.Service;
 
 using JALLATIX.CU.AlarmBusiness;
 
 using JALLATIX.CU.CommonBusiness;
-using JALLATIX.CU.CommonBusiness.Cache;
-using JALLATIX.CU.CommonBusiness.Datadictionary;
 using JALLATIX.CU.CommonBusiness.Device;
 using JALLATIX.CU.Common.ViewModel.DeviceTree;
 
@@ -408,7 +404,7 @@ namespace JALLATIX.CU.Alarm.ViewModel
             videoTree.ViewModel.Tree.PreFilter = a => a.IsShadowDev.Equals("0");
             bakVideoTree.ViewModel.Tree.PreFilter = a => a.IsShadowDev.Equals("1");
             bakVideoTree.ViewModel.Tree.IsExceptExdomain = true;
-            bakVideoTree.ViewModel.Tree.ShowDeviceType = IVSDeviceType.VIDEO_IN;
+            bakVideoTree.ViewModel.Tree.ShowDeviceType = IVSDeviceType.VideoIn;
 
             this.CanAdd = false;
             this.CanEdit = false;
@@ -512,7 +508,7 @@ namespace JALLATIX.CU.Alarm.ViewModel
             // missing abilities, missing intelligent section, or an explicit DISABLED all lead to
             // the same result, which is the extra filter code.
             if (mainDev == null || mainDev.DeviceAblities == null || mainDev.DeviceAblities.Intelligent == null ||
-                mainDev.DeviceAblities.Intelligent.IsIntelligent == DeviceAblitiesType.DISABLED)
+                mainDev.DeviceAblities.Intelligent.IsIntelligent == DeviceAblitiesType.Disabel)
             {
                 // With the base code, the result is "010202,010201". AppendStr joins with a comma
                 // and returns s unchanged when filter is empty.
@@ -596,7 +592,7 @@ namespace JALLATIX.CU.Alarm.ViewModel
                     // 防止循环引用，不能搜索报警区域的联动
                     foreach (var type in allAlarmInTypes)
                     {
-                        if (type == AlarmInTypeEnum.ALARM_IN_TYPE_AREA)
+                        if (type == AlarmInTypeEnum.ALARM_AREA)
                         {
                             continue;
                         }

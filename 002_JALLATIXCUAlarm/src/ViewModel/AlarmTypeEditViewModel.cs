@@ -9,7 +9,6 @@ using JALLATIX.CU.Common.ViewModel;
 using JALLATIX.CU.Entity.DTO.Alarm;
 using System.Windows;
 using JALLATIX.CU.Common.Utils;
-using JALLATIX.CU.Common.SkinManager;
 using JALLATIX.EIVS.CoreService.Exceptions;
 
 

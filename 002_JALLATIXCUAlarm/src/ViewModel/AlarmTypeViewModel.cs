@@ -231,7 +231,7 @@ namespace JALLATIX.CU.Alarm.ViewModel
             {
                 // SelectedRowItem must be set before this call; a null selection throws a
                 // NullReferenceException that the IVSException handler does not catch.
-                ResHelpInfoEntity = alarmTypeManagementBusiness.SearchHelpInfoOfSpecifiedAlarmType(SelectedRowItem.Id, HelpInfoSourceTypeEnum.AlarmType);
+                ResHelpInfoEntity = alarmTypeManagementBusiness.SearchHelpInfoOfSpecifiedAlarmType(SelectedRowItem.Id, HelpInfoSourceTypeEnum.ALARM_TYPE);
                 // When no help text is stored, an empty entry tied to the selected alarm type is
                 // built instead, so the help view always has an object to bind to and edit.
                 if (null == ResHelpInfoEntity)
@@ -239,7 +239,7 @@ namespace JALLATIX.CU.Alarm.ViewModel
                     ResHelpInfoEntity = new HelpInfoEntity();
                     ResHelpInfoEntity.SourceId = SelectedRowItem.Id;
                     ResHelpInfoEntity.HelpInfo = string.Empty; 
-                    ResHelpInfoEntity.SourceType = HelpInfoSourceTypeEnum.AlarmType;
+                    ResHelpInfoEntity.SourceType = HelpInfoSourceTypeEnum.ALARM_TYPE;
                     ResHelpInfoEntity.SourceName = SelectedRowItem.AlarmTypeName;
                 }
 

@@ -1,14 +1,7 @@
-using JALLATIX.CU.Common.Manager;
-using JALLATIX.CU.Common.Manager.Attribute;
-using JALLATIX.CU.Common.Manager.Interface;
-using JALLATIX.CU.Common.Manager.View;
 using JALLATIX.CU.Common.Utils;
 using JALLATIX.CU.Common.ViewModel;
-using JALLATIX.CU.Common.ViewModel.Tree;
 using JALLATIX.CU.CommonBusiness;
-using JALLATIX.CU.Entity.Common;
 using JALLATIX.CU.Entity.DTO;
-using JALLATIX.EIVS.CoreService.Service;
 using System.Windows;
 using System.Windows.Input;
 

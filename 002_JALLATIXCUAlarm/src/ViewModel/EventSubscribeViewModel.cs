@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Input;
 using JALLATIX.EIVS.CoreService;
-using JALLATIX.CU.Common.Resources;
 using JALLATIX.EIVS.CoreService.Utils;
 using JALLATIX.CU.Common.Utils;
 using JALLATIX.CU.Common.ViewModel;
@@ -98,8 +97,8 @@ namespace JALLATIX.CU.Alarm.ViewModel
         public EventSubscribeViewModel()
         {
             this.IsEnabled = true;
-            this.ShareInTree = new ShareOutTreeViewModel(DevShareDirectType.DEVICE_ALARM,
-                new List<DevEnum> { DevEnum.CAMERA, DevEnum.DECODER, DevEnum.COMMUNICATION_UNIT }, true, false);
+            this.ShareInTree = new ShareOutTreeViewModel(DevShareDirectType.In,
+                new List<DevEnum> { DevEnum.Camera, DevEnum.DECODER, DevEnum.COMMUNICATION_UNIT }, true, false);
             // Runs once the tree has loaded. The subscription list is fetched separately for each
             // external domain.
             this.ShareInTree.TreeLoaded += (sender, args) => this.ShareInTree.ExDomainList.ForEach(n =>
@@ -142,7 +141,7 @@ namespace JALLATIX.CU.Alarm.ViewModel
             foreach (ShareDevTreeItemViewModel item in this.ShareInTree.ShareDevItemViewModelList)
             {
                 if (dictionaryDup.TryGetValue(item.Entity.DeviceCode, out eventSubscribeEntity)
-                && (item.Entity.DeviceType == DevEnum.CAMERA || item.Entity.DeviceType == DevEnum.DECODER))
+                && (item.Entity.DeviceType == DevEnum.Camera || item.Entity.DeviceType == DevEnum.DECODER))
                 {
                     // IsChanged is cleared because these values come from the server rather than
                     // from an edit.
@@ -162,7 +161,7 @@ namespace JALLATIX.CU.Alarm.ViewModel
             // and ends 90 days later, as 14-digit yyyyMMddHHmmss strings.
             for (int i = 0; i < this.ShareInTree.ShareDevItemViewModelList.Count; i++)
             {
-                if (this.ShareInTree.ShareDevItemViewModelList[i].Entity.DeviceType == DevEnum.CAMERA
+                if (this.ShareInTree.ShareDevItemViewModelList[i].Entity.DeviceType == DevEnum.Camera
                     || this.ShareInTree.ShareDevItemViewModelList[i].Entity.DeviceType == DevEnum.DECODER)
                 {
                     if (string.IsNullOrEmpty(this.ShareInTree.ShareDevItemViewModelList[i].StartTime))
@@ -179,7 +178,7 @@ namespace JALLATIX.CU.Alarm.ViewModel
             }
         }
 
-        public Action RaiseVisibileItemCheckedAction { get; set; }
+        public System.Action RaiseVisibileItemCheckedAction { get; set; }
 
         private void RaiseVisibileItemChecked()
         {
@@ -291,14 +290,14 @@ namespace JALLATIX.CU.Alarm.ViewModel
         {
             return this.ShareInTree.ShareDevItemViewModelList.Any(
                 n => (n.IsChecked ?? false) || (null != n.Children && n.Children.Any(c => (c as ShareDevTreeItemViewModel).IsChecked.Value
-                    && ((c as ShareDevTreeItemViewModel).DeviceType == DevEnum.CAMERA || (c as ShareDevTreeItemViewModel).DeviceType == DevEnum.DECODER))));
+                    && ((c as ShareDevTreeItemViewModel).DeviceType == DevEnum.Camera || (c as ShareDevTreeItemViewModel).DeviceType == DevEnum.DECODER))));
         }
 
         private bool CanRenew(TreeItemBase item)
         {
             var devItem = item as ShareDevTreeItemViewModel;
             if (null != devItem)
-                return devItem.ItemType == TreeItemType.CAMERA || devItem.ItemType == TreeItemType.SOCIAL_RESOURCE;
+                return devItem.ItemType == TreeItemType.Video || devItem.ItemType == TreeItemType.SOCIAL_RESOURCE;
             else return false;
         }
 
@@ -341,7 +340,7 @@ namespace JALLATIX.CU.Alarm.ViewModel
                         var catalogSubscribeEntity = new EventSubscribeEntity
                         {
                             LocalDevCode = item.Entity.DeviceCode,
-                            Direct = DirectEnum.Out,
+                            Direct = DirectEnum.LocalToOut,
                             StartAlarmPriority = item.StartAlarmPriority,
                             EndAlarmPriority = item.EndAlarmPriority,
                             AlarmMethod = item.AlarmMethod,
@@ -435,7 +434,7 @@ namespace JALLATIX.CU.Alarm.ViewModel
             foreach (TreeItemBase treeItemBase in children)
             {
                 if ((treeItemBase as ShareDevTreeItemViewModel).IsChecked.Value 
-                    && ((treeItemBase as ShareDevTreeItemViewModel).DeviceType == DevEnum.CAMERA
+                    && ((treeItemBase as ShareDevTreeItemViewModel).DeviceType == DevEnum.Camera
                         || (treeItemBase as ShareDevTreeItemViewModel).DeviceType == DevEnum.DECODER))
                 {
                     return true;
@@ -554,7 +553,7 @@ namespace JALLATIX.CU.Alarm.ViewModel
                 // As with the initial load, matching is by local device code and applies only to
                 // cameras and decoders.
                 if (dictionaryDup.TryGetValue(item.Entity.DeviceCode, out var eventSubscribeEntity)
-                    && (item.Entity.DeviceType == DevEnum.CAMERA || item.Entity.DeviceType == DevEnum.DECODER))
+                    && (item.Entity.DeviceType == DevEnum.Camera || item.Entity.DeviceType == DevEnum.DECODER))
                 {
                     item.IsChanged = false;
                     item.IsChecked = true;

@@ -1,6 +1,5 @@
 using JALLATIX.CU.Common.Utils;
 using JALLATIX.CU.Common.ViewModel;
-using JALLATIX.CU.Entity.DTO.Backup;
 using JALLATIX.CU.Entity.DTO;
 using System.Collections.ObjectModel;
 using System.Linq.Expressions;

@@ -9,7 +9,7 @@ namespace JALLATIX.CU.Alarm.ViewModel
     /// </summary>
     public class UserInfoViewModel : IVSViewModelBase
     {
-        public UserInfo UserCurtInfo
+        public UserCurtInfo UserCurtInfo
         {
             get { return Get(() => UserCurtInfo); }
             set

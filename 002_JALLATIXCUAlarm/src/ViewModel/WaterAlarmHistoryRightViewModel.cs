@@ -4,7 +4,6 @@ using System.Collections.ObjectModel;
 using System.Linq;
 using JALLATIX.CU.Alarm.UI;
 using JALLATIX.CU.AlarmBusiness;
-using JALLATIX.CU.Common.Facility;
 using JALLATIX.CU.Common.Utils;
 using JALLATIX.CU.Common.ViewModel;
 using JALLATIX.CU.Entity.DTO;
@@ -314,7 +313,7 @@ namespace JALLATIX.CU.Alarm.ViewModel
                     // The entity is detached and then reassigned so the item sees a changed
                     // property value and the row refreshes with the new status.
                     SelectWaterAlarmItem.WaterAlarmInfo = null;
-                    tempDeviceAlarm.AlarmStatus = WaterAlarmStatus.WatermarkConfirmed;
+                    tempDeviceAlarm.AlarmStatus = WaterAlarmStatus.WaterAlarmHasConfirm;
                     tempDeviceAlarm.OperateInfo = operatorInfo;
                     tempDeviceAlarm.Operator = SingletonObj.LoginInfo.LoginName;
                     tempDeviceAlarm.OperateTime = DateTime.Now.ToString("G");
@@ -354,7 +353,7 @@ namespace JALLATIX.CU.Alarm.ViewModel
                     WatermarkAlarmInfoEntity tempDeviceAlarm = SelectWaterAlarmItem.WaterAlarmInfo;
                     // Reassigning the same entity after nulling it forces the row to refresh.
                     SelectWaterAlarmItem.WaterAlarmInfo = null;
-                    tempDeviceAlarm.AlarmStatus = WaterAlarmStatus.WatermarkRevoked;
+                    tempDeviceAlarm.AlarmStatus = WaterAlarmStatus.WaterAlarmRevoke;
                     tempDeviceAlarm.OperateInfo = operatorInfo;
                     tempDeviceAlarm.Operator = SingletonObj.LoginInfo.LoginName;
                     tempDeviceAlarm.OperateTime = DateTime.Now.ToString("G");
@@ -382,7 +381,7 @@ namespace JALLATIX.CU.Alarm.ViewModel
             {
                 return false;
             }
-            if (SelectWaterAlarmItem.WaterAlarmInfo.AlarmStatus == WaterAlarmStatus.WaterAlarmNoConfirmed)
+            if (SelectWaterAlarmItem.WaterAlarmInfo.AlarmStatus == WaterAlarmStatus.WaterAlarmNotConfirm)
             {
                 return true;
             }
@@ -583,7 +582,7 @@ namespace JALLATIX.CU.Alarm.ViewModel
             return new QueryField
             {
                 Field = fieldName,
-                QueryType = QueryType.Equal,
+                QueryType = QueryType.Exact,
                 Value = value
             };
         }
