@@ -20,17 +20,19 @@ namespace JALLATIX.CU.Common.Utils
             return FindWindowW(className, windowName).ToInt32();
         }
 
-        /// <summary>The password joined with this computer's disk serial number, as the client stores it.</summary>
+        /// <summary>
+        /// The password as the client stores it: five characters of this computer's disk serial number
+        /// after its third character, which the player subprocess (BackGroundWorker.Login) drops again.
+        /// </summary>
         public static string GetPasswordWithHDSn(string password)
         {
-            return password + HDSn();
+            return password.Insert(3, HDSn().Substring(0, 5));
         }
 
-        /// <summary>The stored password without the disk serial number that GetPasswordWithHDSn added.</summary>
+        /// <summary>The stored password without the five characters GetPasswordWithHDSn put in.</summary>
         public static string GetPasswordWithoutHDSn(string password)
         {
-            var sn = HDSn();
-            return password != null && password.EndsWith(sn, StringComparison.Ordinal) ? password.Substring(0, password.Length - sn.Length) : password;
+            return password.Substring(0, 3) + password.Substring(8);
         }
 
         /// <summary>The serial number of the system disk's volume, as 8 hex digits.</summary>
