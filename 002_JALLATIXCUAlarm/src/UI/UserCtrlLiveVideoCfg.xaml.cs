@@ -1,51 +1,15 @@
-using System.Windows;
 using JALLATIX.CU.Alarm.ViewModel;
-using JALLATIX.CU.Entity.DTO;
 
 namespace JALLATIX.CU.Alarm.UI
 {
     /// <summary>
     /// Live-video linkage action: the cameras whose live video is shown (also used for the video wall).
     /// </summary>
-    public partial class UserCtrlLiveVideoCfg : AlarmLinkageConfigBaseCtrl
+    public partial class UserCtrlLiveVideoCfg : CameraActionCfgCtrl
     {
-        public UserCtrlLiveVideoCfg()
+        public UserCtrlLiveVideoCfg() : base(dc => dc is UserCtrlLiveVideoCfgViewModel vm ? (vm.SetDevSelected, vm.DevList) : null)
         {
             InitializeComponent();
-        }
-
-        public override void SetDataSelf(AlarmLinkageActionEntity data)
-        {
-            base.SetDataSelf(data);
-            var cfgVM = DataContext as UserCtrlLiveVideoCfgViewModel;
-            if (cfgVM == null) return;
-            cfgVM.SetDevSelected(action.DevList);
-            ShowCameras(videoTree, cfgVM.DevList);
-        }
-
-        public override bool Check()
-        {
-            return DevsCheck(action.DevList);
-        }
-
-        private void btnSave_Click(object sender, RoutedEventArgs e)
-        {
-            var cfgVM = DataContext as UserCtrlLiveVideoCfgViewModel;
-            if (cfgVM == null || GetValidationErrors(false)) return;
-            var devs = CheckedCameras(videoTree);
-            if (!DevsCheck(devs))
-            {
-                IsDataSaved = false;
-                return;
-            }
-            action.DevList = devs;
-            IsDataSaved = true;
-            Visibility = Visibility.Hidden;
-        }
-
-        private void btnCancel_Click(object sender, RoutedEventArgs e)
-        {
-            Visibility = Visibility.Hidden;
         }
     }
 }

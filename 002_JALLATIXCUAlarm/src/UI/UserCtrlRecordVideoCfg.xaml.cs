@@ -1,4 +1,3 @@
-using System.Windows;
 using JALLATIX.CU.Alarm.ViewModel;
 using JALLATIX.CU.Entity.DTO;
 
@@ -7,9 +6,9 @@ namespace JALLATIX.CU.Alarm.UI
     /// <summary>
     /// Recording linkage action: the cameras that record, and for how many seconds (GlobalParam).
     /// </summary>
-    public partial class UserCtrlRecordVideoCfg : AlarmLinkageConfigBaseCtrl
+    public partial class UserCtrlRecordVideoCfg : CameraActionCfgCtrl
     {
-        public UserCtrlRecordVideoCfg()
+        public UserCtrlRecordVideoCfg() : base(dc => dc is UserCtrlRecordVideoCfgViewModel vm ? (vm.SetDevSelected, vm.DevList) : null)
         {
             InitializeComponent();
         }
@@ -17,12 +16,8 @@ namespace JALLATIX.CU.Alarm.UI
         public override void SetDataSelf(AlarmLinkageActionEntity data)
         {
             base.SetDataSelf(data);
-            var cfgVM = DataContext as UserCtrlRecordVideoCfgViewModel;
-            if (cfgVM == null) return;
-            cfgVM.SetDevSelected(action.DevList);
-            ShowCameras(videoTree, cfgVM.DevList);
             int recordVideoTime;
-            if (int.TryParse(action.GlobalParam, out recordVideoTime)) cfgVM.RecordVideoTime = recordVideoTime;
+            if (DataContext is UserCtrlRecordVideoCfgViewModel vm && int.TryParse(action.GlobalParam, out recordVideoTime)) vm.RecordVideoTime = recordVideoTime;
         }
 
         public override AlarmLinkageActionEntity GetDataSelf()
@@ -30,30 +25,9 @@ namespace JALLATIX.CU.Alarm.UI
             return action;
         }
 
-        public override bool Check()
+        protected override void SaveSelf()
         {
-            return DevsCheck(action.DevList);
-        }
-
-        private void btnSave_Click(object sender, RoutedEventArgs e)
-        {
-            var cfgVM = DataContext as UserCtrlRecordVideoCfgViewModel;
-            if (cfgVM == null || GetValidationErrors(false)) return;
-            var devs = CheckedCameras(videoTree);
-            if (!DevsCheck(devs))
-            {
-                IsDataSaved = false;
-                return;
-            }
-            action.DevList = devs;
-            action.GlobalParam = cfgVM.RecordVideoTime.ToString();
-            IsDataSaved = true;
-            Visibility = Visibility.Hidden;
-        }
-
-        private void btnCancel_Click(object sender, RoutedEventArgs e)
-        {
-            Visibility = Visibility.Hidden;
+            action.GlobalParam = ((UserCtrlRecordVideoCfgViewModel)DataContext).RecordVideoTime.ToString();
         }
     }
 }

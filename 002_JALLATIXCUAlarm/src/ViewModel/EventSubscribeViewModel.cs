@@ -433,7 +433,7 @@ namespace JALLATIX.CU.Alarm.ViewModel
         {
             foreach (TreeItemBase treeItemBase in children)
             {
-                if ((treeItemBase as ShareDevTreeItemViewModel).IsChecked.Value 
+                if ((treeItemBase as ShareDevTreeItemViewModel).IsChecked == true // a partly checked group (null) is not checked
                     && ((treeItemBase as ShareDevTreeItemViewModel).DeviceType == DevEnum.Camera
                         || (treeItemBase as ShareDevTreeItemViewModel).DeviceType == DevEnum.DECODER))
                 {
