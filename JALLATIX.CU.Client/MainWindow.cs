@@ -26,7 +26,15 @@ namespace JALLATIX.CU.Client
             Add("AlarmHistory", () =>
             {
                 var left = new CtrlAlarmHistoryLeft();
-                Host("AlarmHistory", left, new CtrlAlarmHistroyRight(left.ViewModel));
+                var right = new CtrlAlarmHistroyRight(left.ViewModel);
+                // Nothing in the history view opens the detail window of a row: this button does.
+                var detail = new Button { Content = "AlarmHistoryDetail" };
+                detail.Click += (s, e) =>
+                {
+                    var row = right.ViewModel.SelectedAlarmHistory;
+                    if (row != null) new WinAlarmHistoryDetailInfo(row.AlarmHisEntity) { Owner = this }.ShowDialog();
+                };
+                Host("AlarmHistory", left, right, detail);
             });
             Add("WaterAlarmHistory", () =>
             {
@@ -64,9 +72,14 @@ namespace JALLATIX.CU.Client
             screens.Children.Add(button);
         }
 
-        private void Host(string title, FrameworkElement left, FrameworkElement right)
+        private void Host(string title, FrameworkElement left, FrameworkElement right, FrameworkElement tool = null)
         {
             var panes = new DockPanel();
+            if (tool != null)
+            {
+                DockPanel.SetDock(tool, Dock.Top);
+                panes.Children.Add(tool);
+            }
             if (left != null)
             {
                 left.Width = 300;
