@@ -24,8 +24,6 @@ namespace JALLATIX.CU.Common.ViewModel
         /// <summary>False keeps the tree as it is: LoadInfo does nothing.</summary>
         public bool IsCanRefresh { get; set; } = true;
 
-        public IEnumerable<DeviceTreeItemBaseViewModel> DeviceItemList => deviceItems;
-
         public IEnumerable<DeviceTreeItemBaseViewModel> DevcieItemList => deviceItems;
 
         public event EventHandler DeviceTreeLoaded
