@@ -32,6 +32,10 @@ namespace JALLATIX.CU.Player
             BackGroundWorker.StartBackgroundMonitor();
             IVSSdk.Init();
             var player = new frmLocalOCX();
+            if (ProcessType == SubProcessType.TVWall)
+            {
+                BackGroundWorker.BuildOcxPool();
+            }
             var service = new PlayerWindowService(player, ProcessType == SubProcessType.TVWall);
             if (fields[8] == "1")
             {
@@ -48,7 +52,6 @@ namespace JALLATIX.CU.Player
                 string language = fields[14];
                 player.IVS_OCX_SetLanguage(language);
                 IVSSdk.OcxInstance.IVS_OCX_SetLanguage(language);
-                IVSSdk.OcxDispatcher.Invoke(() => IVSSdk.ThreadOcxInstance.IVS_OCX_SetLanguage(language));
             }
             IVSSdk.OcxInstance.IVS_OCX_EnableTLS(SingletonObj.IsEnableTLS ? 1 : 0);
             if (!BackGroundWorker.Login())

@@ -10,8 +10,8 @@ namespace JALLATIX.CU.OCX
 {
     /// <summary>
     /// The service a player subprocess hosts (eivs_player, eivs_tvwall). The player window's calls go
-    /// to frmLocalOCX on its thread, decoder and TV-wall setup to IVSSdk's second control on
-    /// OcxDispatcher, process-wide settings to IVSSdk.OcxInstance; control events go back through the
+    /// to frmLocalOCX on its thread, decoder and TV-wall setup to a pooled frmOCX (BackGroundWorker.OcxPool),
+    /// process-wide settings to IVSSdk.OcxInstance; control events go back through the
     /// callback channel LongConnection/SetCallbackcontext keep in IVSSdk.callbackcontext.
     /// </summary>
     [ServiceBehavior(InstanceContextMode = InstanceContextMode.Single, ConcurrencyMode = ConcurrencyMode.Multiple, UseSynchronizationContext = false)]
@@ -32,7 +32,19 @@ namespace JALLATIX.CU.OCX
 
         private void Do(Action action) => player.Invoke(action);
 
-        private static T Tv<T>(Func<OcxWrapper, T> func) => IVSSdk.OcxDispatcher.Invoke(() => func(IVSSdk.ThreadOcxInstance));
+        /// <summary>Runs a decoder/TV-wall call on a frmOCX of BackGroundWorker.OcxPool; its forms live on the main thread, as the player does.</summary>
+        private T Tv<T>(Func<OcxWrapper, T> func) => Call(() =>
+        {
+            var item = BackGroundWorker.OcxPool.GetObject();
+            try
+            {
+                return func(item.InternalResource.OcxWrapper);
+            }
+            finally
+            {
+                BackGroundWorker.OcxPool.ReturnObject(item);
+            }
+        });
 
         private static void Callback(Action<IOcxPlayerWindowCallback> send)
         {
