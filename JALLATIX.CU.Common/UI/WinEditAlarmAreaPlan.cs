@@ -37,12 +37,12 @@ namespace JALLATIX.CU.Common.UI
             DockPanel.SetDock(buttons, Dock.Bottom);
             try
             {
-                plan = business.GetAlarmAreaPlanInfo(domainCode, alarmAreaId) ?? new AlarmAreaPlanEntity();
+                plan = business.GetAlarmAreaPlanInfo(domainCode, alarmAreaId) ?? new AlarmAreaPlanEntity { AlarmAreaID = alarmAreaId };
             }
             catch (IVSException ex)
             {
                 MessageBoxDialog.ShowIVSException(ex);
-                plan = new AlarmAreaPlanEntity();
+                plan = new AlarmAreaPlanEntity { AlarmAreaID = alarmAreaId };
             }
             foreach (var property in typeof(AlarmAreaPlanEntity).GetProperties().Where(p => p.CanRead && p.CanWrite && p.GetIndexParameters().Length == 0))
                 fields.Children.Add(Editor(property));
