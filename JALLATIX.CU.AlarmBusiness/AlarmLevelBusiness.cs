@@ -26,14 +26,10 @@ namespace JALLATIX.CU.AlarmBusiness
             return Serializer.DeserializeToEntity<AlarmLevelEntity>(msg.BodyXmlNode.SelectSingleNode("AlarmLevel"));
         }
 
-        /// <summary>
-        /// 新增级别，返回服务器分配的级别ID
-        /// </summary>
-        public int AddAlarmLevel(AlarmLevelEntity alarmLevel)
+        public void AddAlarmLevel(AlarmLevelEntity alarmLevel)
         {
             string requestMsg = GetContentXml(Serializer.SerializeToXml(alarmLevel));
-            OcxResult msg = GetOcxResult(InvokeOcxMethod(sdk => sdk.IVS_OCX_AddAlarmLevel(requestMsg)));
-            return int.Parse(msg.BodyXmlNode.SelectSingleNode("AlarmLevelID").InnerText);
+            GetOcxResult(InvokeOcxMethod(sdk => sdk.IVS_OCX_AddAlarmLevel(requestMsg)));
         }
 
         public void ModifyAlarmLevel(AlarmLevelEntity alarmLevel)

@@ -18,7 +18,7 @@ namespace JALLATIX.CU.AlarmBusiness
         /// <summary>
         /// 每页条数
         /// </summary>
-        public const int PageSize = 30;
+        private const int PageSize = 30;
 
         private static readonly CommonAlarmService service = new CommonAlarmService();
 

@@ -4,6 +4,8 @@ using System.Windows;
 using System.Windows.Controls;
 using JALLATIX.CU.Alarm.UI;
 using JALLATIX.CU.Alarm.ViewModel;
+using JALLATIX.CU.CommonBusiness;
+using JALLATIX.CU.Entity.DTO;
 using JALLATIX.CU.User.UserUI;
 using JALLATIX.EIVS.Framework.Gui.Interface;
 
@@ -43,6 +45,8 @@ namespace JALLATIX.CU.Client
             });
             Add("AlarmLevel", () => Host("AlarmLevel", null, new CtrlAlarmLevelRight { DataContext = new AlarmLevelRightViewModel() }));
             Add("AlarmType", () => Host("AlarmType", null, new CtrlAlarmType()));
+            Add("AlarmTypeList", () => new WinShowAlarmType(CommonAlarmBusiness.GetAllAlarmTypes(new PageInfo())) { Owner = this }.ShowDialog());
+            Add("SelectAlarmLevel", () => new WinSelectAlarmLevel { Owner = this }.ShowDialog());
             Add("EventSubscribe", () => Host("EventSubscribe", null, new CtrlEventSubscribe()));
             Add("AlarmArea", () =>
             {

@@ -15,8 +15,7 @@ namespace JALLATIX.CU.CheckPointService
     {
         public MetadataInfoEntity GetMetadataInfo(string pCameraCode)
         {
-            OcxResult ocxResult = GetOcxResult(InvokeOcxMethod(ocx => ocx.IVS_OCX_GetMetaDataPolicyByTime(pCameraCode)));
-            return Serializer.DeserializeToEntity<MetadataInfoEntity>(ocxResult.BodyXmlNode.SelectSingleNode("MetadataInfo"));
+            return GetEntityDetail<MetadataInfoEntity>(() => InvokeOcxMethod(ocx => ocx.IVS_OCX_GetMetaDataPolicyByTime(pCameraCode)), "MetadataInfo");
         }
 
         public bool SaveMetadataInfo(MetadataInfoEntity infoEntity)

@@ -18,7 +18,6 @@ namespace JALLATIX.CU.CommonBusiness
         public MapData(string mapName, string fileName, string aliasName)
         {
             MapName = mapName;
-            FileName = fileName;
             ShowName = aliasName;
         }
 
@@ -35,8 +34,6 @@ namespace JALLATIX.CU.CommonBusiness
         }
 
         public string MapName { get; private set; }
-
-        public string FileName { get; private set; }
 
         public string ShowName { get; set; }
 

@@ -605,9 +605,7 @@ namespace JALLATIX.CU.CommonService
         public string AddAlarmArea(string domainCode, AlarmAreaEntity alarmArea)
         {
             string requestMsg = GetContentXml(String.Format("<DomainCode>{0}</DomainCode>", domainCode) + Serializer.SerializeToXml(alarmArea));
-            OcxResult msg = ProcessOcxResponseMsg(InvokeOcxMethod(sdk => sdk.IVS_OCX_AddAlarmArea(requestMsg)));
-            if (msg.ResultCode != "0")
-                throw new IVSException(msg.ResultCode, "");
+            OcxResult msg = GetOcxResult(InvokeOcxMethod(sdk => sdk.IVS_OCX_AddAlarmArea(requestMsg)));
             XmlNode idNode = msg.BodyXmlNode.SelectSingleNode("AlarmAreaID");
             return idNode == null ? null : idNode.InnerText;
         }
@@ -618,9 +616,7 @@ namespace JALLATIX.CU.CommonService
         public void ModifyAlarmArea(string domainCode, AlarmAreaEntity alarmArea)
         {
             string requestMsg = GetContentXml(String.Format("<DomainCode>{0}</DomainCode>", domainCode) + Serializer.SerializeToXml(alarmArea));
-            int result = InvokeOcxMethod(sdk => sdk.IVS_OCX_ModifyAlarmArea(requestMsg));
-            if (result != 0)
-                throw new IVSException(result.ToString(), "");
+            CheckResultThrowException(InvokeOcxMethod(sdk => sdk.IVS_OCX_ModifyAlarmArea(requestMsg)));
         }
 
         /// <summary>
@@ -628,9 +624,7 @@ namespace JALLATIX.CU.CommonService
         /// </summary>
         public void DeleteAlarmArea(string domainCode, string alarmAreaId)
         {
-            int result = InvokeOcxMethod(sdk => sdk.IVS_OCX_DeleteAlarmArea(domainCode, uint.Parse(alarmAreaId)));
-            if (result != 0)
-                throw new IVSException(result.ToString(), "");
+            CheckResultThrowException(InvokeOcxMethod(sdk => sdk.IVS_OCX_DeleteAlarmArea(domainCode, uint.Parse(alarmAreaId))));
         }
 
         /// <summary>
@@ -639,10 +633,7 @@ namespace JALLATIX.CU.CommonService
         public HelpInfoEntity QueryHelpInfo(string domainCode, HelpInfoEntity query)
         {
             string requestMsg = GetContentXml(String.Format("<DomainCode>{0}</DomainCode>", domainCode) + Serializer.SerializeToXml(query));
-            OcxResult msg = ProcessOcxResponseMsg(InvokeOcxMethod(sdk => sdk.IVS_OCX_QueryHelpInfo(requestMsg)));
-            if (msg.ResultCode != "0")
-                throw new IVSException(msg.ResultCode, "");
-            return Serializer.DeserializeToEntity<HelpInfoEntity>(msg.BodyXmlNode.SelectSingleNode("HelpInfo"));
+            return GetEntityDetail<HelpInfoEntity>(() => InvokeOcxMethod(sdk => sdk.IVS_OCX_QueryHelpInfo(requestMsg)), "HelpInfo");
         }
 
         public void AddHelpInfo(string domainCode, HelpInfoEntity helpInfo)
@@ -660,12 +651,10 @@ namespace JALLATIX.CU.CommonService
             SendHelpInfo(domainCode, helpInfo, (sdk, request) => sdk.IVS_OCX_DeleteHelpInfo(request));
         }
 
-        private static void SendHelpInfo(string domainCode, HelpInfoEntity helpInfo, Func<OCX.OcxWrapper, string, int> ocxCall)
+        private void SendHelpInfo(string domainCode, HelpInfoEntity helpInfo, Func<OCX.OcxWrapper, string, int> ocxCall)
         {
             string requestMsg = GetContentXml(String.Format("<DomainCode>{0}</DomainCode>", domainCode) + Serializer.SerializeToXml(helpInfo));
-            int result = InvokeOcxMethod(sdk => ocxCall(sdk, requestMsg));
-            if (result != 0)
-                throw new IVSException(result.ToString(), "");
+            CheckResultThrowException(InvokeOcxMethod(sdk => ocxCall(sdk, requestMsg)));
         }
     }
 }

@@ -52,7 +52,7 @@ namespace JALLATIX.CU.Common.UI
 
         public ObservableCollection<WizardPage> Pages { get; } = new ObservableCollection<WizardPage>();
 
-        public WizardContainerViewModel ViewModel { get; } = new WizardContainerViewModel();
+        private WizardContainerViewModel ViewModel { get; } = new WizardContainerViewModel();
 
         public event EventHandler OpenHelpDocument;
 

@@ -23,7 +23,7 @@ namespace JALLATIX.CU.Common.ViewModel
             CheckItemCommand = new DelegateCommand<TreeItemBase>(CheckItem);
         }
 
-        public CameraTreeViewModel Tree { get; protected set; }
+        public CameraTreeViewModel Tree { get; private set; }
 
         public ICommand CheckItemCommand { get; private set; }
 

@@ -23,7 +23,7 @@ namespace JALLATIX.CU.Common.ViewModel
         public bool IsExceptExdomain { get; set; }
 
         /// <summary>The kind of video device the tree is for.</summary>
-        public IVSDeviceType ShowDeviceType { get; set; } = IVSDeviceType.CAMERA;
+        public IVSDeviceType ShowDeviceType { get; set; }
 
         /// <summary>Whether a group node may stand for children not loaded yet; this tree loads all at once.</summary>
         public bool IsDummyItem { get; set; }

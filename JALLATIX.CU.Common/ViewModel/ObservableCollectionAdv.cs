@@ -9,10 +9,6 @@ namespace JALLATIX.CU.Common.ViewModel
     /// <summary>An ObservableCollection that adds or removes many items under one Reset notice.</summary>
     public class ObservableCollectionAdv<T> : ObservableCollection<T>
     {
-        public ObservableCollectionAdv() { }
-
-        public ObservableCollectionAdv(IEnumerable<T> items) : base(items) { }
-
         /// <summary>Appends the items (after emptying the collection when clear is set) and notifies once.</summary>
         public void AddRange(IEnumerable<T> items, bool clear = false)
         {

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Linq;
 using System.Text;
 using System.Text.RegularExpressions;
@@ -44,7 +45,7 @@ namespace JALLATIX.EIVS.CoreService.Utils
 
         public bool IsValid(object value)
         {
-            var text = value as string ?? string.Empty;
+            var text = Convert.ToString(value, CultureInfo.InvariantCulture);
             if (text.Length == 0 && AllowEmpty)
             {
                 return true;

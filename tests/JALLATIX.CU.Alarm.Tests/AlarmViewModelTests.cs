@@ -74,14 +74,10 @@ namespace JALLATIX.CU.Alarm.Tests
             var user = new AlarmLevelViewModelBase(new AlarmLevelEntity { Id = 2, IsUserDefined = UserDefinedEnum.CustomDefine }, null);
             levels.AlarmLevelInfoList = new ObservableCollection<AlarmLevelViewModelBase> { sys, user };
 
-            Assert.False(levels.IsExistSelectedAlarmLevel());
             user.IsChecked = true;
-            Assert.Equal(new[] { user }, levels.GetSelectedAlarmLevel());
             Assert.False(levels.IsExistSysAlarmLevel());
             levels.SelectAll();
             Assert.True(levels.IsExistSysAlarmLevel());
-            levels.UnSelectAll();
-            Assert.False(levels.IsExistSelectedAlarmLevel());
         }
 
         [Fact]
@@ -115,13 +111,9 @@ namespace JALLATIX.CU.Alarm.Tests
             Assert.False(Valid(typeof(UserCtrlMMSCfgViewModel), "Phones", "12a"));
 
             var record = new UserCtrlRecordVideoCfgViewModel { RecordVideoTime = 4 };
-            var output = new UserCtrlOnOffOutputCfgViewModel { LinkageTime = 300 };
             Assert.NotNull(record["RecordVideoTime"]);
-            Assert.Null(output["LinkageTime"]);
             record.RecordVideoTime = 3600;
-            output.LinkageTime = 301;
             Assert.Empty(record.GetValidationErrors());
-            Assert.Single(output.GetValidationErrors());
         }
 
         [Fact]

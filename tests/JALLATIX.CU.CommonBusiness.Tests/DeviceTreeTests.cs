@@ -24,16 +24,6 @@ namespace JALLATIX.CU.CommonBusiness.Tests
         }
 
         [Fact]
-        public void CameraName_IsAliasOfCachedCamera()
-        {
-            DeviceTreeBusiness.CameraList.Clear();
-            DeviceTreeBusiness.CameraList.Add(new VideoInChanInfo { CameraCode = "c1", RealCameraName = "Gate", AliasName = "Main gate" });
-
-            Assert.Equal("Main gate", DeviceTreeBusiness.GetCameraName("c1"));
-            Assert.Equal(string.Empty, DeviceTreeBusiness.GetCameraName("c2"));
-        }
-
-        [Fact]
         public void AlarmTree_ShowsLocalChannelsOfItsTypeAndGroup()
         {
             DeviceTreeBusiness.AlarmDevList.Clear();

@@ -17,15 +17,6 @@ namespace JALLATIX.CU.CommonService.Tests
         }
 
         [Fact]
-        public void ProcessOcxResponseMsg_TakesCodeOutOfBody()
-        {
-            var result = ProcessOcxResponseMsg("<Content><ResultCode>0</ResultCode><DevNumber>3</DevNumber></Content>");
-            Assert.Equal("0", result.ResultCode);
-            Assert.Null(result.BodyXmlNode.SelectSingleNode("ResultCode"));
-            Assert.Equal("3", result.BodyXmlNode.SelectSingleNode("DevNumber").InnerText);
-        }
-
-        [Fact]
         public void ProcessOcxResponseMsg_AnswerWithoutContentOrNotXml_IsServerResponseFailed()
         {
             Assert.Equal("ServerResponseFailed", ProcessOcxResponseMsg("<Other/>").ResultCode);

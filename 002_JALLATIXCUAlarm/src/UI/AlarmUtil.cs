@@ -21,11 +21,6 @@ namespace JALLATIX.CU.Alarm.UI
             return alarmTypeList == null ? string.Empty : string.Join(",", alarmTypeList.Select(p => p.AlarmTypeName));
         }
 
-        public string MergeAlarmTypeInfoList(IEnumerable<AlarmTypeEntity> alarmTypeList)
-        {
-            return MergeAlarmTypeList(alarmTypeList);
-        }
-
         /// <summary>The values joined by commas, or emptyValue when there are none.</summary>
         public string GetHisFieldDetailValue(IEnumerable<string> values, string emptyValue)
         {

@@ -450,7 +450,7 @@ namespace JALLATIX.CU.Alarm.ViewModel
 
             if (alarmLevel != null)
                 alarmLevel.AlarmType = AlarmUtil.Instance.
-                    MergeAlarmTypeInfoList(new ObservableCollection<AlarmTypeEntity>(alarmTypeList)); 
+                    MergeAlarmTypeList(new ObservableCollection<AlarmTypeEntity>(alarmTypeList)); 
             UpdateUI();
         }
 

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.ObjectModel;
-using System.Linq;
 using System.Windows.Input;
 using JALLATIX.CU.AlarmBusiness;
 using JALLATIX.CU.Common.Utils;
@@ -21,7 +20,6 @@ namespace JALLATIX.CU.Alarm.ViewModel
     {
         private readonly AlarmLevelBusiness alarmLevelBusiness = new AlarmLevelBusiness();
         private int alarmLevelId;
-        private SaveAlarmTyepModeEnum saveMode;
 
         public AlarmLevelTypeSettingViewModel()
         {
@@ -67,7 +65,6 @@ namespace JALLATIX.CU.Alarm.ViewModel
         public void RefleshUI(int levelId, SaveAlarmTyepModeEnum mode, ref string msg)
         {
             alarmLevelId = levelId;
-            saveMode = mode;
             try
             {
                 var alarmTypes = CommonAlarmBusiness.GetAllAlarmTypes(new PageInfo());
@@ -94,8 +91,7 @@ namespace JALLATIX.CU.Alarm.ViewModel
         {
             try
             {
-                if (saveMode == SaveAlarmTyepModeEnum.DirectSave)
-                    alarmLevelBusiness.SetAlarmTypeLevel(alarmLevelId, LevelAlarmTypeList.ToList());
+                alarmLevelBusiness.SetAlarmTypeLevel(alarmLevelId, LevelAlarmTypeList);
                 DialogResult = true;
             }
             catch (IVSException e)

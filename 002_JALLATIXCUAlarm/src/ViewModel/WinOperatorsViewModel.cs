@@ -12,12 +12,8 @@ namespace JALLATIX.CU.Alarm.ViewModel
     {
         public WinOperatorsViewModel(UserOnLineStatusEnum searchUser)
         {
-            SearchUser = searchUser;
             SelectedCommissionUserList = new List<UserEntity>();
         }
-
-        /// <summary>Which users (online, offline, all) the caller asked to choose from.</summary>
-        public UserOnLineStatusEnum SearchUser { get; private set; }
 
         public List<UserEntity> SelectedCommissionUserList { get; private set; }
     }

@@ -45,6 +45,7 @@ namespace JALLATIX.CU.CommonBusiness.TreeView
 
         public static void LoadCache()
         {
+            IsLoadingAlarm = IsLoadingNvrIo = true;
             var business = new DeviceManageBusiness();
             Load(ClientDataCacheType.Domain, () =>
             {
@@ -63,7 +64,6 @@ namespace JALLATIX.CU.CommonBusiness.TreeView
                 DeviceGroupList.AddRange(groups);
             });
             Load(ClientDataCacheType.Camera, () => VideoTotal = LoadPages(CameraList, IVSDeviceType.CAMERA));
-            IsLoadingAlarm = true;
             Load(ClientDataCacheType.AlarmDev, () =>
             {
                 AlarmTotal = LoadPages(AlarmDevList, IVSDeviceType.ALARMDEVICE);
@@ -71,7 +71,6 @@ namespace JALLATIX.CU.CommonBusiness.TreeView
                 ExtenalAlarmTotal = ExtenalAlarmDevList.Count;
             });
             IsLoadingAlarm = false;
-            IsLoadingNvrIo = true;
             try
             {
                 foreach (var nvr in CameraList.Where(p => !string.IsNullOrEmpty(p.NVRCode)).Select(p => new { p.DomainCode, p.NVRCode }).Distinct().ToList())

@@ -10,6 +10,6 @@ namespace JALLATIX.CU.CommonService.Enums
         /// <summary>时间配置（TimeInfo）</summary>
         Time = 3,
         /// <summary>视频输入通道（VideoInChanInfo）</summary>
-        VideoInChan = 5
+        VideoInChan = 26
     }
 }

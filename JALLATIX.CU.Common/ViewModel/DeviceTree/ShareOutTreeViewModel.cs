@@ -27,7 +27,6 @@ namespace JALLATIX.CU.Common.ViewModel.DeviceTree
         {
             this.directType = directType;
             this.devTypes = devTypes;
-            IsShowCheckBox = isShowCheckBox;
             Task.Factory.StartNew(() =>
             {
                 try
@@ -53,8 +52,6 @@ namespace JALLATIX.CU.Common.ViewModel.DeviceTree
                 }
             });
         }
-
-        public bool IsShowCheckBox { get; private set; }
 
         public List<ExDomainEntity> ExDomainList { get; private set; } = new List<ExDomainEntity>();
 

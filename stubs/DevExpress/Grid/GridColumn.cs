@@ -5,13 +5,10 @@ namespace DevExpress.Xpf.Grid
 {
     public class GridColumn : ColumnBase
     {
-        // XAML also sets it on the GridControl itself, hence attached. Rows sort by field value.
+        // The XAML sets it on the GridControl, hence attached. Rows sort by field value.
         public static readonly DependencyProperty SortModeProperty =
             DependencyProperty.RegisterAttached("SortMode", typeof(ColumnSortMode), typeof(GridColumn));
 
-        public static ColumnSortMode GetSortMode(DependencyObject d) => (ColumnSortMode)d.GetValue(SortModeProperty);
         public static void SetSortMode(DependencyObject d, ColumnSortMode value) => d.SetValue(SortModeProperty, value);
-
-        public ColumnSortMode SortMode { get => GetSortMode(this); set => SetSortMode(this, value); }
     }
 }

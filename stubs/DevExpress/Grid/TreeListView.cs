@@ -177,7 +177,7 @@ namespace DevExpress.Xpf.Grid
                 if (d is DataGridRowHeader) test = TreeListViewHitTest.RowIndicator;
                 else if (test == TreeListViewHitTest.None && (d as FrameworkElement)?.Tag == IndentTag) test = TreeListViewHitTest.Indent;
                 if (d is DataGridRow row && row.Item is TreeListNode node)
-                    return new TreeListViewHitInfo(node.RowHandle, test == TreeListViewHitTest.None ? TreeListViewHitTest.Row : test);
+                    return new TreeListViewHitInfo(node.RowHandle, test);
             }
             return new TreeListViewHitInfo(InvalidRowHandle, TreeListViewHitTest.None);
         }

@@ -14,6 +14,6 @@ namespace DevExpress.Xpf.Grid
         public TreeListViewHitTest HitTest { get; }
     }
 
-    /// <summary>Row: a cell; RowIndicator: the row header; Indent: the indent and expand button.</summary>
-    public enum TreeListViewHitTest { None, Row, RowIndicator, Indent }
+    /// <summary>RowIndicator: the row header; Indent: the indent and expand button; None: elsewhere.</summary>
+    public enum TreeListViewHitTest { None, RowIndicator, Indent }
 }

@@ -14,7 +14,6 @@ namespace DevExpress.Xpf.Grid.DragDrop
                 (e.NewValue as DragDropManagerBase)?.Attach(d);
             }));
 
-        public static DragDropManagerBase GetDragDropManager(DependencyObject d) => (DragDropManagerBase)d.GetValue(DragDropManagerProperty);
         public static void SetDragDropManager(DependencyObject d, DragDropManagerBase value) => d.SetValue(DragDropManagerProperty, value);
     }
 }
