@@ -871,11 +871,13 @@ namespace JALLATIX.CU.Entity.Enums
         /// <summary>
         /// 告警输入（整域）。
         /// </summary>
+        [XmlEnum("4")]
         SubscribAlarmIn = 3,
 
         /// <summary>
         /// 外部告警输入（整域）。
         /// </summary>
+        [XmlEnum("5")]
         SubscribExtenalAlarmIn = 4
     }
 
