@@ -244,6 +244,8 @@ namespace JALLATIX.CU.User.ViewModel
                     _userManageBusiness.ModifyUser(user);
                     if (setDevices) _userManageBusiness.SetUserDev(user, devices);
                 }
+                // The window refuses to close while disabled.
+                IsEnabled = true;
                 DialogResult = true;
             }
             catch (IVSException ex)
