@@ -31,6 +31,8 @@ namespace JALLATIX.CU.User.UserUI
             }
             this.ViewModel = new PrivilegeManagerViewModel();
             this.ViewModel.CameraTree = CameraTree.ViewModel;
+            // The tree is loaded once, by LoadInfo after the user's devices are fetched.
+            CameraTree.treeView.ManualLoad = true;
             this.DisableClose += WinPrivilegeManager_DisableClose;
             this.Loaded+=WinPrivilegeManager_Loaded;
             DataContext = this.ViewModel;

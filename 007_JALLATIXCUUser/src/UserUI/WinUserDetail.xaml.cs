@@ -21,6 +21,8 @@ namespace JALLATIX.CU.User.UserUI
             // DevTree exists only after InitializeComponent, so its tree view model can be shared
             // only after that call.
             viewModel.CameraTree = DevTree.ViewModel;
+            // The tree is loaded once, by LoadDevData after the user's devices are fetched.
+            DevTree.treeView.ManualLoad = true;
             viewModel.LoadDataComplete += viewModel_LoadDataComplete;
             this.Loaded += WinUserDetail_Loaded;
         }

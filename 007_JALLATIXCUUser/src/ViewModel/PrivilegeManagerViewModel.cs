@@ -231,7 +231,6 @@ namespace JALLATIX.CU.User.ViewModel
                     {
                         user.CloudPriority = CloudPriority;
                         user.MultiLoginNum = MaxDialogNum;
-                        user.MaxVideoNum = VideoCurrentNum;
                         user.ValidDateFlag = IsValidTimeEnabled ? YesOrNo.Yes : YesOrNo.No;
                         user.ValidDateStart = ValidFromTime.ToDstUtcTime(true).ToString("yyyyMMddHHmmss");
                         user.ValidDateEnd = ValidToTime.ToDstUtcTime(false).ToString("yyyyMMddHHmmss");

@@ -1473,7 +1473,7 @@ namespace JALLATIX.CU.User.ViewModel
                             {
                                 vmItem.CloudPriority = privilegeManager.CloudPriority;
                                 vmItem.Entity.MultiLoginNum = privilegeManager.MaxDialogNum;
-                                vmItem.Entity.MaxVideoNum = privilegeManager.VideoCurrentNum; //设备实时回放最大窗口数
+                                if (!privilegeManager.IsMulti) vmItem.Entity.MaxVideoNum = privilegeManager.VideoCurrentNum; //设备实时回放最大窗口数
                             }
                             if (privilegeManager.CheckboxRole || !privilegeManager.IsMulti)
                             {
