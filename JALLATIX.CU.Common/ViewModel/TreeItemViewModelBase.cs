@@ -47,13 +47,18 @@ namespace JALLATIX.CU.Common.ViewModel
         private void SetChecked(bool? value, bool toChildren, bool toParent)
         {
             if (value == null && !IsThreeType) value = false;
-            if (isChecked == value) return;
-            isChecked = value;
-            NotifyPropertyChanged("IsChecked");
-            CheckedChanged?.Invoke(this, value);
+            // The children get the state also when the node's own state is unchanged: a two-state
+            // node stays unchecked while only some of its children are checked.
+            bool changed = isChecked != value;
+            if (changed)
+            {
+                isChecked = value;
+                NotifyPropertyChanged("IsChecked");
+                CheckedChanged?.Invoke(this, value);
+            }
             if (toChildren && value.HasValue)
                 foreach (var child in Children) child.SetChecked(value, true, false);
-            if (toParent && IsCheckedSetParentChecked && Parent != null)
+            if (changed && toParent && IsCheckedSetParentChecked && Parent != null)
             {
                 var all = Parent.Children.All(c => c.IsChecked == true);
                 Parent.SetChecked(all ? true : Parent.Children.Any(c => c.IsChecked != false) ? (bool?)null : false, false, true);
