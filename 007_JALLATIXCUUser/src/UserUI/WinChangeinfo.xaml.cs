@@ -24,6 +24,13 @@ namespace JALLATIX.CU.User.UserUI
             // made during binding are seen too.
             tbPWDExpireTime.TextChanged += viewModel.PWDExpireTimeChanged;
             DataContext = viewModel;
+            // A failed load has been shown by the view model; with no user to edit the window
+            // closes as soon as it opens.
+            if (viewModel.UserInfo == null)
+            {
+                Loaded += (s, e) => Close();
+                return;
+            }
             radioButtonMale.IsChecked = viewModel.Sex == UserSexType.Male;
             radioButtonFemale.IsChecked = viewModel.Sex == UserSexType.Female;
             radioButtonMale.Checked += (s, e) => viewModel.Sex = UserSexType.Male;
