@@ -71,6 +71,11 @@ namespace JALLATIX.CU.User.ViewModel
         private readonly UserManageBusiness _userManageBusiness = new UserManageBusiness();
 
         /// <summary>
+        /// Accounts moved to another group on this page; their group is saved when the page is left.
+        /// </summary>
+        private readonly List<UserEntity> _movedUsers = new List<UserEntity>();
+
+        /// <summary>
         /// TreeView的ViewModel，右边列表区域的VM
         /// </summary>
         public UserTreeViewModel TreeViewModel { get; set; }
@@ -584,8 +589,8 @@ namespace JALLATIX.CU.User.ViewModel
 
             if (groupList.Count > 0)
             {
-                // Groups are moved on the server here. Accounts are not sent to the service in
-                // this method; only their UserGroupId and TargetGroupID change.
+                // Groups are moved on the server here. Accounts only get their UserGroupId and
+                // TargetGroupID here; LeaveCurrentPage sends them.
                 _userManageBusiness.MoveGroup(groupList, pTargetGroupID);
             }
 
@@ -596,8 +601,35 @@ namespace JALLATIX.CU.User.ViewModel
                 foreach (var user in userList)
                 {
                     user.UserGroupId = pTargetGroupID;
+                    if (!_movedUsers.Contains(user)) _movedUsers.Add(user);
                 }
             }
+        }
+
+        /// <summary>
+        /// Saves the group of the moved accounts whose group differs from the server's.
+        /// </summary>
+        public override bool LeaveCurrentPage()
+        {
+            try
+            {
+                foreach (var user in _movedUsers.ToList())
+                {
+                    var detail = _userManageBusiness.ViewDetail(user);
+                    if (detail.UserGroupId != user.UserGroupId)
+                    {
+                        detail.UserGroupId = user.UserGroupId;
+                        _userManageBusiness.ModifyUser(detail);
+                    }
+                    _movedUsers.Remove(user);
+                }
+            }
+            catch (IVSException ex)
+            {
+                MessageBoxDialog.ShowIVSException(ex);
+                return false;
+            }
+            return true;
         }
 
         /// <summary>
