@@ -1,3 +1,6 @@
+using System;
+using System.Runtime.InteropServices;
+using System.Windows.Interop;
 using JALLATIX.CU.Common.ViewModel;
 using JALLATIX.CU.User.ViewModel;
 using JALLATIX.EIVS.CoreService.Extensions;
@@ -10,11 +13,41 @@ namespace JALLATIX.CU.User.UI
     /// </summary>
     public partial class WinWizardAddUser
     {
+        private const int WM_COPYDATA = 0x004A;
+
+        [StructLayout(LayoutKind.Sequential)]
+        private struct COPYDATASTRUCT
+        {
+            public IntPtr dwData;
+            public int cbData;
+            public IntPtr lpData;
+        }
+
         public WinWizardAddUser()
         {
             InitializeComponent();
             // The directory-user helper finds this window by its title.
             Title = "NewUserWizardTitle".FindResource();
+        }
+
+        protected override void OnSourceInitialized(EventArgs e)
+        {
+            base.OnSourceInitialized(e);
+            HwndSource.FromHwnd(new WindowInteropHelper(this).Handle).AddHook(WndProc);
+        }
+
+        /// <summary>
+        /// The directory-user helper sends its accounts ("domain\name" entries) as WM_COPYDATA text;
+        /// they are added once its SendMessage has returned.
+        /// </summary>
+        private IntPtr WndProc(IntPtr hwnd, int msg, IntPtr wParam, IntPtr lParam, ref bool handled)
+        {
+            if (msg != WM_COPYDATA) return IntPtr.Zero;
+            var data = (COPYDATASTRUCT)Marshal.PtrToStructure(lParam, typeof(COPYDATASTRUCT));
+            string users = Marshal.PtrToStringUni(data.lpData, data.cbData / 2).TrimEnd('\0');
+            Dispatcher.BeginInvoke(new Action(() => CreateUser.AddDomainUser(users)));
+            handled = true;
+            return new IntPtr(1);
         }
 
         private CreateUserViewModel CreateUser
