@@ -231,7 +231,6 @@ namespace JALLATIX.CU.User.ViewModel
                     {
                         user.CloudPriority = CloudPriority;
                         user.MultiLoginNum = MaxDialogNum;
-                        user.MaxVideoNum = VideoCurrentNum;
                         user.ValidDateFlag = IsValidTimeEnabled ? YesOrNo.Yes : YesOrNo.No;
                         user.ValidDateStart = ValidFromTime.ToDstUtcTime(true).ToString("yyyyMMddHHmmss");
                         user.ValidDateEnd = ValidToTime.ToDstUtcTime(false).ToString("yyyyMMddHHmmss");
@@ -244,6 +243,8 @@ namespace JALLATIX.CU.User.ViewModel
                     _userManageBusiness.ModifyUser(user);
                     if (setDevices) _userManageBusiness.SetUserDev(user, devices);
                 }
+                // The window refuses to close while disabled.
+                IsEnabled = true;
                 DialogResult = true;
             }
             catch (IVSException ex)
