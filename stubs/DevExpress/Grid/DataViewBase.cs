@@ -147,15 +147,26 @@ namespace DevExpress.Xpf.Grid
             FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(row));
         }
 
-        /// <summary>A cell shows a CellTemplate over GridCellData, a check box for a bool field, else the field's text.</summary>
+        /// <summary>
+        /// A cell shows a CellTemplate over GridCellData, a check box for a bool field, else the field's text;
+        /// while it is edited, a cell of a field that is not bool shows a text editor bound to the field.
+        /// </summary>
         internal FrameworkElement CreateCell(ColumnBase column, object item, bool editing)
         {
             var row = RowOf(item);
             var field = row == null || string.IsNullOrEmpty(column.FieldName) ? null : TypeDescriptor.GetProperties(row)[column.FieldName];
+            var isBool = field != null && (field.PropertyType == typeof(bool) || field.PropertyType == typeof(bool?));
             FrameworkElement cell;
-            if (column.CellTemplate != null)
+            if (editing && !string.IsNullOrEmpty(column.FieldName) && !isBool)
+            {
+                var box = new TextBox();
+                box.SetBinding(TextBox.TextProperty, new Binding(column.FieldName) { Source = row, Mode = BindingMode.OneWay });
+                box.TextChanged += (s, e) => OnCellValueChanging(column, row, box.Text);
+                cell = box;
+            }
+            else if (column.CellTemplate != null)
                 cell = new ContentPresenter { Content = new GridCellData(row), ContentTemplate = column.CellTemplate };
-            else if (field != null && (field.PropertyType == typeof(bool) || field.PropertyType == typeof(bool?)))
+            else if (isBool)
             {
                 var box = new CheckBox { IsEnabled = AllowEditing && !field.IsReadOnly, HorizontalAlignment = HorizontalAlignment.Center };
                 box.SetBinding(ToggleButton.IsCheckedProperty, new Binding(column.FieldName) { Source = row, Mode = BindingMode.OneWay });
@@ -166,16 +177,11 @@ namespace DevExpress.Xpf.Grid
                 };
                 cell = box;
             }
-            else if (editing)
-            {
-                var box = new TextBox { Text = Convert.ToString(field?.GetValue(row)) };
-                box.TextChanged += (s, e) => OnCellValueChanging(column, row, box.Text);
-                cell = box;
-            }
             else
             {
+                // The field may be a path through the row's properties (Entity.Name).
                 var text = new TextBlock();
-                if (field != null) text.SetBinding(TextBlock.TextProperty, new Binding(column.FieldName) { Source = row, Mode = BindingMode.OneWay });
+                if (!string.IsNullOrEmpty(column.FieldName)) text.SetBinding(TextBlock.TextProperty, new Binding(column.FieldName) { Source = row, Mode = BindingMode.OneWay });
                 cell = text;
             }
             return WrapCell(column, item, cell);
@@ -185,7 +191,7 @@ namespace DevExpress.Xpf.Grid
 
         internal static TextBox EditorOf(FrameworkElement cell) => cell as TextBox ?? (cell as Panel)?.Children.OfType<TextBox>().FirstOrDefault();
 
-        /// <summary>Validates a text editor's value and writes it to the row; false keeps the editor open.</summary>
+        /// <summary>Validates a text editor's value and writes it to the row's field; false keeps the editor open.</summary>
         internal bool CommitEdit(ColumnBase column, FrameworkElement cell)
         {
             var box = EditorOf(cell);
@@ -199,9 +205,13 @@ namespace DevExpress.Xpf.Grid
                 box.BorderBrush = Brushes.Red;
                 return false;
             }
-            var field = TypeDescriptor.GetProperties(row)[column.FieldName];
+            // The field may be a path through the row's properties: the value goes to its last one.
+            var names = column.FieldName.Split('.');
+            var owner = row;
+            for (var i = 0; owner != null && i < names.Length - 1; i++) owner = TypeDescriptor.GetProperties(owner)[names[i]]?.GetValue(owner);
+            var field = owner == null ? null : TypeDescriptor.GetProperties(owner)[names[names.Length - 1]];
             if (field != null && !field.IsReadOnly)
-                field.SetValue(row, field.PropertyType == typeof(string) ? box.Text : field.Converter.ConvertFromString(box.Text));
+                field.SetValue(owner, field.PropertyType == typeof(string) ? box.Text : field.Converter.ConvertFromString(box.Text));
             return true;
         }
 
