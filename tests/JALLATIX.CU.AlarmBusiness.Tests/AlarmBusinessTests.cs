@@ -1,7 +1,6 @@
 using System.Linq;
 using JALLATIX.CU.Entity.DTO;
 using JALLATIX.CU.Entity.DTO.Alarm;
-using JALLATIX.EIVS.CoreService.Utils;
 using Xunit;
 
 namespace JALLATIX.CU.AlarmBusiness.Tests
@@ -48,13 +47,9 @@ namespace JALLATIX.CU.AlarmBusiness.Tests
         {
             var alarm = new WatermarkAlarmInfoEntity { AlarmEventId = "7", CameraCode = "cam#d1", OperateInfo = "checked", OperateTime = "20240101120000" };
 
-            var sent = Serializer.DeserializeToEntity<WaterAlarmInfoConfirmEntity>(WaterAlarmHistoryBusiness.OperateRequest(alarm, "admin"));
-
-            Assert.Equal("7", sent.AlarmEventId);
-            Assert.Equal("cam#d1", sent.CameraCode);
-            Assert.Equal("admin", sent.Operator);
-            Assert.Equal("checked", sent.OperateInfo);
-            Assert.Equal("20240101120000", sent.OperateTime);
+            Assert.Equal("<Content><CameraCode>cam#d1</CameraCode><AlarmEventID>7</AlarmEventID><ConfirmOperator>admin</ConfirmOperator>"
+                + "<ConfirmInfo>checked</ConfirmInfo><ConfirmTime>20240101120000</ConfirmTime></Content>",
+                WaterAlarmHistoryBusiness.OperateRequest(alarm, "admin"));
         }
     }
 }
