@@ -11,15 +11,13 @@ namespace JALLATIX.CU.CommonBusiness.Tests
     public class DeviceTreeTests
     {
         [Fact]
-        public void GroupsSortedByCode_AreFoundByCode()
+        public void CachedGroups_AreSortedByCodeAndFoundByCode()
         {
-            var groups = new[] { "D#3", "D#1", "D#2" }.Select(c => new DeviceGroupEntity { GroupCode = c }).ToList();
-            groups.Sort(new DeviceGroupCodeComparer());
             DeviceTreeBusiness.DeviceGroupList.Clear();
-            DeviceTreeBusiness.DeviceGroupList.AddRange(groups);
+            DeviceTreeBusiness.AddDeviceGroups(new[] { "D#3", "D#1", "D#2" }.Select(c => new DeviceGroupEntity { GroupCode = c }));
 
-            Assert.Equal(new[] { "D#1", "D#2", "D#3" }, groups.Select(g => g.GroupCode));
-            Assert.Same(groups[1], DeviceTreeBusiness.GetDeviceGroup("D#2"));
+            Assert.Equal(new[] { "D#1", "D#2", "D#3" }, DeviceTreeBusiness.DeviceGroupList.Select(g => g.GroupCode));
+            Assert.Same(DeviceTreeBusiness.DeviceGroupList[1], DeviceTreeBusiness.GetDeviceGroup("D#2"));
             Assert.Null(DeviceTreeBusiness.GetDeviceGroup("D#4"));
         }
 

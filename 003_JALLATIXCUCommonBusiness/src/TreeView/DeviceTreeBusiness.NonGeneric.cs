@@ -57,12 +57,7 @@ namespace JALLATIX.CU.CommonBusiness.TreeView
                 ExtenalDomainList.AddRange(new DevShareBusiness().GetExDomainList().Select(p => p.ToDomainEntity()));
                 DomainList.AddRange(ExtenalDomainList);
             });
-            Load(ClientDataCacheType.Group, () =>
-            {
-                var groups = IVSDomainList.SelectMany(business.GetDeviceGroup).ToList();
-                groups.Sort(groupComparer);
-                DeviceGroupList.AddRange(groups);
-            });
+            Load(ClientDataCacheType.Group, () => AddDeviceGroups(IVSDomainList.SelectMany(business.GetDeviceGroup)));
             Load(ClientDataCacheType.Camera, () => VideoTotal = LoadPages(CameraList, IVSDeviceType.CAMERA));
             Load(ClientDataCacheType.AlarmDev, () =>
             {
@@ -83,6 +78,14 @@ namespace JALLATIX.CU.CommonBusiness.TreeView
                 LogService.Error("Load NVR IO failed", ex);
             }
             IsLoadingNvrIo = false;
+        }
+
+        /// <summary>Adds the groups to DeviceGroupList sorted by DeviceGroupCodeComparer.</summary>
+        internal static void AddDeviceGroups(IEnumerable<DeviceGroupEntity> groups)
+        {
+            var sorted = groups.ToList();
+            sorted.Sort(groupComparer);
+            DeviceGroupList.AddRange(sorted);
         }
 
         private static void Load(ClientDataCacheType type, Action load)
