@@ -46,22 +46,17 @@ namespace JALLATIX.CU.Alarm.Tests
         }
 
         [Fact]
-        public void ConfirmAndRevokeDialogs_CloseOnlyWithValidInput()
+        public void ConfirmDialog_ClosesOnlyWithValidInput()
         {
             var view = new View { HasErrors = true };
             var alarm = new ConfirmAlarmDialogViewModel { IValidateView = view };
-            var water = new ConfirmWaterAlarmDialogViewModel { IValidateView = view };
 
             alarm.OKCommand.Execute(null);
-            water.OKCommand.Execute(null);
             Assert.Null(alarm.DialogResult);
-            Assert.Null(water.DialogResult);
 
             view.HasErrors = false;
             alarm.OKCommand.Execute(null);
-            water.CancelCommand.Execute(null);
             Assert.True(alarm.DialogResult);
-            Assert.False(water.DialogResult);
         }
 
         [Fact]

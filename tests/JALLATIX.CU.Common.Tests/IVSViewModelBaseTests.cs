@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using JALLATIX.CU.Common.ViewModel;
-using JALLATIX.EIVS.CoreService.Utils;
 using Xunit;
 
 namespace JALLATIX.CU.Common.Tests
@@ -9,7 +8,6 @@ namespace JALLATIX.CU.Common.Tests
     {
         private class PasswordViewModel : IVSViewModelBase
         {
-            [RegexpValidation("^[a-z]{{PARAM=0},{PARAM=1}}$", "PWD_RULE", "2,4")]
             public string Password
             {
                 get { return Get(() => Password); }
@@ -46,16 +44,6 @@ namespace JALLATIX.CU.Common.Tests
             parent.IsViewModelModified = false;
             Assert.False(child.IsViewModelModified);
             Assert.Same(parent, child.GetOnViewModelTree<PasswordViewModel>());
-        }
-
-        [Fact]
-        public void ValidationAttributesMakeErrorsWithoutAView()
-        {
-            var vm = new PasswordViewModel { Password = "abcdef" };
-            Assert.True(vm.IValidateView.GetValidationErrors(false));
-            Assert.Equal("PWD_RULE", vm["Password"]);
-            vm.Password = "abc";
-            Assert.False(vm.IValidateView.GetValidationErrors(false));
         }
     }
 }

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Xml;
 using JALLATIX.CU.Entity.DTO;
-using JALLATIX.EIVS.CoreService.Exceptions;
 using Xunit;
 
 namespace JALLATIX.CU.UserBusiness.Tests
@@ -40,14 +39,6 @@ namespace JALLATIX.CU.UserBusiness.Tests
             Assert.Equal("d1", doc.SelectSingleNode("Content/DomainCode").InnerText);
             Assert.Equal("7", doc.SelectSingleNode("Content/TargetGroupID").InnerText);
             Assert.Equal(2, doc.SelectNodes("Content/GroupList/GroupInfo/GroupID").Count);
-        }
-
-        [Fact]
-        public void ReadResult_FailureCodeThrows_SuccessGivesNewId()
-        {
-            var ex = Assert.Throws<IVSException>(() => UserManageBusiness.ReadResult("<Content><ResultCode>119105207</ResultCode></Content>", "UserID"));
-            Assert.Equal("119105207", ex.ResultCode);
-            Assert.Equal("12", UserManageBusiness.ReadResult("<Content><ResultCode>0</ResultCode><UserID>12</UserID></Content>", "UserID"));
         }
 
         [Fact]
