@@ -6,9 +6,16 @@ namespace JALLATIX.CU.OCX.Tests
     public class BackGroundWorkerTests
     {
         [Fact]
-        public void ReadArgumentsTakesTheTvWallLineAsProcessUtilsWritesIt()
+        public void ReadArgumentsTakesThePlayerAndTvWallLinesAsProcessUtilsWritesThem()
         {
-            // pid;name;password;address;port;devices;domains;domain;debug;transmit;domain code;scale;key;user;language;TLS
+            // pid;name;password;address;port;devices;domains;domain;debug;transmit;domain code;scale;key;user;[language (TV wall only);]TLS
+            BackGroundWorker.ReadArguments("4141;op;cGxheWVy;player.example;9901;3;0;;0;1;;1;kmc1;8;0");
+
+            Assert.Equal(4141, BackGroundWorker.HostProcessPid);
+            Assert.Equal("8", BackGroundWorker.CurrentLoginInfo.UserId);
+            Assert.Equal(1, SingletonObj.PlayerScaleType);
+            Assert.False(SingletonObj.IsEnableTLS);
+
             string[] fields = BackGroundWorker.ReadArguments("4242;admin;c2VjcmV0;platform.example;9900;12;1;corp;1;1;;2;kmc;7;en-US;1");
 
             Assert.Equal(4242, BackGroundWorker.HostProcessPid);
