@@ -29,7 +29,7 @@ namespace JALLATIX.CU.Client
             {
                 var left = new CtrlAlarmHistoryLeft();
                 var right = new CtrlAlarmHistroyRight(left.ViewModel);
-                // Nothing in the history view opens the detail window of a row: this button does.
+                // The button opens the detail window of the selected history row.
                 var detail = new Button { Content = "AlarmHistoryDetail" };
                 detail.Click += (s, e) =>
                 {

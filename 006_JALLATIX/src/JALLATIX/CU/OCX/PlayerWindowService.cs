@@ -62,10 +62,10 @@ namespace JALLATIX.CU.OCX
             }
         }
 
-        /// <summary>No TV-wall sequence engine exists in this program; the call is logged and fails.</summary>
+        /// <summary>Logs the TV-wall sequence operation as not served and answers -1.</summary>
         private static int NoSequence(string operation)
         {
-            LogService.Error("PlayerWindowService " + operation + ": TV-wall sequences are not available in this program");
+            LogService.Error("PlayerWindowService " + operation + ": TV-wall sequences are not served");
             return -1;
         }
 
@@ -98,7 +98,7 @@ namespace JALLATIX.CU.OCX
 
         public int IVS_OCX_SetProgressionTransmit(bool progressionTransmit, string domainCode) => Call(() => IVSSdk.OcxInstance.IVS_OCX_SetProgressionTransmit(progressionTransmit, domainCode));
         public void SetAlarmParam(string alarmLocalConfig) => Call(() => IVSSdk.OcxInstance.IVS_OCX_SetLocalAlarmConfig(alarmLocalConfig));
-        public void RefreshLocalConfig() => LogService.Debug("PlayerWindowService RefreshLocalConfig: this program keeps no local configuration");
+        public void RefreshLocalConfig() => LogService.Debug("PlayerWindowService RefreshLocalConfig: not served");
 
         public void Shutdown()
         {
