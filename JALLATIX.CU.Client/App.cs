@@ -25,6 +25,7 @@ namespace JALLATIX.CU.Client
     /// </summary>
     public class App : Application
     {
+        private bool sdkInitialised;
         private bool loggedIn;
 
         [STAThread]
@@ -48,6 +49,7 @@ namespace JALLATIX.CU.Client
             try
             {
                 OcxSynchronizationBusiness.InitSdk();
+                sdkInitialised = true;
                 IVSSdk.LoginSDK.IVS_OCX_Init();
                 var answer = CommonBusinesses.ParseOcxResultMsg(IVSSdk.LoginSDK.IVS_OCX_Login(user, password, server, port, (uint)ClientTypeCode.PCClient));
                 if (answer.ResultCode != "0")
@@ -93,7 +95,8 @@ namespace JALLATIX.CU.Client
 
         protected override void OnExit(ExitEventArgs e)
         {
-            if (IVSSdk.LoginSDK != null)
+            // IVSSdk is not touched before the start initialises it: its event queue's worker would keep the process alive.
+            if (sdkInitialised)
             {
                 if (loggedIn)
                 {
