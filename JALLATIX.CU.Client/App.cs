@@ -83,6 +83,14 @@ namespace JALLATIX.CU.Client
                 Shutdown(1);
                 return;
             }
+            catch (Exception ex) when (loggedIn)
+            {
+                // After the login any other failure ends the start the same way.
+                LogService.Error(ex);
+                MessageBoxDialog.ShowMessage(ex.Message, "Hint", true);
+                Shutdown(1);
+                return;
+            }
             OcxSynchronizationBusiness.SetOcxSynchThreadStartDelegate(Dispatcher.Run);
             OcxSynchronizationBusiness.StartOcxSynchThread();
             Task.Run(() => DeviceTreeBusiness.LoadCache());
