@@ -9,7 +9,9 @@ using JALLATIX.CU.CommonBusiness;
 using JALLATIX.CU.CommonBusiness.Common;
 using JALLATIX.CU.CommonBusiness.TreeView;
 using JALLATIX.CU.CommonService;
+using JALLATIX.CU.Entity;
 using JALLATIX.CU.Entity.DTO;
+using JALLATIX.CU.Entity.Enums;
 using JALLATIX.CU.Entity.Enums.User;
 using JALLATIX.CU.UserBusiness;
 using JALLATIX.EIVS.CoreService;
@@ -94,6 +96,13 @@ namespace JALLATIX.CU.Client
             OcxSynchronizationBusiness.SetOcxSynchThreadStartDelegate(Dispatcher.Run);
             OcxSynchronizationBusiness.StartOcxSynchThread();
             Task.Run(() => DeviceTreeBusiness.LoadCache());
+            // The player and TV-wall subprocesses (setting IsMutiProcess), watched and restarted by the keep-alive thread.
+            Task.Run(() =>
+            {
+                ProcessBusiness.Instance.RunSubProcess(SubProcessType.VideoPlayer);
+                ProcessBusiness.Instance.RunSubProcess(SubProcessType.TVWall);
+                ProcessBusiness.Instance.StartKeepLiveThread();
+            });
             var main = new MainWindow();
             DesktopHelper.MainWindow = main;
             DesktopHelper.Desktop = main;
@@ -108,6 +117,12 @@ namespace JALLATIX.CU.Client
             {
                 if (loggedIn)
                 {
+                    ProcessBusiness.Instance.IsSubProcessMonitorRun = false;
+                    if (TvWallProxySingleton.Instance.Proxy != null)
+                    {
+                        TvWallProxySingleton.Instance.Shutdown();
+                    }
+                    ProcessBusiness.Instance.KillAllSubProcess();
                     OcxSynchronizationBusiness.LogOut();
                 }
                 // A null event ends the event queue's foreground worker, which would keep the process alive.
