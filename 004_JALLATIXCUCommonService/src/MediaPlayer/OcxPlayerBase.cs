@@ -123,7 +123,7 @@ namespace JALLATIX.CU.CommonService.MediaPlayer
         }
 
         #region 子进程播放窗口
-        /// <summary>连上播放子进程（子进程由 ProcessUtils 启动）</summary>
+        /// <summary>连上播放子进程（子进程由 ProcessUtils 启动）：电视墙播放器连 eivs_tvwall，其余连 eivs_player</summary>
         public void StartSubProcessOcx()
         {
             if (proxy != null)
@@ -131,7 +131,7 @@ namespace JALLATIX.CU.CommonService.MediaPlayer
                 proxy.ProxyAborted -= ProxyAborted;
                 proxy.CloseProxy();
             }
-            proxy = new EivsPlayerSubprocessProxy(this, SubProcessType.VideoPlayer);
+            proxy = new EivsPlayerSubprocessProxy(this, IsTvwall ? SubProcessType.TVWall : SubProcessType.VideoPlayer);
             proxy.ProxyAborted += ProxyAborted;
             proxy.LongConnection();
             Ocx = proxy;
