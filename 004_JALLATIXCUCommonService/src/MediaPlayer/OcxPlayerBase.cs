@@ -226,7 +226,7 @@ namespace JALLATIX.CU.CommonService.MediaPlayer
         }
 
         /// <summary>
-        /// 摄像机的直连方式（DirectFirst 的值）
+        /// 摄像机的连接方式（DirectConnectType 的值）
         /// </summary>
         public static int GetConnectionMode(string cameraCode)
         {
@@ -253,7 +253,8 @@ namespace JALLATIX.CU.CommonService.MediaPlayer
                 new XElement("RealplayParam",
                     new XElement("StreamType", stream == -1 ? GetStreamType() : stream),
                     new XElement("ProtocolType", (int)LocalParam.ProtocolType),
-                    new XElement("DirectFirst", GetConnectionMode(cameraCode)),
+                    // 与上电视墙相同：连接方式 1 不直连优先，其余直连优先
+                    new XElement("DirectFirst", (int)(GetConnectionMode(cameraCode) == 1 ? TVWallDirect.No : TVWallDirect.Yes)),
                     new XElement("Multicast", 0),
                     new XElement("RtspType", (int)LocalParam.RtspType),
                     new XElement("IsSrtp", (int)LocalParam.IsSrtp),
