@@ -2,7 +2,8 @@ using System;
 using System.Linq;
 using System.Management;
 using System.ServiceModel;
-using System.Windows.Forms;
+using System.Windows;
+using System.Windows.Interop;
 using JALLATIX.CU.Entity;
 using JALLATIX.CU.Entity.DTO;
 using JALLATIX.CU.Entity.Enums;
@@ -28,6 +29,8 @@ namespace JALLATIX.CU.Player
         [STAThread]
         private static void Main()
         {
+            // The control's hosts and frmLocalOCX.SetOcxVisible are WPF-hosted: the program is a WPF application.
+            var application = new Application { ShutdownMode = ShutdownMode.OnExplicitShutdown };
             string[] fields = BackGroundWorker.ReadArguments(ArgumentLine());
             BackGroundWorker.StartBackgroundMonitor();
             IVSSdk.Init();
@@ -66,8 +69,10 @@ namespace JALLATIX.CU.Player
                 IVSSdk.InitTvWall(HardDiskSerial());
             }
 
-            // The window stays hidden: the client gives the control its own window (IVS_OCX_RefreshWnd).
-            Application.Run();
+            // The main window stays hidden, with a handle for SetOcxVisible: the client gives the control its own window (IVS_OCX_RefreshWnd).
+            application.MainWindow = new Window { ShowInTaskbar = false };
+            new WindowInteropHelper(application.MainWindow).EnsureHandle();
+            application.Run();
         }
 
         /// <summary>The command line after the program's path: ProcessUtils' ';'-separated line, spaces kept.</summary>
