@@ -9,7 +9,9 @@ using JALLATIX.CU.CommonBusiness;
 using JALLATIX.CU.CommonBusiness.Common;
 using JALLATIX.CU.CommonBusiness.TreeView;
 using JALLATIX.CU.CommonService;
+using JALLATIX.CU.Entity;
 using JALLATIX.CU.Entity.DTO;
+using JALLATIX.CU.Entity.Enums;
 using JALLATIX.CU.Entity.Enums.User;
 using JALLATIX.CU.UserBusiness;
 using JALLATIX.EIVS.CoreService;
@@ -25,6 +27,7 @@ namespace JALLATIX.CU.Client
     /// </summary>
     public class App : Application
     {
+        private bool sdkInitialised;
         private bool loggedIn;
 
         [STAThread]
@@ -48,6 +51,7 @@ namespace JALLATIX.CU.Client
             try
             {
                 OcxSynchronizationBusiness.InitSdk();
+                sdkInitialised = true;
                 IVSSdk.LoginSDK.IVS_OCX_Init();
                 var answer = CommonBusinesses.ParseOcxResultMsg(IVSSdk.LoginSDK.IVS_OCX_Login(user, password, server, port, (uint)ClientTypeCode.PCClient));
                 if (answer.ResultCode != "0")
@@ -81,9 +85,24 @@ namespace JALLATIX.CU.Client
                 Shutdown(1);
                 return;
             }
+            catch (Exception ex) when (loggedIn)
+            {
+                // After the login any other failure ends the start the same way.
+                LogService.Error(ex);
+                MessageBoxDialog.ShowMessage(ex.Message, "Hint", true);
+                Shutdown(1);
+                return;
+            }
             OcxSynchronizationBusiness.SetOcxSynchThreadStartDelegate(Dispatcher.Run);
             OcxSynchronizationBusiness.StartOcxSynchThread();
             Task.Run(() => DeviceTreeBusiness.LoadCache());
+            // The player and TV-wall subprocesses (setting IsMutiProcess), watched and restarted by the keep-alive thread.
+            Task.Run(() =>
+            {
+                ProcessBusiness.Instance.RunSubProcess(SubProcessType.VideoPlayer);
+                ProcessBusiness.Instance.RunSubProcess(SubProcessType.TVWall);
+                ProcessBusiness.Instance.StartKeepLiveThread();
+            });
             var main = new MainWindow();
             DesktopHelper.MainWindow = main;
             DesktopHelper.Desktop = main;
@@ -93,10 +112,17 @@ namespace JALLATIX.CU.Client
 
         protected override void OnExit(ExitEventArgs e)
         {
-            if (IVSSdk.LoginSDK != null)
+            // IVSSdk is not touched before the start initialises it: its event queue's worker would keep the process alive.
+            if (sdkInitialised)
             {
                 if (loggedIn)
                 {
+                    ProcessBusiness.Instance.IsSubProcessMonitorRun = false;
+                    if (TvWallProxySingleton.Instance.Proxy != null)
+                    {
+                        TvWallProxySingleton.Instance.Shutdown();
+                    }
+                    ProcessBusiness.Instance.KillAllSubProcess();
                     OcxSynchronizationBusiness.LogOut();
                 }
                 // A null event ends the event queue's foreground worker, which would keep the process alive.
