@@ -225,9 +225,9 @@ namespace JALLATIX.CU.CommonService.NetWorkKeyBoard
             string middle = string.Empty;
             // Each address gets its own KeyBoardIPInfo element. An empty list yields an empty
             // KeyBoardIPList.
-            foreach (string item in param.KeyBoardIpList)
+            foreach (KeyBoardIPInfoEntity item in param.KeyBoardIpList)
             {
-                middle = string.Format("<KeyBoardIPInfo><KeyBoardIP>{0}</KeyBoardIP></KeyBoardIPInfo>", item);
+                middle = string.Format("<KeyBoardIPInfo><KeyBoardIP>{0}</KeyBoardIP></KeyBoardIPInfo>", item.KeyBoardIP);
                 sb.Append(middle);
             }
             sb.Append("</KeyBoardIPList></Content>");

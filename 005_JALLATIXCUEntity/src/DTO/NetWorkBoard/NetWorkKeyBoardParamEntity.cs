@@ -19,7 +19,7 @@ namespace JALLATIX.CU.Entity.DTO.NetWorkBoard
         /// <summary>
         /// 网络键盘登录账户密码
         /// </summary>
-        [XmlElement(ElementName = "PassPtr")]
+        [XmlElement(ElementName = "Pass")]
         public string Password { get; set; }
 
         /// <summary>
@@ -37,8 +37,17 @@ namespace JALLATIX.CU.Entity.DTO.NetWorkBoard
         /// <summary>
         /// 网络键盘位置IP列表
         /// </summary>
-        [XmlArray("KeyBoardIPList"), XmlArrayItem("KeyBoardIP")]
-        public List<string> KeyBoardIpList { get; set; }
+        [XmlArray("KeyBoardIPList"), XmlArrayItem("KeyBoardIPInfo")]
+        public List<KeyBoardIPInfoEntity> KeyBoardIpList { get; set; }
+    }
+    /// <summary>
+    /// 网络键盘位置IP
+    /// </summary>
+    [System.Serializable]
+    public class KeyBoardIPInfoEntity
+    {
+        [XmlElement(ElementName = "KeyBoardIP")]
+        public string KeyBoardIP { get; set; }
     }
     /// <summary>
     /// 网络键盘所有操作
