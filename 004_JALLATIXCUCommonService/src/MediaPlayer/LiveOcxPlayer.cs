@@ -56,11 +56,11 @@ namespace JALLATIX.CU.CommonService.MediaPlayer
         /// This is rebuilt from ServiceBase.RecordLocalParam on every read, so a change to the
         /// local record settings applies to the next recording without recreating the player.
         /// </summary>
-        public static LocalRecordParam RecordParam
+        public static RecordDownloadParam RecordParam
         {
             get
             {
-                return LocalRecordParam.From(ServiceBase.RecordLocalParam);
+                return RecordDownloadParam.From(ServiceBase.RecordLocalParam);
             }
 
         }

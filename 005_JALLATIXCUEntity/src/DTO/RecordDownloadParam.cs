@@ -5,7 +5,8 @@ using JALLATIX.CU.Entity.Enums;
 namespace JALLATIX.CU.Entity.DTO
 {
     /// <summary>
-    /// 录像下载参数（各 IVS_OCX_Start*Download 的参数），由本地录像参数生成
+    /// 录像下载参数（各 IVS_OCX_Start*Download 的参数）与本地录像参数（IVS_OCX_StartLocalRecord 的参数），
+    /// 由本地录像配置生成
     /// </summary>
     [Serializable]
     [XmlRoot("DownloadParam")]
@@ -19,6 +20,10 @@ namespace JALLATIX.CU.Entity.DTO
 
         [XmlElement("SplitterValue")]
         public double SplitterValue { get; set; }
+
+        /// <summary>录像时长（秒）</summary>
+        [XmlElement("RecordTime")]
+        public int RecordTime { get; set; }
 
         [XmlElement("DiskWarningValue")]
         public int DiskWarningValue { get; set; }
@@ -62,5 +67,23 @@ namespace JALLATIX.CU.Entity.DTO
 
         [XmlElement("IsSrtp")]
         public int IsSrtp { get; set; }
+
+        /// <summary>
+        /// 本地录像参数，取自本地录像配置
+        /// </summary>
+        public static RecordDownloadParam From(RecordLocalParamEntity entity)
+        {
+            return new RecordDownloadParam
+            {
+                RecordFormat = entity.VideoType,
+                SplitterType = entity.FileSeparateType,
+                SplitterValue = entity.FileLen,
+                RecordTime = entity.ManualRecordTime,
+                DiskWarningValue = entity.WarningMemCapacity,
+                StopRecordValue = entity.MinMemCapacity,
+                NameRule = entity.NameRule,
+                SavePath = entity.RecordPath
+            };
+        }
     }
 }
