@@ -7,6 +7,7 @@ namespace JALLATIX.CU.Entity.DTO
     /// 联动通知参数（邮件/短信/彩信动作的 GlobalParam）：收件人与正文
     /// </summary>
     [Serializable]
+    [XmlRoot("Param")]
     public class AlarmLinkageParamEntity
     {
         [XmlElement("To")]
