@@ -594,7 +594,7 @@ namespace JALLATIX.CU.CommonService
                 throw new IVSException(msg.ResultCode, "");
             //解析抓拍结果通知列表
             var xmlNode = msg.BodyXmlNode.SelectSingleNode("SnapshotList");
-            // SnapshotList is passed to the serializer even when the reply has no such node.
+            // A reply without SnapshotList gives an empty list.
             List<CaptureInfo> snapshotList = Serializer.DeserializeToList<CaptureInfo>(xmlNode);
             return snapshotList;
         }

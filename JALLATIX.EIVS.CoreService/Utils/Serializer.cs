@@ -45,10 +45,10 @@ namespace JALLATIX.EIVS.CoreService.Utils
             return node == null ? default(T) : (T)new XmlSerializer(typeof(T)).Deserialize(new XmlNodeReader(node));
         }
 
-        /// <summary>One entity per child element of the node.</summary>
+        /// <summary>One entity per child element of the node; an empty list when there is no node.</summary>
         public static List<T> DeserializeToList<T>(this XmlNode node)
         {
-            return DeserializeToList<T>(node.ChildNodes);
+            return node == null ? new List<T>() : DeserializeToList<T>(node.ChildNodes);
         }
 
         public static List<T> DeserializeToList<T>(XmlNodeList nodes)
