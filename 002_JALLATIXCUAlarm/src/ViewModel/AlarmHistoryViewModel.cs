@@ -170,10 +170,12 @@ namespace JALLATIX.CU.Alarm.ViewModel
             try
             {
                 var operateTime = DateTime.Now.ToUniversalTime().ToString("yyyyMMddHHmmss");
+                // The note goes into the request XML as it is, so its markup characters are escaped.
+                var operateInfo = WinAlarmAreaHelpEdit.XmlFormatDenotation(alarm.OperateInfo ?? string.Empty);
                 if (openTag == "Confirm")
-                    CommonAlarmBusiness.ConfirmAlarm(alarm.AlarmEventId, alarm.AlarmInCode, alarm.OperateInfo, operateTime);
+                    CommonAlarmBusiness.ConfirmAlarm(alarm.AlarmEventId, alarm.AlarmInCode, operateInfo, operateTime);
                 else
-                    CommonAlarmBusiness.RevokeAlarm(alarm.AlarmEventId, alarm.AlarmInCode, alarm.OperateInfo, operateTime);
+                    CommonAlarmBusiness.RevokeAlarm(alarm.AlarmEventId, alarm.AlarmInCode, operateInfo, operateTime);
                 alarm.AlarmStatus = openTag == "Confirm" ? AlarmStatusEnum.HasConfirm : AlarmStatusEnum.Revoke;
                 alarm.Operator = SingletonObj.LoginInfo.LoginName;
                 alarm.OperateTime = DateTime.Now.ToString("G");
