@@ -13,13 +13,9 @@ namespace JALLATIX.CU.Alarm.UI
             InitializeComponent();
             bool isSuccess = false;
             ViewModel = new WinSelectAlarmLevelViewModel(ref isSuccess);
-            IsLoadSucceeded = isSuccess;
             DataContext = ViewModel;
         }
 
         public WinSelectAlarmLevelViewModel ViewModel { get; private set; }
-
-        /// <summary>False when the levels could not be read; the caller then does not show the dialog.</summary>
-        public bool IsLoadSucceeded { get; private set; }
     }
 }
