@@ -1,7 +1,5 @@
-using System;
-using System.Collections.Generic;
-using System.Collections.ObjectModel;
 using System.Windows;
+using JALLATIX.CU.Alarm.Interface;
 using JALLATIX.CU.Common.UI;
 using JALLATIX.CU.Entity.DTO;
 
@@ -12,22 +10,15 @@ namespace JALLATIX.CU.Alarm.UI
     /// </summary>
     public abstract class CameraActionCfgCtrl : AlarmLinkageConfigBaseCtrl
     {
-        readonly Func<object, (Action<List<DevCurtInfo>>, ObservableCollection<string>)?> devsOf;
-
-        /// <param name="devsOf">From the DataContext, its view model's SetDevSelected and DevList; null when it is not this editor's view model.</param>
-        protected CameraActionCfgCtrl(Func<object, (Action<List<DevCurtInfo>>, ObservableCollection<string>)?> devsOf)
-        {
-            this.devsOf = devsOf;
-        }
-
         CameraTreeSuite VideoTree => (CameraTreeSuite)FindName("videoTree");
 
         public override void SetDataSelf(AlarmLinkageActionEntity data)
         {
             base.SetDataSelf(data);
-            if (devsOf(DataContext) is not var (select, codes)) return;
-            select(action.DevList);
-            ShowCameras(VideoTree, codes);
+            var viewModel = DataContext as ICameraActionCfgViewModel;
+            if (viewModel == null) return;
+            viewModel.SetDevSelected(action.DevList);
+            ShowCameras(VideoTree, viewModel.DevList);
         }
 
         public override bool Check()
@@ -40,7 +31,7 @@ namespace JALLATIX.CU.Alarm.UI
 
         protected void btnSave_Click(object sender, RoutedEventArgs e)
         {
-            if (devsOf(DataContext) == null || GetValidationErrors(false)) return;
+            if (!(DataContext is ICameraActionCfgViewModel) || GetValidationErrors(false)) return;
             var devs = CheckedCameras(VideoTree);
             if (!DevsCheck(devs))
             {

@@ -1,5 +1,3 @@
-using JALLATIX.CU.Alarm.ViewModel;
-
 namespace JALLATIX.CU.Alarm.UI
 {
     /// <summary>
@@ -7,7 +5,7 @@ namespace JALLATIX.CU.Alarm.UI
     /// </summary>
     public partial class UserCtrlLiveVideoCfg : CameraActionCfgCtrl
     {
-        public UserCtrlLiveVideoCfg() : base(dc => dc is UserCtrlLiveVideoCfgViewModel vm ? (vm.SetDevSelected, vm.DevList) : null)
+        public UserCtrlLiveVideoCfg()
         {
             InitializeComponent();
         }

@@ -8,7 +8,7 @@ namespace JALLATIX.CU.Alarm.UI
     /// </summary>
     public partial class UserCtrlRecordVideoCfg : CameraActionCfgCtrl
     {
-        public UserCtrlRecordVideoCfg() : base(dc => dc is UserCtrlRecordVideoCfgViewModel vm ? (vm.SetDevSelected, vm.DevList) : null)
+        public UserCtrlRecordVideoCfg()
         {
             InitializeComponent();
         }

@@ -1,5 +1,3 @@
-using JALLATIX.CU.Alarm.ViewModel;
-
 namespace JALLATIX.CU.Alarm.UI
 {
     /// <summary>
@@ -7,7 +5,7 @@ namespace JALLATIX.CU.Alarm.UI
     /// </summary>
     public partial class UserCtrlStopRecordVideoCfg : CameraActionCfgCtrl
     {
-        public UserCtrlStopRecordVideoCfg() : base(dc => dc is UserCtrlStopRecordVideoCfgViewModel vm ? (vm.SetDevSelected, vm.DevList) : null)
+        public UserCtrlStopRecordVideoCfg()
         {
             InitializeComponent();
         }

@@ -4,12 +4,14 @@ using System.Linq.Expressions;
 using JALLATIX.CU.Entity.DTO;
 using System.Collections.Generic;
 
+using JALLATIX.CU.Alarm.Interface;
+
 namespace JALLATIX.CU.Alarm.ViewModel
 {
     /// <summary>
     /// Holds the device codes shown for a capture linkage; it has no other parameters.
     /// </summary>
-    public class UserCtrlCaptureCfgViewModel : IVSViewModelBase
+    public class UserCtrlCaptureCfgViewModel : IVSViewModelBase, ICameraActionCfgViewModel
     {
         public UserCtrlCaptureCfgViewModel()
         {

@@ -11,9 +11,11 @@ using JALLATIX.CU.CommonBusiness;
 using System.Windows.Controls;
 using JALLATIX.EIVS.CoreService.Utils;
 
+using JALLATIX.CU.Alarm.Interface;
+
 namespace JALLATIX.CU.Alarm.ViewModel
 {
-    public class UserCtrlRecordVideoCfgViewModel : IVSViewModelBase
+    public class UserCtrlRecordVideoCfgViewModel : IVSViewModelBase, ICameraActionCfgViewModel
     {
         public UserCtrlRecordVideoCfgViewModel()
         {

@@ -4,12 +4,14 @@ using System.Linq.Expressions;
 using JALLATIX.CU.Entity.DTO;
 using System.Collections.Generic;
 
+using JALLATIX.CU.Alarm.Interface;
+
 namespace JALLATIX.CU.Alarm.ViewModel
 {
     /// <summary>
     /// Holds the device codes shown for a stop-recording linkage; it has no other parameters.
     /// </summary>
-    public class UserCtrlStopRecordVideoCfgViewModel : IVSViewModelBase
+    public class UserCtrlStopRecordVideoCfgViewModel : IVSViewModelBase, ICameraActionCfgViewModel
     {
         public UserCtrlStopRecordVideoCfgViewModel()
         {
