@@ -1,15 +1,20 @@
+using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Input;
+using JALLATIX.CU.Alarm.UI;
 using JALLATIX.CU.AlarmBusiness;
 using JALLATIX.CU.Common.Utils;
 using JALLATIX.CU.Common.ViewModel;
 using JALLATIX.CU.Entity.DTO;
+using JALLATIX.CU.Entity.DTO.Alarm;
+using JALLATIX.CU.Entity.Enums;
 using JALLATIX.EIVS.CoreService.Exceptions;
 
 namespace JALLATIX.CU.Alarm.ViewModel
 {
     /// <summary>
-    /// Add/edit dialog of one alarm level: name, value and colour; Save adds or modifies the level
-    /// and closes the dialog with true.
+    /// Add/edit dialog of one alarm level: name, value, colour and, for an existing level, its alarm
+    /// types; Save adds or modifies the level and closes the dialog with true.
     /// </summary>
     public class AlarmLevelAddEditViewModel : IVSViewModelBase
     {
@@ -21,12 +26,20 @@ namespace JALLATIX.CU.Alarm.ViewModel
             AlarmLevel = new AlarmLevelEntity();
             SaveCommand = new DelegateCommand(Save);
             CancelCommand = new DelegateCommand(() => DialogResult = false);
+            ShowAlarmLevelTypeCommand = new DelegateCommand(ShowAlarmLevelType, o => !isAdd);
         }
 
         public AlarmLevelEntity AlarmLevel
         {
             get { return Get(() => AlarmLevel); }
             set { Set(() => AlarmLevel, value); }
+        }
+
+        /// <summary>The alarm types of the level.</summary>
+        public List<AlarmTypeEntity> AlarmTypeList
+        {
+            get { return Get(() => AlarmTypeList); }
+            set { Set(() => AlarmTypeList, value); }
         }
 
         public bool? DialogResult
@@ -38,6 +51,8 @@ namespace JALLATIX.CU.Alarm.ViewModel
         public ICommand SaveCommand { get; private set; }
 
         public ICommand CancelCommand { get; private set; }
+
+        public ICommand ShowAlarmLevelTypeCommand { get; private set; }
 
         public void Add()
         {
@@ -64,6 +79,22 @@ namespace JALLATIX.CU.Alarm.ViewModel
         {
             AlarmLevel.ColorDesc = color;
             NotifyPropertyChanged(() => AlarmLevel);
+        }
+
+        /// <summary>Opens the alarm-type window of the edited level; the types it saves become the list.</summary>
+        private void ShowAlarmLevelType()
+        {
+            var win = new WinAlarmLevelTypeSetting();
+            var viewModel = (AlarmLevelTypeSettingViewModel)win.DataContext;
+            string msg = string.Empty;
+            viewModel.RefleshUI(AlarmLevel.Id, SaveAlarmTyepModeEnum.DirectSave, ref msg);
+            if (msg != "0")
+            {
+                MessageBoxDialog.ShowIVSException(new IVSException(msg, ""), null, null);
+                return;
+            }
+            if (win.ShowDialog() == true)
+                AlarmTypeList = viewModel.LevelAlarmTypeList.ToList();
         }
 
         private void Save()

@@ -233,6 +233,7 @@ namespace JALLATIX.CU.Alarm.ViewModel
             // This needs a selected row; CanEdit is what keeps this from running when SelectedRow
             // is null.
             string result = viewModel.EditAlarmLevel(SelectedRow.AlarmLevel.Id);
+            viewModel.AlarmTypeList = SelectedRow.AlarmTypeList;
             if (result == "0") //启动编辑成功后，弹出窗体，否则弹出信息提示框。
             {
                 if (win.ShowDialog() == true) //新增或编辑操作成功则更新界面
