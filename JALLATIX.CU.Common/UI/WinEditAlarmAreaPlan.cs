@@ -15,7 +15,8 @@ namespace JALLATIX.CU.Common.UI
 {
     /// <summary>
     /// Edits the guard plan of an alarm area: each field of the plan as a box, each list of the plan
-    /// (its time spans) as an editable table; Save stores it, Delete removes it.
+    /// (its days) as an editable table with the selected day's time spans below it; Save stores it,
+    /// Delete removes it.
     /// </summary>
     public class WinEditAlarmAreaPlan : BaseWindow
     {
@@ -64,7 +65,19 @@ namespace JALLATIX.CU.Common.UI
             var target = editor is DataGrid ? ItemsControl.ItemsSourceProperty : editor is CheckBox ? CheckBox.IsCheckedProperty
                 : editor is ComboBox ? ComboBox.SelectedItemProperty : TextBox.TextProperty;
             editor.SetBinding(target, new Binding(property.Name) { Mode = editor is DataGrid ? BindingMode.OneWay : BindingMode.TwoWay });
-            return new StackPanel { Children = { label, editor } };
+            var panel = new StackPanel { Children = { label, editor } };
+            if (editor is DataGrid)
+            {
+                // A day's time spans are not a column: they are listed, editable, below the days
+                // for the selected day.
+                ((DataGrid)editor).AutoGeneratingColumn += (s, e) => e.Cancel = e.PropertyName == "TimeList";
+                var spans = new DataGrid { AutoGenerateColumns = false, MaxHeight = 200, Margin = new Thickness(0, 4, 0, 0) };
+                foreach (var name in new[] { "StartTime", "EndTime" })
+                    spans.Columns.Add(new DataGridTextColumn { Header = ResourcesService.FindResouce(name), Binding = new Binding(name) });
+                spans.SetBinding(ItemsControl.ItemsSourceProperty, new Binding("SelectedItem.TimeList") { Source = editor });
+                panel.Children.Add(spans);
+            }
+            return panel;
         }
 
         private void AddButton(Panel panel, string key, Action click)
@@ -78,6 +91,7 @@ namespace JALLATIX.CU.Common.UI
         {
             try
             {
+                plan.PlanList.ForEach(p => p.TimeInfoNum = p.TimeList.Count);
                 business.SaveAlarmAreaPlanInfo(domainCode, plan);
                 DialogResult = true;
             }
