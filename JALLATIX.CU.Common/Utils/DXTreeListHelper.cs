@@ -32,8 +32,9 @@ namespace JALLATIX.CU.Common.Utils
         }
 
         /// <summary>
-        /// Opens the editor of the cell (row handle, column index); once the edit is committed, commit
-        /// gets the row's item, the new value and the old one.
+        /// Opens the editor of the cell (row handle, column index), also in a tree that the user cannot
+        /// edit otherwise; once the edit is committed, commit gets the row's item, the new value and the
+        /// old one.
         /// </summary>
         public void EditTreeListCell(TreeListControl treeList, int rowHandle, int column, Action<object, object, object> commit)
         {
@@ -42,14 +43,17 @@ namespace JALLATIX.CU.Common.Utils
             if (node == null || grid == null || column < 0 || column >= grid.Columns.Count) return;
             var field = TypeDescriptor.GetProperties(node.Content)[treeList.Columns[column].FieldName ?? string.Empty];
             var oldValue = field?.GetValue(node.Content);
+            var readOnly = grid.IsReadOnly;
             EventHandler<DataGridCellEditEndingEventArgs> ending = null;
             ending = (s, e) =>
             {
                 grid.CellEditEnding -= ending;
+                grid.Dispatcher.BeginInvoke(new Action(() => grid.IsReadOnly = readOnly));
                 if (e.EditAction == DataGridEditAction.Commit)
                     grid.Dispatcher.BeginInvoke(new Action(() => commit(node.Content, field?.GetValue(node.Content), oldValue)));
             };
             grid.CellEditEnding += ending;
+            grid.IsReadOnly = false;
             grid.CurrentCell = new DataGridCellInfo(node, grid.Columns[column]);
             grid.BeginEdit();
         }

@@ -147,13 +147,16 @@ namespace DevExpress.Xpf.Grid
             FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(row));
         }
 
-        /// <summary>A cell shows a CellTemplate over GridCellData, a check box for a bool field, else the field's text.</summary>
+        /// <summary>
+        /// A cell shows a CellTemplate over GridCellData (edited, a text field's editor), a check box for
+        /// a bool field, else the field's text.
+        /// </summary>
         internal FrameworkElement CreateCell(ColumnBase column, object item, bool editing)
         {
             var row = RowOf(item);
             var field = row == null || string.IsNullOrEmpty(column.FieldName) ? null : TypeDescriptor.GetProperties(row)[column.FieldName];
             FrameworkElement cell;
-            if (column.CellTemplate != null)
+            if (column.CellTemplate != null && !(editing && field?.PropertyType == typeof(string)))
                 cell = new ContentPresenter { Content = new GridCellData(row), ContentTemplate = column.CellTemplate };
             else if (field != null && (field.PropertyType == typeof(bool) || field.PropertyType == typeof(bool?)))
             {
