@@ -3,7 +3,6 @@ using System.Collections.ObjectModel;
 using System.Linq.Expressions;
 using JALLATIX.CU.Entity.DTO;
 using System.Collections.Generic;
-
 using JALLATIX.CU.Alarm.Interface;
 
 namespace JALLATIX.CU.Alarm.ViewModel

@@ -10,7 +10,6 @@ using JALLATIX.EIVS.CoreService.Exceptions;
 using JALLATIX.CU.CommonBusiness;
 using System.Windows.Controls;
 using JALLATIX.EIVS.CoreService.Utils;
-
 using JALLATIX.CU.Alarm.Interface;
 
 namespace JALLATIX.CU.Alarm.ViewModel
