@@ -62,7 +62,7 @@ namespace JALLATIX.CU.Alarm.ViewModel
                 catch (IVSException ex)
                 {
                     MessageBoxDialog.ShowIVSException(ex);
-                    alarmAreaItem.Entity.AlarmAreaName = oldValue.ToString();
+                    alarmAreaItem.DisplayText = oldValue.ToString();
                     return;
                 }
             };
