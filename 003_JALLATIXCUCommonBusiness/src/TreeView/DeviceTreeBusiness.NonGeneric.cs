@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
 using JALLATIX.CU.CommonBusiness.Device;
+using JALLATIX.CU.CommonService;
 using JALLATIX.CU.CommonService.Device;
 using JALLATIX.CU.Entity.DTO;
 using JALLATIX.CU.Entity.Enums;
@@ -14,7 +15,9 @@ namespace JALLATIX.CU.CommonBusiness.TreeView
     /// <summary>
     /// The device caches of the client, filled once after login by LoadCache (domains, external
     /// domains, groups, cameras, alarm devices, NVR inputs and outputs, in that order), and the
-    /// look-ups over them. The device trees read the lists part by part while they fill.
+    /// look-ups over them. The device trees read the lists part by part while they fill. The
+    /// external alarm devices are the alarm devices of channel type ExternAlarmDevice (09, the
+    /// external alarm sub-devices).
     /// </summary>
     public abstract class DeviceTreeBusiness
     {
@@ -46,6 +49,8 @@ namespace JALLATIX.CU.CommonBusiness.TreeView
         public static void LoadCache()
         {
             IsLoadingAlarm = IsLoadingNvrIo = true;
+            // The cache holds every device, past MaxLoadCount.
+            ServiceBase.IsDeviceFullCached = true;
             var business = new DeviceManageBusiness();
             Load(ClientDataCacheType.Domain, () =>
             {
@@ -67,20 +72,21 @@ namespace JALLATIX.CU.CommonBusiness.TreeView
             Load(ClientDataCacheType.AlarmDev, () =>
             {
                 AlarmTotal = LoadPages(AlarmDevList, IVSDeviceType.ALARMDEVICE);
+                AlarmDevList.ForEach(p => p.IsExtenal = p.ChannelType == ChannelTypeEnum.ExternAlarmDevice);
                 ExtenalAlarmDevList.AddRange(AlarmDevList.Where(p => p.IsExtenal));
                 ExtenalAlarmTotal = ExtenalAlarmDevList.Count;
             });
             IsLoadingAlarm = false;
-            try
+            foreach (var nvr in CameraList.Where(p => !string.IsNullOrEmpty(p.NVRCode)).Select(p => new { p.DomainCode, p.NVRCode }).Distinct().ToList())
             {
-                foreach (var nvr in CameraList.Where(p => !string.IsNullOrEmpty(p.NVRCode)).Select(p => new { p.DomainCode, p.NVRCode }).Distinct().ToList())
+                try
                 {
                     NvrIoList.AddRange(DeviceManageSercie.Instance.QueryNvrIo(nvr.DomainCode, nvr.NVRCode));
                 }
-            }
-            catch (Exception ex)
-            {
-                LogService.Error("Load NVR IO failed", ex);
+                catch (Exception ex)
+                {
+                    LogService.Error("Load NVR IO failed", ex);
+                }
             }
             IsLoadingNvrIo = false;
         }
