@@ -80,13 +80,13 @@ namespace JALLATIX.CU.CommonService
         }
 
         /// <summary>
-        /// 分组下的摄像机（按 GroupCode 条件分页查询）
+        /// 分组下的摄像机（按 GroupID 条件分页查询）
         /// </summary>
         public List<VideoInChanInfo> GetCamerasFromGroup(string groupCode)
         {
             var pageInfo = new PageInfo();
             pageInfo.QueryCondition = new QueryCondition();
-            pageInfo.QueryCondition.QueryFieldList.Add(new QueryField { Field = "GroupCode", QueryType = QueryType.Exact, Value = groupCode });
+            pageInfo.QueryCondition.QueryFieldList.Add(new QueryField { Field = "GroupID", QueryType = QueryType.Exact, Value = groupCode });
             return GetEntityList<VideoInChanInfo>(pageInfo, page => InvokeDeviceOcxMethod(ocx => ocx.IVS_OCX_QueryDeviceList((uint)IVSDeviceType.CAMERA, GetContentXml(Serializer.SerializeToXml(page)))), "VideoInChanList", true);
         }
 
