@@ -1,3 +1,5 @@
+using System.Xml.Serialization;
+
 namespace JALLATIX.CU.Entity.Enums
 {
     /// <summary>
@@ -5,7 +7,9 @@ namespace JALLATIX.CU.Entity.Enums
     /// </summary>
     public enum PlanTimeType
     {
-        DailyPlan,
-        WeeklyPlan
+        [XmlEnum("0")]
+        DailyPlan = 0,
+        [XmlEnum("1")]
+        WeeklyPlan = 1
     }
 }
