@@ -24,10 +24,11 @@ namespace JALLATIX.CU.Entity.DTO
             set
             {
                 // The value must not be null, because Equals is called on it. Only the exact text
-                // "240000" is treated specially. Every other value is stored as given.
+                // "240000", the end of the day, is treated specially: it is written from a one-day
+                // TimeSpan in total hours. Every other value is stored as given.
                 if (value.Equals("240000"))
                 {
-                    this.starttime = new TimeSpan(1, 0, 0, 0).ToString("HHmmss");
+                    this.starttime = string.Format("{0:00}{1:mmss}", new TimeSpan(1, 0, 0, 0).TotalHours, new TimeSpan(1, 0, 0, 0));
                 }
                 else
                 {
@@ -52,7 +53,7 @@ namespace JALLATIX.CU.Entity.DTO
                 // is handled differently.
                 if (value.Equals("240000"))
                 {
-                    this.endtime = new TimeSpan(1, 0, 0, 0).ToString("HHmmss");
+                    this.endtime = string.Format("{0:00}{1:mmss}", new TimeSpan(1, 0, 0, 0).TotalHours, new TimeSpan(1, 0, 0, 0));
                 }
                 else
                 {
