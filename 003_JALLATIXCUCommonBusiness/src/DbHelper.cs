@@ -10,6 +10,7 @@ namespace JALLATIX.CU.CommonBusiness
     /// <summary>
     /// SQLite access by connection name: the connection string is the setting of that name, by
     /// default a file "name.db" beside the program. Values go in as parameters named "@name".
+    /// Opening the map connection creates the map tables that are missing.
     /// </summary>
     public class DbHelper : IDbHelper
     {
@@ -69,6 +70,10 @@ namespace JALLATIX.CU.CommonBusiness
             string defaultFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, connName + ".db");
             connection = new SqliteConnection(PropertyService.Get(connName, "Data Source=" + defaultFile));
             connection.Open();
+            if (connName == MapData.mapConnnectionName)
+            {
+                CreateCommand(CommandType.Text, MapData.createTables, new SqliteParameter[0]).ExecuteNonQuery();
+            }
         }
 
         /// <summary>

@@ -13,6 +13,17 @@ namespace JALLATIX.CU.CommonBusiness
     {
         public const string mapConnnectionName = "sqliteConStrMap";
         public const string mapPath = @"\UI\CommonUI\Map\MapFramework\MapFiles\";
+        /// <summary>
+        /// The map tables, created where missing when the map connection opens: the maps, their
+        /// bookmarks and links, the points of the camera (video) and alarm-input (alarmres) layers,
+        /// and points, the points of both layers.
+        /// </summary>
+        public const string createTables = "create table if not exists mapfile(mapname text, filename text, aliasname text, ismap boolean);"
+            + "create table if not exists mapbookmark(id text, extent text, mapname text, name text, point text);"
+            + "create table if not exists maplink(id text, geometry text, geometrytype text, mapname text, targetname text);"
+            + "create table if not exists video(id text, x real, y real, mapname text, type text);"
+            + "create table if not exists alarmres(id text, x real, y real, mapname text, type text);"
+            + "create view if not exists points as select * from video union all select * from alarmres;";
         private static DataTable mapFiles;
 
         public MapData(string mapName, string fileName, string aliasName)
