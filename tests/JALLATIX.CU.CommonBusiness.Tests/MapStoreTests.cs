@@ -13,13 +13,7 @@ namespace JALLATIX.CU.CommonBusiness.Tests
         {
             Directory.CreateDirectory(dir);
             PropertyService.Set(MapData.mapConnnectionName, "Data Source=" + Path.Combine(dir, "map.db"));
-            foreach (var sql in new[] { "create table mapbookmark(id text, extent text, mapname text, name text, point text)",
-                "create table mapfile(mapname text, filename text, aliasname text, ismap boolean)",
-                "create table maplink(id text, geometry text, geometrytype text, mapname text, targetname text)",
-                "insert into mapfile values('m2', 'm2.png', 'Second', 0)" })
-            {
-                DbHelper.ExecuteNonQuery(MapData.mapConnnectionName, sql);
-            }
+            DbHelper.ExecuteNonQuery(MapData.mapConnnectionName, "insert into mapfile values('m2', 'm2.png', 'Second', 0)");
         }
 
         public void Dispose()
