@@ -29,6 +29,13 @@ namespace JALLATIX.CU.Common.UI
 
         public bool IsManualLoad { get; set; }
 
+        /// <summary>The tree lists the external alarm devices.</summary>
+        public bool IsExtenal
+        {
+            get { return TreeViewModel.IsExtenal; }
+            set { TreeViewModel.IsExtenal = value; }
+        }
+
         /// <summary>False keeps the tree from reloading.</summary>
         public bool CanRefresh
         {

@@ -9,14 +9,17 @@ using JALLATIX.CU.Entity.Enums;
 namespace JALLATIX.CU.Common.ViewModel
 {
     /// <summary>
-    /// The tree of alarm devices of one kind (ShowDeviceType): external alarm inputs or outputs, NVR
-    /// inputs or outputs, else the platform's alarm devices.
+    /// The tree of alarm devices of one kind (ShowDeviceType): NVR inputs or outputs, else the
+    /// platform's alarm devices, or its external alarm devices when IsExtenal is set.
     /// </summary>
     public class DeviceTreeViewModel : DeviceTreeViewModelBase
     {
         private DeviceTreeBusiness business;
 
         public IVSDeviceType ShowDeviceType { get; set; } = IVSDeviceType.ALARMDEVICE;
+
+        /// <summary>The tree lists the external alarm devices (DeviceTreeBusiness.ExtenalAlarmDevList).</summary>
+        public bool IsExtenal { get; set; }
 
         /// <summary>The device rights of the user the tree is shown for.</summary>
         public List<UserDeviceOpEntity> UserDeviceList { get; set; }
@@ -48,7 +51,7 @@ namespace JALLATIX.CU.Common.ViewModel
                 }
                 else
                 {
-                    var alarm = type == IVSDeviceType.AlarmInput || type == IVSDeviceType.AlarmOutput
+                    var alarm = IsExtenal
                         ? new ExtenalAlarmDeviceTreeBusiness(type) : (DeviceTreeBusiness<AlarmDevEntity>)new AlarmDeviceTreeBusiness(type);
                     alarm.DeviceLoaded += list => list.ForEach(p => builder.AddDevice(new AlarmDevItemViewModel(p)));
                     business = alarm;

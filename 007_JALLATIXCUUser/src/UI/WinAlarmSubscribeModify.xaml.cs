@@ -420,7 +420,6 @@ namespace JALLATIX.CU.User.UI
                     ViewModel.SelectedCamera = null;
                 };
                 LogService.Info("Start load alarmin tree");
-                extenalAlarmInTree.TreeViewModel.ShowDeviceType = IVSDeviceType.AlarmInput;
                 extenalAlarmInTree.LoadTreeData();
             });
         }
