@@ -41,5 +41,26 @@ namespace JALLATIX.CU.CommonBusiness.Tests
             Assert.True(byGroup.Wait(2000));
             Assert.Equal(new[] { "ipc" }, byGroup.Result);
         }
+
+        [Fact]
+        public void ExternalAlarmTree_ListsTheCachedExternalAlarmDevices()
+        {
+            DeviceTreeBusiness.AlarmDevList.Clear();
+            DeviceTreeBusiness.ExtenalAlarmDevList.Clear();
+            DeviceTreeBusiness.AlarmDevList.AddRange(new[]
+            {
+                new AlarmDevEntity { DevCode = "in", ChannelType = ChannelTypeEnum.AlarmInputDev },
+                new AlarmDevEntity { DevCode = "sub", ChannelType = ChannelTypeEnum.ExternAlarmDevice },
+            });
+            DeviceTreeBusiness.AddExtenalAlarmDevices();
+            var tree = new ExtenalAlarmDeviceTreeBusiness(IVSDeviceType.ALARMDEVICE);
+            var loaded = new List<AlarmDevEntity>();
+            tree.DeviceLoaded += loaded.AddRange;
+
+            tree.LoadInfo();
+            Assert.Equal(new[] { "sub" }, loaded.Select(d => d.DevCode));
+            Assert.True(loaded[0].IsExtenal);
+            Assert.Equal(1, DeviceTreeBusiness.ExtenalAlarmTotal);
+        }
     }
 }

@@ -67,9 +67,7 @@ namespace JALLATIX.CU.CommonBusiness.TreeView
             Load(ClientDataCacheType.AlarmDev, () =>
             {
                 AlarmTotal = LoadPages(AlarmDevList, IVSDeviceType.ALARMDEVICE);
-                AlarmDevList.ForEach(p => p.IsExtenal = p.ChannelType == ChannelTypeEnum.ExternAlarmDevice);
-                ExtenalAlarmDevList.AddRange(AlarmDevList.Where(p => p.IsExtenal));
-                ExtenalAlarmTotal = ExtenalAlarmDevList.Count;
+                AddExtenalAlarmDevices();
             });
             IsLoadingAlarm = false;
             foreach (var nvr in CameraList.Where(p => !string.IsNullOrEmpty(p.NVRCode)).Select(p => new { p.DomainCode, p.NVRCode }).Distinct().ToList())
@@ -92,6 +90,14 @@ namespace JALLATIX.CU.CommonBusiness.TreeView
             var sorted = groups.ToList();
             sorted.Sort(groupComparer);
             DeviceGroupList.AddRange(sorted);
+        }
+
+        /// <summary>Marks the alarm devices of channel type ExternAlarmDevice as external and adds them to ExtenalAlarmDevList.</summary>
+        internal static void AddExtenalAlarmDevices()
+        {
+            AlarmDevList.ForEach(p => p.IsExtenal = p.ChannelType == ChannelTypeEnum.ExternAlarmDevice);
+            ExtenalAlarmDevList.AddRange(AlarmDevList.Where(p => p.IsExtenal));
+            ExtenalAlarmTotal = ExtenalAlarmDevList.Count;
         }
 
         private static void Load(ClientDataCacheType type, Action load)
