@@ -13,13 +13,15 @@ namespace JALLATIX.CU.CommonBusiness.Tests
             + "<TimeList><TimeInfo><StartTime>180000</StartTime><EndTime>240000</EndTime><SnapInterval>5</SnapInterval></TimeInfo></TimeList></PlanInfo></PlanList></SnapshotPlanInfo>";
 
         [Fact]
-        public void SnapshotPlanSlotEndingAtMidnight_IsReadAndEndsAtMidnight()
+        public void SnapshotPlanSlotEndingAtMidnight_IsReadAndWrittenBackEndingAtMidnight()
         {
             var plan = Serializer.DeserializeToEntity<CapturePlanEntity>(Answer);
             var slot = CapturePlanBusiness.CapturePlanEntityToOldPlanEntity(plan).PlanList[0].TimeList[0];
 
             Assert.Equal("240000", plan.PlanList[0].TimeList[0].EndTime);
             Assert.Equal(new[] { TimeSpan.FromHours(18), TimeSpan.FromDays(1) }, new[] { slot.StartTime, slot.EndTime });
+            var back = CapturePlanBusiness.RecordPlanInfoEntityToCapturePlanInfoEntity(CapturePlanBusiness.CapturePlanEntityToOldPlanEntity(plan).PlanList[0], "5").TimeList[0];
+            Assert.Equal(new[] { "180000", "240000" }, new[] { back.StartTime, back.EndTime });
         }
 
         [Fact]

@@ -75,14 +75,14 @@ namespace JALLATIX.CU.Entity.DTO
         public CapturePlanTimeInfo() { }
 
         /// <summary>
-        /// This strips the colons from the string form of the times. For example, a time shown as
-        /// "08:30:00" becomes "083000", the HHmmss form used in the XML. SnapInterval is not set
-        /// here and stays null.
+        /// This takes the times in the HHmmss form that TimeInfo writes to the XML. For example, a
+        /// time shown as "08:30:00" becomes "083000", and the end of the day "240000". SnapInterval
+        /// is not set here and stays null.
         /// </summary>
         private void __Instance__(TimeInfo timeInfo)
         {
-            this.StartTime = timeInfo.StartTime.ToString().Replace(":", string.Empty);
-            this.EndTime = timeInfo.EndTime.ToString().Replace(":", string.Empty);
+            this.StartTime = timeInfo._StartTime;
+            this.EndTime = timeInfo._EndTime;
         }
 
         public CapturePlanTimeInfo(TimeInfo timeInfo)
