@@ -49,6 +49,18 @@ namespace JALLATIX.CU.CommonBusiness.Tests
         }
 
         [Fact]
+        public void FreshFile_TakesPointsOfBothLayersThatCountAsOnTheMap()
+        {
+            Assert.Equal(1, new VectorLayer { LayerName = "video", MapName = "m1" }.UpdatePoint("cam1", 1.5, 2.5));
+            Assert.Equal(1, new VectorLayer { LayerName = "alarmres", MapName = "m1" }.UpdatePoint("in1", 3, 4));
+            DbHelper.ExecuteNonQuery(MapData.mapConnnectionName, "insert into mapfile values('m1', 'm1.png', 'First', 1)");
+
+            Assert.True(VectorLayer.OnMap("cam1"));
+            Assert.True(VectorLayer.OnMap("in1"));
+            Assert.False(VectorLayer.OnMap("cam2"));
+        }
+
+        [Fact]
         public void FolderRename_MovesDirectoryUnlessNameTaken()
         {
             Directory.CreateDirectory(Path.Combine(dir, "A"));
