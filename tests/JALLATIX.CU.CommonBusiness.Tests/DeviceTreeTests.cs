@@ -43,6 +43,25 @@ namespace JALLATIX.CU.CommonBusiness.Tests
         }
 
         [Fact]
+        public void LocalAlarmInputTree_ListsTheInputsAlone()
+        {
+            DeviceTreeBusiness.AlarmDevList.Clear();
+            DeviceTreeBusiness.AlarmDevList.AddRange(new[]
+            {
+                new AlarmDevEntity { DevCode = "in", ChannelType = ChannelTypeEnum.AlarmInputDev },
+                new AlarmDevEntity { DevCode = "out", ChannelType = ChannelTypeEnum.AlarmOutputDev },
+                new AlarmDevEntity { DevCode = "sub", ChannelType = ChannelTypeEnum.ExternAlarmDevice },
+            });
+            DeviceTreeBusiness.AddExtenalAlarmDevices();
+            var tree = new AlarmDeviceTreeBusiness(IVSDeviceType.AlarmInput);
+            var loaded = new List<AlarmDevEntity>();
+            tree.DeviceLoaded += loaded.AddRange;
+
+            tree.LoadInfo();
+            Assert.Equal(new[] { "in" }, loaded.Select(d => d.DevCode));
+        }
+
+        [Fact]
         public void ExternalAlarmTree_ListsTheCachedExternalAlarmDevices()
         {
             DeviceTreeBusiness.AlarmDevList.Clear();

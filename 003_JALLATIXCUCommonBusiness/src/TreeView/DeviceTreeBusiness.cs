@@ -341,13 +341,13 @@ namespace JALLATIX.CU.CommonBusiness.TreeView
         private Func<AlarmDevEntity, Boolean> GetFilter()
         {
             ChannelTypeEnum channelType = ChannelTypeEnum.CameraDev;
-            // Unlike the base class, only VideoIn and AlarmIn are mapped; VideoInChannel and
-            // AlarmIn_2 fall through to the camera filter.
+            // Unlike the base class, only VideoIn, AlarmIn and AlarmInput are mapped; VideoInChannel
+            // and AlarmIn_2 fall through to the camera filter.
             if (DeviceType == IVSDeviceType.VideoIn)
             {
                 channelType = ChannelTypeEnum.IPCDev;
             }
-            else if (DeviceType == IVSDeviceType.AlarmIn)
+            else if (DeviceType == IVSDeviceType.AlarmIn || DeviceType == IVSDeviceType.AlarmInput)
             {
                 channelType = ChannelTypeEnum.AlarmInputDev;
             }
