@@ -198,6 +198,16 @@ namespace DevExpress.Xpf.Grid
             if (box == null) return true;
             var row = RowOf(cell.DataContext);
             var error = ValidateValue(row, column, box.Text);
+            // The field may be a path through the row's properties: the value goes to its last one.
+            var names = column.FieldName.Split('.');
+            var owner = row;
+            for (var i = 0; owner != null && i < names.Length - 1; i++) owner = TypeDescriptor.GetProperties(owner)[names[i]]?.GetValue(owner);
+            var field = owner == null ? null : TypeDescriptor.GetProperties(owner)[names[names.Length - 1]];
+            object value = box.Text;
+            // A text that the field's type cannot take is refused as a validation error is.
+            if (error == null && field != null && !field.IsReadOnly && field.PropertyType != typeof(string))
+                try { value = field.Converter.ConvertFromString(box.Text); }
+                catch (Exception e) { error = e.Message; }
             HasValidationError = error != null;
             if (error != null)
             {
@@ -205,13 +215,7 @@ namespace DevExpress.Xpf.Grid
                 box.BorderBrush = Brushes.Red;
                 return false;
             }
-            // The field may be a path through the row's properties: the value goes to its last one.
-            var names = column.FieldName.Split('.');
-            var owner = row;
-            for (var i = 0; owner != null && i < names.Length - 1; i++) owner = TypeDescriptor.GetProperties(owner)[names[i]]?.GetValue(owner);
-            var field = owner == null ? null : TypeDescriptor.GetProperties(owner)[names[names.Length - 1]];
-            if (field != null && !field.IsReadOnly)
-                field.SetValue(owner, field.PropertyType == typeof(string) ? box.Text : field.Converter.ConvertFromString(box.Text));
+            if (field != null && !field.IsReadOnly) field.SetValue(owner, value);
             return true;
         }
 
