@@ -174,7 +174,7 @@ namespace JALLATIX.CU.User.ViewModel
                     if (String.IsNullOrEmpty(tempUserGroup.Entity.GroupName) ||
                         System.Text.RegularExpressions.Regex.IsMatch(tempUserGroup.Entity.GroupName, @"['|\\|;|""|)|<|>|$|%|@|:|/|?|*|\|]|--"))
                     {
-                        tempUserGroup.Entity.GroupName = oldValue.ToString();
+                        tempUserGroup.DisplayText = oldValue.ToString();
                         MessageBoxDialog.ShowMessage("User_UserGroupNameErrorInfo".FindResource() + @"' \ "" ) ; < > $ % @ : / ? * | --", "Hint".FindResource());
                         return;
                     }
@@ -183,7 +183,7 @@ namespace JALLATIX.CU.User.ViewModel
                 catch (IVSException e)
                 {
                     MessageBoxDialog.ShowIVSException(e);
-                    tempUserGroup.Entity.GroupName = oldValue.ToString();
+                    tempUserGroup.DisplayText = oldValue.ToString();
                 }
                 catch (Exception ex)
                 {

@@ -469,7 +469,7 @@ namespace JALLATIX.CU.User.ViewModel
                 catch (IVSException ex)
                 {
                     MessageBoxDialog.ShowIVSException(ex);
-                    groupTreeItem.Entity.GroupName = oldValue.ToString();
+                    groupTreeItem.DisplayText = oldValue.ToString();
                 }
                 catch (Exception ex)
                 {
