@@ -444,7 +444,9 @@ namespace JALLATIX.CU.Alarm.UI
                         CreateLeftAction(actCur);
                         CreateRightAction(actCur);
                         actTmp = actCur.DownLinkEx.StopAction;
+                        actCur.DownLinkEx.DelayTime.TextChanged -= new TextChangedEventHandler(DelayTime_TextChanged);
                         actCur.DownLinkEx.DelayTime.Text = actCur.Info.Data.GlobalParam;
+                        actCur.DownLinkEx.DelayTime.TextChanged += new TextChangedEventHandler(DelayTime_TextChanged);
                         actCur = actCur.DownLink.StopAction;
                     }
                     else
@@ -829,8 +831,8 @@ namespace JALLATIX.CU.Alarm.UI
 
         private void DelayTime_TextChanged(object sender, TextChangedEventArgs e)
         {
-            // Every edit to the delay text flips the unsaved flag.
-            NeedSave = !NeedSave;
+            // Every edit to the delay text recomputes the unsaved flag against the loaded snapshot.
+            NeedSave = !IsSame(GetData(false));
         }
         private void CreateNormalAction(Action actSelf)
         {
