@@ -312,10 +312,11 @@ namespace JALLATIX.CU.Alarm.UI
                 {
                     // An address the Uri constructor rejects throws here; the error path shows a
                     // message and adds no formatting.
+                    var navigateUri = new Uri(linkSetting.ViewModel.StrNavigateUri);
                     var hyperlink = new Hyperlink(selection.Start, selection.End)
                     {
                         Foreground = foreground,
-                        NavigateUri = new Uri(linkSetting.ViewModel.StrNavigateUri)
+                        NavigateUri = navigateUri
                     };
                     hyperlink.Click += hyLink_Click;
                 }
