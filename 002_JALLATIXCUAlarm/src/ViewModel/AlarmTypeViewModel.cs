@@ -313,6 +313,18 @@ namespace JALLATIX.CU.Alarm.ViewModel
                     // Device codes in DeviceTypeList carry a leading zero, so an AlarmInType of
                     // "1" is looked up as "01".
                     temp.AlarmInTypeName = this.GetSpecifiedKeyByValue("0" + temp.AlarmInType, this.DeviceTypeList);
+                    if (string.IsNullOrEmpty(temp.AlarmLevelName))
+                    {
+                        if (temp.AlarmLevelValue == "0")
+                        {
+                            temp.AlarmLevelName = string.Empty;
+                        }
+                        else
+                        {
+                            temp.AlarmLevelName = ("ALARM_LEVEL_NAME" + temp.AlarmLevelValue).FindResource();
+                        }
+                    }
+
                     AlarmTypeInfoList.Add(temp);
                 }
 
