@@ -539,9 +539,9 @@ namespace JALLATIX.CU.CommonBusiness
 
             List<AlarmAreaEntity> alarmAreaEntities = service.GetAlarmAreaList(pageInfo, domainCode);
 
-            // Stamps each alarm input with the ID of the area that owns it. A null AlarmInList on
-            // any area would throw here.
-            alarmAreaEntities.ForEach(n => n.AlarmInList.ForEach(m=>m.AlarmAreaID = n.AlarmAreaID));
+            // Stamps each alarm input with the ID of the area that owns it. Areas with a null
+            // AlarmInList are skipped.
+            alarmAreaEntities.ForEach(n => { if (n.AlarmInList != null) n.AlarmInList.ForEach(m => m.AlarmAreaID = n.AlarmAreaID); });
 
             return alarmAreaEntities;
         }
