@@ -282,6 +282,8 @@ namespace JALLATIX.CU.CommonBusiness.Device
 		{
 			var venders = GetVenderList();
 			var mainDeviceList = new List<MainDevice>();
+			if (venders == null)
+				return mainDeviceList;
 			venders.ForEach(n => mainDeviceList.AddRange(n.MainList));
 			// Duplicates are dropped according to MainDevice's own comparer.
 			return mainDeviceList.Distinct(new MainDevice()).ToList(); ;
