@@ -103,6 +103,7 @@ namespace JALLATIX.CU.CommonBusiness
                     }
                     showName = value;
                     this.Path = path;
+                    UpdateChildPaths();
                 }
                 else
                 {
@@ -115,6 +116,15 @@ namespace JALLATIX.CU.CommonBusiness
         }
 
         public static int MaxLevel = 7;
+
+        private void UpdateChildPaths()
+        {
+            foreach (MapDataFolder folder in _children.OfType<MapDataFolder>())
+            {
+                folder.Path = this.Path + @"\" + folder.ShowName;
+                folder.UpdateChildPaths();
+            }
+        }
 
         private void LoadChildren()
         {
@@ -137,8 +147,8 @@ namespace JALLATIX.CU.CommonBusiness
                 foreach (DataRow row in rows)
                 {
                     string tempMapName = row["mapname"].ToString();
-                    // A row matches when any file's full path contains its map name.
-                    if(strTempFiles.Count(nm => nm.Contains(tempMapName)) > 0)
+                    // A row matches when any file's name, with or without extension, equals its map name.
+                    if(strTempFiles.Count(nm => string.Equals(System.IO.Path.GetFileName(nm), tempMapName, StringComparison.OrdinalIgnoreCase) || string.Equals(System.IO.Path.GetFileNameWithoutExtension(nm), tempMapName, StringComparison.OrdinalIgnoreCase)) > 0)
                     {
                         MapData tempMapData = new MapData(row["mapname"].ToString(), row["filename"].ToString(), row["aliasname"].ToString());
                         // IsDefault is a Visibility so the default marker can be bound directly.
