@@ -163,8 +163,9 @@ namespace JALLATIX.CU.CommonBusiness.MediaPlayer
         public void AddOcxMessageHandle(Object handle)
         {
             OcxPlayer.AddEventHandler(handle);
-            // Each call adds another right-click subscription, and RemoveOcxMessageHandle does not
-            // remove it, so repeated calls raise the event more than once.
+            // Removing the right-click subscription before adding it keeps repeated calls from
+            // raising the event more than once.
+            OcxPlayer.MouseRightButtonDown -= new Action(OcxPlayer_MouseRightButtonDown);
             OcxPlayer.MouseRightButtonDown += new Action(OcxPlayer_MouseRightButtonDown);
         }
 
@@ -176,6 +177,7 @@ namespace JALLATIX.CU.CommonBusiness.MediaPlayer
         public void RemoveOcxMessageHandle(Object handle)
         {
             OcxPlayer.RemoveEventHandler(handle);
+            OcxPlayer.MouseRightButtonDown -= new Action(OcxPlayer_MouseRightButtonDown);
         }
 
 
