@@ -433,9 +433,9 @@ namespace JALLATIX.CU.CommonService
             folders.ForEach(f =>
             {
                 // Every folder entry must have a FolderID child, or the Value access throws.
-                var folder = f.Descendants("DeviceFavoriteInfo").FirstOrDefault(p => deleteList.Contains(p.Element("FolderID").Value));
+                var folder = f.Descendants("DeviceFavoriteInfo").Where(p => deleteList.Contains(p.Element("FolderID").Value));
 
-                folderElementList.Add(folder);
+                folderElementList.AddRange(folder);
             });
 
             return folderElementList;
@@ -494,8 +494,8 @@ namespace JALLATIX.CU.CommonService
 
             if (isFolder)
             {
-                // For each FavoriteFolderList, only the first DeviceFavoriteInfo whose FolderID is
-                // in deleteList is collected. If none match, a null element goes into the list.
+                // For each FavoriteFolderList, every DeviceFavoriteInfo whose FolderID is in
+                // deleteList is collected.
                 var sourceElementList = GetFolderElement(deleteList, docElement);
 
                 if (sourceElementList != null) sourceElementList.Remove();
