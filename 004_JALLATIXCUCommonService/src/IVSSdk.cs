@@ -154,10 +154,10 @@ namespace JALLATIX.CU.CommonService
         {
             try
             {
-                // Only a Running thread is aborted and cleared; in any other state the reference
+                // Only a live thread is aborted and cleared; otherwise the reference
                 // is kept. The queue is disposed either way, and failures are logged rather than
                 // thrown.
-                if (null != ocxsynchthread&&ocxsynchthread.ThreadState==System.Threading.ThreadState.Running) {
+                if (null != ocxsynchthread&&ocxsynchthread.IsAlive) {
                     ocxsynchthread.Abort();
                     ocxsynchthread = null;
                 }
