@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
+using System.Security;
 using JALLATIX.CU.OCX;
 using JALLATIX.EIVS.CoreService;
 using JALLATIX.CU.Entity.Exceptions;
@@ -217,9 +218,9 @@ namespace JALLATIX.CU.CommonService.NetWorkKeyBoard
         {
             LogService.DebugFormatted("Enter IVS_OCX_SetNetKeyBoardParam");
 
-            // The login fields and port are written into the XML exactly as given.
+            // The user name and password are XML-escaped. Auth and port are written into the XML as given.
             string head = string.Format("<Content><User>{0}</User><Pass>{1}</Pass><Auth>{2}</Auth><Port>{3}</Port><KeyBoardIPList>",
-                param.UserName, param.Password, param.Auth, param.Port);
+                SecurityElement.Escape(param.UserName), SecurityElement.Escape(param.Password), param.Auth, param.Port);
             StringBuilder sb = new StringBuilder();
             sb.Append(head);
             string middle = string.Empty;
