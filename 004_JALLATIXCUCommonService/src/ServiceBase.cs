@@ -710,7 +710,7 @@ namespace JALLATIX.CU.CommonService
                 // Invokes by method name through reflection with the given prms. The expression
                 // body is used only for the name, so its own arguments are ignored. Overloads are
                 // resolved from prms' runtime types.
-                result = (T)typeof(TObject).InvokeMember(methodExp.Method.Name, BindingFlags.Default, null, obj, prms);
+                result = (T)typeof(TObject).InvokeMember(methodExp.Method.Name, BindingFlags.InvokeMethod | BindingFlags.Public | BindingFlags.Instance, null, obj, prms);
                 DateTime end = DateTime.Now;
                 LogService.DebugTimeOver(start, end, TimeSpan.FromSeconds(1), "InvokeMethod");
                 LogService.DebugFormatted("End ocx{0} method,[{1}], value:{2}", useCase, methodExp.Method.Name, result);
