@@ -128,8 +128,8 @@ namespace JALLATIX.CU.CommonService
                 var pTVWallReq = GetContentXml(Serializer.SerializeToXml(tvWallInfo));
                 string msg = InvokeOcxMethod(sdk => sdk.IVS_OCX_TvuModifyTvWallName(pTVWallReq));
 
-                // A failure code from the server gives false, but an exception is only logged and
-                // then falls through to return true.
+                // A failure code from the server gives false, and an exception is logged and
+                // also gives false.
                 OcxResult ocxResult = ProcessOcxResponseMsg(msg);
                 if ("0" != ocxResult.ResultCode)
                 {
@@ -139,6 +139,7 @@ namespace JALLATIX.CU.CommonService
             catch (Exception exception)
             {
                 LogService.Error("EditTVWall Failed", exception);
+                return false;
             }
 
             return true;
