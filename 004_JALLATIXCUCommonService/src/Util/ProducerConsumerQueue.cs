@@ -194,10 +194,12 @@ namespace JALLATIX.CU.CommonService.Util
         {
             try
             {
-                // Clearing the flag lets the loop end at its next check. A worker blocked in
-                // WaitOne does not wake when the handle is closed, and EnqueueTask after Dispose
-                // logs the error from Set.
+                // Clearing the flag lets the loop end at its next check. The handle is signalled
+                // before it is closed, so a worker blocked in WaitOne wakes and ends. A second
+                // Dispose does nothing; EnqueueTask after Dispose logs the error from Set.
+                if (!workswitch) return;
                 workswitch = false;
+                wh.Set();
                 wh.Close();
             }
             catch (Exception e)
