@@ -87,10 +87,11 @@ namespace JALLATIX.CU.CommonService.Util
             lock (locker)
             {
                 tasks.Add(task);
-                if (tasks.Count == 1)
+                if (tasks.Count == 1 && !removeIndexs.Contains(0))
                 {
-                    // Only the change from empty to one job starts the chain. After each run, Work
-                    // picks up later jobs, so only one ExcuteWork is pending at a time.
+                    // Only the change from empty to one job starts the chain, unless a removed head
+                    // is still pending. After each run, Work picks up later jobs, so only one
+                    // ExcuteWork is pending at a time.
                     RunDispatcher.BeginInvoke(DispatcherPriority.Background, (Action)(() => this.ExcuteWork(task)));
                 }
             }
@@ -126,9 +127,9 @@ namespace JALLATIX.CU.CommonService.Util
                 // The recorded indexes only apply to this run's head. Clearing them keeps them
                 // from affecting the next job.
                 removeIndexs.Clear();
-            }
 
-            Work();
+                Work();
+            }
         }
 
         private void Work()
