@@ -78,6 +78,7 @@ namespace JALLATIX.CU.Entity
             item.StreamId = StreamId;
             item.Domain = Domain;
             item.PlanStatus = PlanStatus;
+            item.ProtocolType = ProtocolType;
 
             // A null list here leaves the clone with the empty list from its constructor.
             if (null != SupportStreamList)
