@@ -254,13 +254,21 @@ namespace JALLATIX.CU.Entity.DTO
             {
                 this.LastResolution = this.Resolution;
                 this.Resolution = resolution;
-                isEuqal = this.LastResolution.Equals(this.Resolution);
+                isEuqal = null != this.LastResolution && this.LastResolution.Equals(this.Resolution);
             }
             // Rescaling with equal resolutions would change nothing, so the method stops here.
             if (isEuqal) return;
 
             // 敏感区域
             ConvertByResolution(this.SensitiveArea);
+            // 忽略区域
+            if (null != this.IgnoreArea)
+            {
+                foreach (AreaEntity area in this.IgnoreArea)
+                {
+                    ConvertByResolution(area);
+                }
+            }
             // 敏感区域A、B
             ConvertByResolution(this.SensitiveAreaA);
             ConvertByResolution(this.SensitiveAreaB);
