@@ -128,11 +128,13 @@ namespace JALLATIX.CU.Entity.DTO
         /// </summary>
         public string ScenarioDiscription
         {
-            // Get-only and not serialized. Unlike ScenarioLayout, it needs ScenarioContent to be
-            // set. LiveCount fills {0} of the resource text, so a text "{0} windows" with 4 gives
+            // Get-only and not serialized. Empty while there is no scenario content. LiveCount
+            // fills {0} of the resource text, so a text "{0} windows" with 4 gives
             // "4 windows".
             get
             {
+                if (null == ScenarioContent)
+                    return string.Empty;
                 return string.Format(JALLATIX.EIVS.CoreService.Extensions.StringExtensions.FindResource("ScenarioDiscriptionLiveCount"), ScenarioContent.LiveCount);
             }
         }
