@@ -16,12 +16,12 @@ namespace JALLATIX.CU.Entity.DTO
         /// <returns></returns>
         public override string ToString()
         {
-            // Builds the element by hand instead of through the serializer, so values are written
-            // unescaped; a name containing markup characters would produce malformed XML.
+            // Builds the element by hand instead of through the serializer, so the name is escaped
+            // here before being written.
             StringBuilder stringBuilder = new StringBuilder("<DIInfo>");
 
             stringBuilder.AppendFormat("<{0}>{1}</{0}>", "ID", this.Id);
-            stringBuilder.AppendFormat("<{0}>{1}</{0}>", "Name", this.Name);
+            stringBuilder.AppendFormat("<{0}>{1}</{0}>", "Name", System.Security.SecurityElement.Escape(this.Name));
             // Element order here is the order the device message receives: ID, Name, RestrainTime,
             // TrigleStatus.
             stringBuilder.AppendFormat("<{0}>{1}</{0}>", "RestrainTime", this.RestrainTime);
