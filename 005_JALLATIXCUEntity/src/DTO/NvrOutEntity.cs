@@ -16,11 +16,11 @@ namespace JALLATIX.CU.Entity.DTO
         /// <returns></returns>
         public override string ToString()
         {
-            // Built by hand like the input variant, so names go into the XML without escaping.
+            // Built by hand like the input variant; names are escaped before they go into the XML.
             StringBuilder stringBuilder = new StringBuilder("<DOInfo>");
 
             stringBuilder.AppendFormat("<{0}>{1}</{0}>", "ID", this.Id);
-            stringBuilder.AppendFormat("<{0}>{1}</{0}>", "Name", this.Name);
+            stringBuilder.AppendFormat("<{0}>{1}</{0}>", "Name", System.Security.SecurityElement.Escape(this.Name));
             // Output adds KeepTime and NormalStatus where input has RestrainTime; keep the element
             // names spelled exactly as the device expects, including TrigleStatus.
             stringBuilder.AppendFormat("<{0}>{1}</{0}>", "KeepTime", this.KeepTime);
