@@ -300,7 +300,7 @@ namespace JALLATIX.CU.Entity.DTO
                                                                     <Coord>12,1,13,2</Coord>
                                                                     <Coord>12,2,13,3</Coord>
                                                                     <Coord>12,3,13,4</Coord>
-                                                                    <Coord>12,4,13,5</Coord>
+                                                                    <Coord>12,4,13,5</Coord><Coord>12,5,13,6</Coord><Coord>12,6,13,7</Coord><Coord>12,7,13,8</Coord><Coord>12,8,13,9</Coord><Coord>12,9,13,10</Coord><Coord>12,10,13,11</Coord><Coord>12,11,13,12</Coord>
                                                 <Coord>0,12,1,13</Coord><Coord>1,12,2,13</Coord><Coord>2,12,3,13</Coord><Coord>3,12,4,13</Coord><Coord>4,12,5,13</Coord><Coord>5,12,6,13</Coord><Coord>6,12,7,13</Coord><Coord>7,12,8,13</Coord><Coord>8,12,9,13</Coord><Coord>9,12,10,13</Coord><Coord>10,12,11,13</Coord><Coord>11,12,12,13</Coord><Coord>12,12,13,13</Coord>
                                                 </WndList></Layout>
                                                 <Layout LayoutType='Layout92'><WndList>
