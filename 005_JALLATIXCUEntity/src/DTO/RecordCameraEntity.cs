@@ -171,12 +171,11 @@ namespace JALLATIX.CU.Entity.DTO
         {
             try
             {
-                // A null CameraCode, CameraName or NvrCode throws here and drops to the object
-                // hash below, so two equal entities with a null code may hash differently and be
-                // missed by hash-based lookups.
-                return CameraCode.GetHashCode()
-                    ^ CameraName.GetHashCode()
-                    ^ NvrCode.GetHashCode()
+                // A null CameraCode, CameraName or NvrCode contributes 0, so two equal entities
+                // always hash the same.
+                return (CameraCode == null ? 0 : CameraCode.GetHashCode())
+                    ^ (CameraName == null ? 0 : CameraName.GetHashCode())
+                    ^ (NvrCode == null ? 0 : NvrCode.GetHashCode())
                     ^ IsSupportWaterMark.GetHashCode()
                     ^ IsExDomain.GetHashCode();
             }
