@@ -216,14 +216,14 @@ namespace JALLATIX.CU.Entity.DTO
             try
             {
                 // The bookmark is left out, which keeps equal records hashing equally. If any part
-                // throws, for example on a null string field, the result falls back to the
+                // throws, for example on a null CameraInfo, the result falls back to the
                 // reference-based hash.
                 return CameraInfo.GetHashCode()
-                       ^ StartTime.GetHashCode()
-                       ^ EndTime.GetHashCode()
-                       ^ NvrCode.GetHashCode()
-                       ^ MbuDomain.GetHashCode()
-                       ^ RecordType.GetHashCode()
+                       ^ (StartTime == null ? 0 : StartTime.GetHashCode())
+                       ^ (EndTime == null ? 0 : EndTime.GetHashCode())
+                       ^ (NvrCode == null ? 0 : NvrCode.GetHashCode())
+                       ^ (MbuDomain == null ? 0 : MbuDomain.GetHashCode())
+                       ^ (RecordType == null ? 0 : RecordType.GetHashCode())
                        ^ RecordMethod.GetHashCode();
             }
             catch (Exception)
