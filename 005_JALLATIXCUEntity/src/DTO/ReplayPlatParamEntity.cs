@@ -1,3 +1,4 @@
+using System.Security;
 using System.Text;
 using System.Xml.Serialization;
 
@@ -257,7 +258,7 @@ namespace JALLATIX.CU.Entity.DTO
             builder.Append("<DirectFirst>").Append(DirectFirst).Append("</DirectFirst>");
             builder.Append("<DomainCode>").Append(DomainCode).Append("</DomainCode>");
             //增加向相机协议发送参数名称信息
-            builder.Append("<CamName>").Append(CameraName).Append("</CamName>");
+            builder.Append("<CamName>").Append(SecurityElement.Escape(CameraName)).Append("</CamName>");
             //增加向相机协议发送参数设备协议信息
             builder.Append("<AccessProtocol>").Append(DeviceProtocol).Append("</AccessProtocol>");
             builder.Append("</PlaybackParam></Content>");
@@ -300,13 +301,13 @@ namespace JALLATIX.CU.Entity.DTO
             builder.Append("<StreamID>").Append(StreamID).Append("</StreamID>");
             builder.Append("<DomainCode>").Append(DomainCode).Append("</DomainCode>");
             //增加向电视墙发送参数名称信息
-            builder.Append("<CamName>").Append(CameraName).Append("</CamName>");
+            builder.Append("<CamName>").Append(SecurityElement.Escape(CameraName)).Append("</CamName>");
             //增加向电视墙发送参数设备协议信息
             builder.Append("<AccessProtocol>").Append(DeviceProtocol).Append("</AccessProtocol>");
             //服务器信息
             builder.Append("<SmuIP>").Append(SmuIP).Append("</SmuIP>");
-            builder.Append("<SmuUser>").Append(SmuUser).Append("</SmuUser>");
-            builder.Append("<SmuPassPtr>").Append(SmuPass).Append("</SmuPassPtr>");
+            builder.Append("<SmuUser>").Append(SecurityElement.Escape(SmuUser)).Append("</SmuUser>");
+            builder.Append("<SmuPassPtr>").Append(SecurityElement.Escape(SmuPass)).Append("</SmuPassPtr>");
             builder.Append("</PlaybackParam>");
             return builder.ToString();
         }
