@@ -115,6 +115,7 @@ namespace JALLATIX.CU.Entity.DTO
                 topScale = value;
                 // Raises Top, the pixel value derived from this scale and UnitHeight.
                 NotifyPropertyChanged(() => Top);
+                NotifyPropertyChanged(() => Margin);
             }
         }
 
@@ -130,6 +131,7 @@ namespace JALLATIX.CU.Entity.DTO
                 leftScale = value;
                 // Raises Left, the pixel value derived from this scale and UnitWidth.
                 NotifyPropertyChanged(() => Left);
+                NotifyPropertyChanged(() => Margin);
             }
         }
 
