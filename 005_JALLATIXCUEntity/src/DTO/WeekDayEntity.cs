@@ -83,9 +83,16 @@ namespace JALLATIX.CU.Entity.DTO
 
         public override int GetHashCode()
         {
-            // The list's own hash is reference-based, so two equal days with different list
-            // instances can hash differently.
-            return (Week.GetHashCode()*397) ^ (WeekPlanTimeList != null ? WeekPlanTimeList.GetHashCode() : 0);
+            // Sums the span hashes so the result does not depend on their order, matching Equals.
+            int listHash = 0;
+            if (WeekPlanTimeList != null)
+            {
+                foreach (var planTimeEntity in WeekPlanTimeList)
+                {
+                    listHash = unchecked(listHash + (planTimeEntity != null ? planTimeEntity.GetHashCode() : 0));
+                }
+            }
+            return unchecked(Week.GetHashCode()*397) ^ listHash;
         }
 
         /// <summary>
