@@ -206,7 +206,7 @@ namespace JALLATIX.CU.Entity
         /// <returns></returns>
         public bool IsFaceInfoValidate()
         {
-            // Returns false at the first rule that fails. FaceID, Name, Race and Desc must not be
+            // Returns false at the first rule that fails. FaceID and Name must not be
             // null, because Regex.IsMatch throws on a null input.
             bool result = false;
 
@@ -220,14 +220,14 @@ namespace JALLATIX.CU.Entity
                 return result;
             }
 
-            if (!Regex.IsMatch(Race, @"^([0-9a-zA-Z\u4e00-\u9fa5]{0,20})$"))
+            if (!Regex.IsMatch(Race ?? string.Empty, @"^([0-9a-zA-Z\u4e00-\u9fa5]{0,20})$"))
             {
                 return result;
             }
 
             // This pattern accepts any characters, so in effect it only limits Desc to at most 256
             // of them.
-            if (!Regex.IsMatch(Desc, @"^([5]|[^5]){0,256}$"))
+            if (!Regex.IsMatch(Desc ?? string.Empty, @"^([5]|[^5]){0,256}$"))
             {
                 return result;
             }
