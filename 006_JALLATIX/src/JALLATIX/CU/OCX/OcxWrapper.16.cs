@@ -701,9 +701,9 @@ namespace JALLATIX.CU.OCX
 
                 LogService.InfoFormatted("Leave IVS_OCX_GetHelpFileUrl:{0}", retval);
 
-                // On success this method returns straight after the leave log, without the
-                // LeaveOcxMethod call that every other method in this class makes before
-                // returning.
+                // On success this method makes the LeaveOcxMethod call that every other method in
+                // this class makes before returning.
+                LeaveOcxMethod(this);
                 return retval;
             }
             catch (Exception ex)
