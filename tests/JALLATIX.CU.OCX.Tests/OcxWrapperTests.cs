@@ -91,6 +91,9 @@ namespace JALLATIX.CU.OCX.Tests
             Assert.Equal(string.Empty, wrapper.IVS_OCX_GetChannelList("dev"));
             control.Answers["IVS_OCX_StartLocalRecord"] = new InvalidOperationException();
             Assert.Equal(uint.Parse(JALLATIX.CU.Entity.DTO.CuResultCode.OcxException), wrapper.IVS_OCX_StartLocalRecord("<Rec/>", 1));
+            // 0 is a passed check, so a control that throws must not give it.
+            control.Answers["IVS_OCX_CheckPWDByRole"] = new InvalidOperationException();
+            Assert.NotEqual(0, wrapper.IVS_OCX_CheckPWDByRole("d", 1u, "u", "p"));
         }
 
         [Fact]

@@ -320,8 +320,8 @@ namespace JALLATIX.CU.OCX
             {
                 LogService.Error(exc);
                 LeaveOcxMethod(this);
-                // A failure here returns 0, the same value the summary gives for success.
-                return default(int);
+                // A failure returns GetDefaultValue's -1; 0 would read as a passed check.
+                return (int)GetDefaultValue(typeof(int));
             }
         }
 
