@@ -323,14 +323,17 @@ namespace JALLATIX.CU.User.UI
                             var firstItem = ViewModel.SubscribeList.Values.FirstOrDefault();
                             SingletonObj.AppDispatcher.CheckAndInvoke(() =>
                             {
-                                // Unlike the camera tree, any single SubscribAlarmIn subscription
-                                // selects the whole domain here, whatever its AlarmInCode.
-                                if (ViewModel.SubscribeList.Count == 1 && firstItem != null && firstItem.SubscribeType == SubscribeEnum.SubscribAlarmIn)
+                                // As in the camera tree, a single SubscribAlarmIn subscription
+                                // with an empty AlarmInCode selects the whole domain here.
+                                if (ViewModel.SubscribeList.Count == 1 && firstItem != null && firstItem.AlarmInCode == string.Empty && firstItem.SubscribeType == SubscribeEnum.SubscribAlarmIn)
                                 {
                                     LogService.DebugFormatted("SelectAll");
                                     var domain = alarmInTree.TreeViewModel.GetDomainItem(DomainCode);
-                                    domain.IsChecked = true;
-                                    alarmInTree.TreeViewModel.CheckItemCommand.Execute(domain);
+                                    if (domain != null)
+                                    {
+                                        domain.IsChecked = true;
+                                        alarmInTree.TreeViewModel.CheckItemCommand.Execute(domain);
+                                    }
                                     alarmInTree.TreeViewModel.RefreshVisibleStatus();
                                 }
                                 else
@@ -386,14 +389,17 @@ namespace JALLATIX.CU.User.UI
                     var firstItem = ViewModel.SubscribeList.Values.FirstOrDefault();
                     SingletonObj.AppDispatcher.CheckAndInvoke(() =>
                         {
-                            // Any single SubscribExtenalAlarmIn subscription selects the whole
-                            // edited domain.
-                            if (ViewModel.SubscribeList.Count == 1 && firstItem != null && firstItem.SubscribeType == SubscribeEnum.SubscribExtenalAlarmIn)
+                            // A single SubscribExtenalAlarmIn subscription with an empty
+                            // AlarmInCode selects the whole edited domain.
+                            if (ViewModel.SubscribeList.Count == 1 && firstItem != null && firstItem.AlarmInCode == string.Empty && firstItem.SubscribeType == SubscribeEnum.SubscribExtenalAlarmIn)
                             {
                                 LogService.DebugFormatted("SelectAll");
                                 var domain = extenalAlarmInTree.TreeViewModel.GetDomainItem(DomainCode);
-                                domain.IsChecked = true;
-                                extenalAlarmInTree.TreeViewModel.CheckItemCommand.Execute(domain);
+                                if (domain != null)
+                                {
+                                    domain.IsChecked = true;
+                                    extenalAlarmInTree.TreeViewModel.CheckItemCommand.Execute(domain);
+                                }
                                 extenalAlarmInTree.TreeViewModel.RefreshVisibleStatus();
                             }
                             else
