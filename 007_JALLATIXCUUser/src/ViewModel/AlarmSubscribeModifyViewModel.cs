@@ -131,6 +131,13 @@ namespace JALLATIX.CU.User.ViewModel
         /// </summary>
         private void GetAlarmTypeListByAlarmInType(string devCode, List<AlarmTypeInfo> alarmTypeInfos)
         {
+            if (alarmTypeInfos == null)
+            {
+                this.SelectedSubscribeEntity = null;
+                this.IsRightVisible = Visibility.Collapsed;
+                return;
+            }
+
             SubscribeEntity selectedSubscribe;
             this.SubscribeList.TryGetValue(devCode, out selectedSubscribe);
 
@@ -386,7 +393,12 @@ namespace JALLATIX.CU.User.ViewModel
                         // The copy keeps the source's settings, and only the code is changed.
                         SubscribeEntity newSubscribe = _subscribeEntity.Copy();
                         newSubscribe.AlarmInCode = item.CameraCode;
-                        newSubscribe.AlarmTypes = _subscribeEntity.AlarmTypes;
+                        newSubscribe.AlarmTypes = _subscribeEntity.AlarmTypes == null ? null : _subscribeEntity.AlarmTypes.Select(n =>
+                        {
+                            AlarmTypeInfo copyN = new AlarmTypeInfo();
+                            ConvertHelper.Copy(n, ref copyN);
+                            return copyN;
+                        }).ToList();
                         newSubscribe.SetAlarmTypeList();
                         newSubscribe.SetAlarmTypesChecked();
                         // Remove before Add, because Add throws on a key that already exists.
