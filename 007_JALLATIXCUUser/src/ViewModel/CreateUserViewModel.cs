@@ -562,6 +562,11 @@ namespace JALLATIX.CU.User.ViewModel
             if (addDomainUserProcess.HasExited)
             {
                 addDomainUserTimer.Stop();
+                Application.Current.Dispatcher.BeginInvoke(new Action(() =>
+                {
+                    IsAddingDomainUser = false;
+                    Utils.InvalidateRequerySuggested();
+                }));
 
                 // Runs on a timer thread. When the helper process has exited, it stops polling and
                 // re-enables the wizard window, so the window is usable again even if no accounts
@@ -622,7 +627,7 @@ namespace JALLATIX.CU.User.ViewModel
                         UserType = UserType.DomainUser,
                         State = UserStatusType.Activate,
                         UserDomain = userinfo[0],
-                        UserGroupId = string.IsNullOrEmpty(GroupID) ? "1" : GroupID,
+                        UserGroupId = string.IsNullOrEmpty(GroupID) ? UserManageViewModel.LoginUserGroupID : GroupID,
                         RealName = string.Empty,
                         Email = string.Empty,
                         Tel = string.Empty,
