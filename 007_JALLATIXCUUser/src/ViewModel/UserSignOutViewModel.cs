@@ -173,35 +173,48 @@ namespace JALLATIX.CU.User.ViewModel
                 }
                 else if (TreeViewSelectItem is OnLineUserViewModel)
                 {
-                    // Each session failure is reported and the loop carries on. The login node is
-                    // then removed even if some of its sessions failed to sign out.
+                    // Each session failure is reported and the loop carries on. Signed-out sessions
+                    // are removed, and the login node once it has none left.
+                    List<OnLineUserDetailViewModel> signedOutList = new List<OnLineUserDetailViewModel>();
                     foreach (TreeItemBase item in TreeViewSelectItem.Children)
                     {
                         OnLineUserDetailViewModel userDetailModel = (OnLineUserDetailViewModel)item;
                         try
                         {
                             _userManageBusiness.SignOutUser(userDetailModel.Entity.ID, userDetailModel.Entity.Domain.DomainCode);
+                            signedOutList.Add(userDetailModel);
                         }
                         catch (IVSException ex)
                         {
                             MessageBoxDialog.ShowIVSException(ex);
                         }
                     }
-                    TreeItemBase userItemViewModel = TreeViewSelectItem.Parent;
-                    userItemViewModel.Children.Remove(TreeViewSelectItem);
+                    foreach (OnLineUserDetailViewModel userDetailModel in signedOutList)
+                    {
+                        TreeViewSelectItem.Children.Remove(userDetailModel);
+                        userDetailModel.Parent = null;
+                        onLineUserDetailList.Remove(userDetailModel);
+                    }
+                    if (!TreeViewSelectItem.Children.Any())
+                    {
+                        TreeItemBase userItemViewModel = TreeViewSelectItem.Parent;
+                        userItemViewModel.Children.Remove(TreeViewSelectItem);
+                    }
                 }
                 else
                 {
+                    List<OnLineUserDetailViewModel> signedOutList = new List<OnLineUserDetailViewModel>();
                     foreach (OnLineUserDetailViewModel user in onLineUserDetailList)
                     {
                         // The list is only read in this loop, not changed, so it can be enumerated
-                        // safely. The cleared nodes are not removed from onLineUserDetailList
-                        // here.
+                        // safely. The signed-out nodes are removed from the tree and from
+                        // onLineUserDetailList after the loop.
                         if (IsChidren(user, TreeViewSelectItem))
                         {
                             try
                             {
                                 _userManageBusiness.SignOutUser(user.Entity.ID, user.Entity.Domain.DomainCode);
+                                signedOutList.Add(user);
                             }
                             catch (IVSException ex)
                             {
@@ -209,7 +222,19 @@ namespace JALLATIX.CU.User.ViewModel
                             }
                         }
                     }
-                    TreeViewSelectItem.Children.Clear();
+                    foreach (OnLineUserDetailViewModel userDetailModel in signedOutList)
+                    {
+                        TreeItemBase userItemViewModel = userDetailModel.Parent;
+                        userItemViewModel.Children.Remove(userDetailModel);
+                        userDetailModel.Parent = null;
+                        onLineUserDetailList.Remove(userDetailModel);
+                        if (!userItemViewModel.Children.Any() && userItemViewModel.Parent != null)
+                        {
+                            TreeItemBase userParentItemViewModel = userItemViewModel.Parent;
+                            userItemViewModel.Parent = null;
+                            userParentItemViewModel.Children.Remove(userItemViewModel);
+                        }
+                    }
                 }
             }
             catch (IVSException ex)
