@@ -67,6 +67,7 @@ namespace JALLATIX.CU.User.ViewModel
             {
                 Entity.UserType = value;
                 NotifyPropertyChanged(() => UserType);
+                NotifyPropertyChanged(() => UserTypeDesc);
             }
         }
         /// <summary>
