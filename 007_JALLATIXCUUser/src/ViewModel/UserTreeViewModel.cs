@@ -366,7 +366,10 @@ namespace JALLATIX.CU.User.ViewModel
             var oldAddedUsers = _userItemList.Where(p => preUserList.Contains(p.Entity)).ToList();
             this.StartTreeDataUpdate(() => oldAddedUsers.ForEach(p =>
             {
-                p.Parent.Children.Remove(p);
+                if (p.Parent != null)
+                {
+                    p.Parent.Children.Remove(p);
+                }
                 p.Parent = null;
                 _userItemList.Remove(p);
             }));
