@@ -267,7 +267,7 @@ namespace JALLATIX.CU.CommonService
                 "<OrigDevCode>{5}</OrigDevCode>" +
                 "<OrigDevDomainType>{6}</OrigDevDomainType>"+
                 "</DevInfo></Content>",
-                domaincode, devName, nvrcode, deviceEntity.DevProtocolType, deviceEntity.DomainCode,
+                domaincode, System.Security.SecurityElement.Escape(devName), nvrcode, deviceEntity.DevProtocolType, deviceEntity.DomainCode,
                 deviceEntity.DevCode.Split(PORT_CONTENT_SEPARATOR)[0],
                 "0");
             int result = ServiceBase.InvokeOcxMethod(sdk => sdk.IVS_OCX_CloneDevice(requestXml));
@@ -320,7 +320,7 @@ namespace JALLATIX.CU.CommonService
                 "<OrigDevCode>{5}</OrigDevCode>" +
                 "<OrigDevDomainType>{6}</OrigDevDomainType>" +
                 "</DevInfo></Content>",
-                domaincode, devName, nvrcode, "T28181", deviceEntity.DomainCode,
+                domaincode, System.Security.SecurityElement.Escape(devName), nvrcode, "T28181", deviceEntity.DomainCode,
                 deviceEntity.LocalDevCode,
                 "1");
             int result = ServiceBase.InvokeOcxMethod(sdk => sdk.IVS_OCX_CloneDevice(requestXml));
@@ -347,10 +347,10 @@ namespace JALLATIX.CU.CommonService
 
         public void ConfigMainDevPassword(string devCode, string deviceUser, string devicePassword, string deviceRegPassword)
         {
-            var requestMsg = string.Format("<DevCode>{0}</DevCode><DevUser>{1}</DevUser><DevPWD>{2}</DevPWD><DevRegPWD>{3}</DevRegPWD>", devCode, deviceUser, devicePassword, deviceRegPassword);
+            var requestMsg = string.Format("<DevCode>{0}</DevCode><DevUser>{1}</DevUser><DevPWD>{2}</DevPWD><DevRegPWD>{3}</DevRegPWD>", devCode, System.Security.SecurityElement.Escape(deviceUser), System.Security.SecurityElement.Escape(devicePassword), System.Security.SecurityElement.Escape(deviceRegPassword));
             requestMsg = ServiceBase.GetContentXml(requestMsg);
             // The NoLog variant is used because the request carries the device and registration
-            // passwords in plain text. Values are inserted without XML escaping.
+            // passwords in plain text. The user and passwords are XML-escaped.
             int ret = ServiceBase.InvokeOcxMethodNoLog(sdk => sdk.IVS_OCX_SetDevPWD(requestMsg));
             if (ret != 0)
             {

@@ -502,7 +502,7 @@ namespace JALLATIX.CU.CommonService.Device
         {
             LogService.Debug(string.Format("SendDeviceGroupList send request"));
             // The service type is fixed at 1 for group lists, and group-sum is the list count.
-            // Names and codes go into the XML unescaped.
+            // Names are XML-escaped; codes go in as they are.
             string pServiceRequestXml = string.Format("<body><service-type>{0}</service-type><grouplist><group-sum>{1}</group-sum>", 1, GroupList.Count);
             StringBuilder sb = new StringBuilder();
             sb.Append(pServiceRequestXml);
@@ -513,7 +513,7 @@ namespace JALLATIX.CU.CommonService.Device
                 strOneDevGrpItem = string.Empty;
                 //<group><group-code></group-code><group-name></group-name><parent-group-code></parent-group-code></group>
                 strOneDevGrpItem = string.Format(
-                    "<group><group-code>{0}</group-code><group-name>{1}</group-name><parent-group-code>{2}</parent-group-code></group>", dev.GroupCode, dev.GroupName, dev.ParentCode);
+                    "<group><group-code>{0}</group-code><group-name>{1}</group-name><parent-group-code>{2}</parent-group-code></group>", dev.GroupCode, System.Security.SecurityElement.Escape(dev.GroupName), dev.ParentCode);
                 sb.Append(strOneDevGrpItem);
             }
 
@@ -543,7 +543,7 @@ namespace JALLATIX.CU.CommonService.Device
                 strOneDevGrpItem = string.Empty;
                 //<device><device-code></device-code><device-name></device-name><device-type></device-type><group-code></group-code></device>
                 strOneDevGrpItem = string.Format(
-                    "<device><device-code>{0}</device-code><device-name>{1}</device-name><device-type>{2}</device-type><group-code>{3}</group-code></device>", dev.CameraCode,dev.CameraName,dev.CameraType,dev.GroupID);
+                    "<device><device-code>{0}</device-code><device-name>{1}</device-name><device-type>{2}</device-type><group-code>{3}</group-code></device>", dev.CameraCode,System.Security.SecurityElement.Escape(dev.CameraName),dev.CameraType,dev.GroupID);
                 sb.Append(strOneDevGrpItem);
             }
 
