@@ -11,12 +11,12 @@ namespace JALLATIX.CU.CommonBusiness
         /// <summary>
         /// 上墙状态
         /// </summary>
-        private int sq;
+        private int status;
 
         /// <summary>
         /// 状态
         /// </summary>
-        public int Status { get => sq; private set => sq = value; }
+        public int Status { get => status; private set => status = value; }
 
         /// <summary>
         /// 构造函数

@@ -61,12 +61,12 @@ namespace JALLATIX.CU.CommonService
             }
         }
 
-        private bool uv;
+        private bool isOn;
 
         public bool IsOn
         {
-            get { return uv; }
-            set { uv = value; }
+            get { return isOn; }
+            set { isOn = value; }
         }
 
         /// <summary>

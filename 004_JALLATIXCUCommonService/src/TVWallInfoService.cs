@@ -26,9 +26,9 @@ namespace JALLATIX.CU.CommonService
     /// </summary>
     public class TVWallInfoService : ServiceBase
     {
-        private static TVWallInfoService vw;
+        private static TVWallInfoService instance;
         private TVWallInfoService() { }
-        private static TVWallInfoService Instance { get => vw; set => vw = value; }
+        private static TVWallInfoService Instance { get => instance; set => instance = value; }
         /// <summary>
         ///  获取实例
         /// </summary>

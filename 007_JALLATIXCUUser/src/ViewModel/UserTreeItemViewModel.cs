@@ -80,7 +80,7 @@ namespace JALLATIX.CU.User.ViewModel
             get { return ResourcesService.FindLanguageResource(string.Format("{0}.{1}", typeof(UserType).Name, Entity.UserType.ToString())); }
         }
 
-        private bool? rm;
+        private bool? isChecked;
         /// <summary>
         /// 获取或设置是否已被选中
         /// </summary>
@@ -88,11 +88,11 @@ namespace JALLATIX.CU.User.ViewModel
         {
             get
             {
-                return rm;
+                return isChecked;
             }
             set
             {
-                rm = value;
+                isChecked = value;
             }
         }
 
