@@ -76,7 +76,7 @@ namespace JALLATIX.CU.Client
                 SingletonObj.LoginInfo.PlatType = new CommonBusinesses().GetPlatformType(SingletonObj.LoginDomainCode);
                 // Character i of the role's OpInfo set to '1' grants operation i + 1 (as UserManageViewModel reads it).
                 string rights = new UserRoleBusiness().GetRoleInfoByUserID(SingletonObj.LoginInfo.UserId, SingletonObj.LoginDomainCode).RoleOpInfo.OpInfo;
-                SingletonObj.LoginUserOperationCode = Enumerable.Range(0, 52).Where(i => rights[i] == '1').Select(i => (RoleOperationCode)(long)(i + 1)).ToList();
+                SingletonObj.LoginUserOperationCode = Enumerable.Range(0, 52).Where(i => rights[i] == '1').Select(i => (RoleOperationCode)(i + 1)).ToList();
             }
             catch (IVSException ex)
             {

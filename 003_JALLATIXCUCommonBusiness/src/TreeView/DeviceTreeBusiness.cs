@@ -462,7 +462,7 @@ namespace JALLATIX.CU.CommonBusiness.TreeView
             CheckCachedAndSleep(ClientDataCacheType.Group);
             // Groups are matched by reference, so the domain passed in must be the same instance
             // as in the cached domain list.
-            return DeviceGroupList.Where(p => (object)p.Domain == (object)domainEntity).ToList();
+            return DeviceGroupList.Where(p => p.Domain == domainEntity).ToList();
         }
 
         /// <summary> 保存设备标签。</summary>
