@@ -566,7 +566,6 @@ namespace AxIVS_OCXPlayer
 		}		
         ///<summary>
         ///用户加解锁
-        ///LCTWO-DXF-NBD-065
         ///</summary>
         ///<param>[IN]pDomainCode:域标识</param>///<param>[IN]ulUserID 用户ID</param>///<param>[IN]ulLock: 加解锁类型:0-解锁;1-加锁</param>///<returns>成功返回IVS_SUCCEED，失败返回错误码</returns>
 		public virtual int IVS_OCX_LockUser(string pDomainCode, uint ulUserID, uint ulLock)

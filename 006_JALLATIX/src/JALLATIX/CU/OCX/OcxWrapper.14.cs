@@ -49,7 +49,7 @@ namespace JALLATIX.CU.OCX
             }
         }		
 
-        // [begin]DTS2015061207791章节/录像列表上自动添加录像字段
+        // [begin]章节/录像列表上自动添加录像字段
         /// <summary>
         /// 备份库添加关键帧：只能备份库BUG
         /// </summary>
@@ -181,7 +181,7 @@ namespace JALLATIX.CU.OCX
                 return (int)GetDefaultValue(typeof(int));
             }
         }
-        // [end]DTS2015061207791章节/录像列表上自动添加录像字段
+        // [end]章节/录像列表上自动添加录像字段
         #endregion
 
 
