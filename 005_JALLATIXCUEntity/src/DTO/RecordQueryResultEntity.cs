@@ -3,7 +3,7 @@ using System.Collections.Generic;
 namespace JALLATIX.CU.Entity.DTO
 {
     /// <summary>
-    /// 录像查询结果：分页信息与一页录像（RecordQueryResultEntity.cs 里放的是 RecordUnlockEntity）
+    /// 录像查询结果：分页信息与一页录像
     /// </summary>
     public class RecordQueryResultEntity
     {
