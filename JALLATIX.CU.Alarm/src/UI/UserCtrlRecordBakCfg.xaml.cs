@@ -228,7 +228,7 @@ namespace JALLATIX.CU.Alarm.UI
           {
             // The camera is unticked at ApplicationIdle, after the current selection change has
             // finished, rather than changing the selection list from inside its own change event.
-            Application.Current.Dispatcher.BeginInvoke((Action<Common.ViewModel.CameraTreeItemViewModel>)(camera =>
+            Application.Current.Dispatcher.BeginInvoke((Action<Entity.DTO.VideoInChanInfo>)(camera =>
             {
               videoTree.ViewModel.RemoveCheckedCamera(camera.CameraCode);
               videoTree.RaiseTreeItemCheck();
