@@ -235,9 +235,9 @@ namespace JALLATIX.CU.Alarm.ViewModel
         private void BatchConfig()
         {
             List<TreeItemBase> selectedRows = GetSourceSelectedRows();
-            // This only guards against a null list. The first row must also be a device row, or
+            // A null or empty list does nothing. The first row must also be a device row, or
             // nothing happens.
-            var devItem = selectedRows?[0] as ShareDevTreeItemViewModel;
+            var devItem = selectedRows?.FirstOrDefault() as ShareDevTreeItemViewModel;
             if (null == devItem) return;
             var viewModel = new EditEventSubscribeViewModel();
             // A stored priority or method that is not in the dialog's list leaves that selection
