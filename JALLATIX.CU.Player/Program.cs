@@ -75,12 +75,10 @@ namespace JALLATIX.CU.Player
             application.Run();
         }
 
-        /// <summary>The command line after the program's path: ProcessUtils' ';'-separated line, spaces kept.</summary>
+        /// <summary>ProcessUtils' ';'-separated line, the first line of the standard input, spaces kept.</summary>
         private static string ArgumentLine()
         {
-            string commandLine = Environment.CommandLine;
-            int end = commandLine.StartsWith("\"") ? commandLine.IndexOf('"', 1) + 1 : commandLine.IndexOf(' ');
-            return commandLine.Substring(end + 1);
+            return Console.In.ReadLine();
         }
 
         /// <summary>Serial number of the first disk that reports one, for IVSSdk.InitTvWall.</summary>

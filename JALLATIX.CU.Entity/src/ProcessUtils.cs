@@ -218,12 +218,17 @@ namespace JALLATIX.CU.Entity
 
                 parameters += ";" + (SingletonObj.IsEnableTLS ? 1 : 0);
 
-                ProcessStartInfo startInfo = new ProcessStartInfo(this.processPaths[processType], parameters);
+                // The line holds the password and the KMC key, so it goes to the child's standard input, not its command line.
+                ProcessStartInfo startInfo = new ProcessStartInfo(this.processPaths[processType]);
                 startInfo.CreateNoWindow = true;
+                startInfo.UseShellExecute = false;
+                startInfo.RedirectStandardInput = true;
                 var process = new Process { StartInfo = startInfo };
 
                 /// 启动进程
                 process.Start();
+                process.StandardInput.WriteLine(parameters);
+                process.StandardInput.Close();
                 process.WaitForInputIdle(-1);
 
                 //电视墙延迟3秒，等待子进程完成初始化
