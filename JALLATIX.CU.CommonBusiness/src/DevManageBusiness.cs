@@ -375,13 +375,12 @@ namespace JALLATIX.CU.CommonBusiness
         /// <param name="timeEntity"></param>
         public void SaveTimeSetting(string devCode, TimeEntity timeEntity)
         {
-            // Works on a copy so the fixed NTP address below doesn't change the caller's entity.
+            // Works on a copy so the default NTP address below doesn't change the caller's entity.
             TimeEntity time = new TimeEntity();
             Copy(timeEntity, ref time);
 
-            // In NTP mode the server IP is always replaced with a fixed address, whatever the
-            // caller set.
-            if (time.TimeType == TimeTypeEnum.NTP)
+            // In NTP mode a fixed address stands in only when the caller set no server IP.
+            if (time.TimeType == TimeTypeEnum.NTP && string.IsNullOrEmpty(time.NtpServerIp))
             {
                 time.NtpServerIp = "192.168.0.1";
             }
