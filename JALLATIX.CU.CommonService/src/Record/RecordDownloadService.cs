@@ -475,11 +475,11 @@ namespace JALLATIX.CU.CommonService.Record
                 }
             }
 
-            // Secure downloads split the output by SecurityDownloadSplitValue, turn on record
+            // Secure downloads split the output every SecurityDownloadSplitValue MB, turn on record
             // encryption and send the task's EncodeText as the password.
             if (entity.IsSecurity)
             {
-                param.SplitterType = FileSeparateType.Time;
+                param.SplitterType = FileSeparateType.Capacity;
                 param.SplitterValue = SecurityDownloadSplitValue;
                 param.EncryptRecord = "1";
                 param.RecordPWD = entity.EncodeText;
@@ -540,7 +540,7 @@ namespace JALLATIX.CU.CommonService.Record
 
             if (entity.IsSecurity)
             {
-                param.SplitterType = FileSeparateType.Time;
+                param.SplitterType = FileSeparateType.Capacity;
                 param.SplitterValue = SecurityDownloadSplitValue;
                 param.EncryptRecord = "1"; 
                 param.RecordPWD = entity.EncodeText;
