@@ -23,8 +23,8 @@ namespace JALLATIX.CU.CommonBusiness.User
         private readonly UserTreeService userService = new UserTreeService();
 
         /// <summary>
-        /// isShowSuper is not consulted; all users returned by the service are kept and stamped
-        /// with the domain.
+        /// Users of the super administrator role are left out unless isShowSuper is set; the others
+        /// are kept and stamped with the domain.
         /// </summary>
         public List<UserEntity> GetUserList(DomainEntity domainEntity, QueryCondition queryCondition, bool isShowSuper = false)
         {
@@ -36,6 +36,8 @@ namespace JALLATIX.CU.CommonBusiness.User
 
             foreach (var userEntity in listUserEntity)
             {
+                if (!isShowSuper && userEntity.RoleID == SuperManageUserRoleID)
+                    continue;
                 userEntity.Domain = domainEntity;
                 uieResult.Add(userEntity);
             }
