@@ -62,6 +62,21 @@ namespace JALLATIX.CU.CommonBusiness.Tests
         }
 
         [Fact]
+        public void CameraTree_GivesLocalCamerasThatAreNotShadows()
+        {
+            DeviceTreeBusiness.CameraList.Clear();
+            DeviceTreeBusiness.CameraList.AddRange(new[]
+            {
+                new VideoInChanInfo { CameraCode = "local", IsShadowDev = "0" },
+                new VideoInChanInfo { CameraCode = "ex", IsShadowDev = "0", IsExDomain = true },
+                new VideoInChanInfo { CameraCode = "shadow", IsShadowDev = "1" },
+            });
+
+            Assert.Equal(new[] { "local" }, new CameraDeviceTreeBusiness().GetDevices().First().Select(c => c.CameraCode));
+            DeviceTreeBusiness.CameraList.Clear();
+        }
+
+        [Fact]
         public void ExternalAlarmTree_ListsTheCachedExternalAlarmDevices()
         {
             DeviceTreeBusiness.AlarmDevList.Clear();

@@ -429,7 +429,7 @@ namespace JALLATIX.CU.CommonBusiness.TreeView
         public override IEnumerable<IEnumerable<VideoInChanInfo>> GetDevices()
         {
             return GetDevicesFromCache(CameraList, () => !CheckCached(ClientDataCacheType.Camera)
-         , () => CachExceptions.ContainsKey(ClientDataCacheType.Camera), null);
+         , () => CachExceptions.ContainsKey(ClientDataCacheType.Camera), GetFilter());
         }
 
         public override IEnumerable<VideoInChanInfo> GetDevicesFromGroup(string groupCode)
