@@ -8,12 +8,12 @@ namespace JALLATIX.CU.Entity.DTO
     public class MapFileEntity
     {
         [XmlElement(@"MapName")]
-        public int MapName { get; set; }
+        public string MapName { get; set; }
 
         [XmlElement(@"FileName")]
-        public int FileName { get; set; }
+        public string FileName { get; set; }
 
         [XmlElement(@"AliasName")]
-        public int AliasName { get; set; }
+        public string AliasName { get; set; }
     }
 }
