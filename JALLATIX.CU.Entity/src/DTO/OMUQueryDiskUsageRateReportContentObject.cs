@@ -30,7 +30,7 @@ namespace JALLATIX.CU.Entity.DTO
     {
         //节点信息
         [XmlElement("NodeInfo")]
-        public OMUQueryDiskUsageRateReportNodeInfoEntity OMUQueryDiskUsageRateReportNodeInfo { get; set; }
+        public List<OMUQueryDiskUsageRateReportNodeInfoEntity> OMUQueryDiskUsageRateReportNodeInfo { get; set; }
     }
 
     /// <summary>
