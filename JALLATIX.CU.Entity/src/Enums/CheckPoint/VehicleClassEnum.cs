@@ -7,17 +7,14 @@ namespace JALLATIX.CU.Entity.Enums.CheckPoint
     public enum VehicleClassEnum
     {
         /// <summary>
-        /// All and OTHER both have the numeric value 0, so the two names are interchangeable in
-        /// code and comparisons cannot tell them apart. XmlSerializer picks one name per value when
-        /// writing, so a value of 0 may come out as either "" or "0"; reading "" yields 0 and so
-        /// does reading "0". All stands for "no filter" in queries, and OTHER is the real make code
-        /// 0. Unlike the other vehicle enums, the member values here equal their XML codes (for
-        /// example VOLKSWAGEN is 1 in code and "1" in XML), so integer casts and the wire codes
-        /// line up. Adding a member needs a matching XmlEnum string, or else its name is written
-        /// instead of a number.
+        /// All stands for "no filter" in queries and is written as ""; it takes -1 so that OTHER,
+        /// the real make code 0, stays a value of its own. Unlike the other vehicle enums, the make
+        /// values here equal their XML codes (for example VOLKSWAGEN is 1 in code and "1" in XML),
+        /// so integer casts and the wire codes line up. Adding a member needs a matching XmlEnum
+        /// string, or else its name is written instead of a number.
         /// </summary>
         [XmlEnum("")]
-        All = 0,
+        All = -1,
         /// <summary>
         /// 其他
         /// </summary>
